@@ -126,11 +126,11 @@ namespace Cad
 		{
 			toolImage = new ImageList();
 			toolImage.Images.Add(
-				new Bitmap("Images\\selecting16.ico"));
+				new Bitmap("Images/selecting16.ico"));
 			toolImage.Images.Add(
-				new Bitmap("Images\\scaleUp16.ico"));
+				new Bitmap("Images/scaleUp16.ico"));
 			toolImage.Images.Add(
-				new Bitmap("Images\\scaleDown16.ico"));
+				new Bitmap("Images/scaleDown16.ico"));
 			toolBar1.ImageList = toolImage;
 			buttonSelect.ImageIndex  = 0;
 			buttonEnlarge.ImageIndex = 1;

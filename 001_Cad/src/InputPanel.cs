@@ -8,14 +8,13 @@ using System.Windows.Forms;
 using System.IO;
 using Geometry;
 
-public delegate void PointerMovedHandler(Object sender, PointF p);
-
 public class InputPanel : System.Windows.Forms.UserControl {
 	public const int WAITMODE = 0;
 	public const int INPUTMODE = 1;
 	public const int INPUTINGMODE = 2;
 	public const int SELECTMODE = 3;
 	public const int SELECTINGMODE = 4;
+	public const int WAIT = WAITMODE, INPUT = INPUTMODE, INPUTING = INPUTINGMODE, SELECT = SELECTMODE;
 	public const int DOTGRID = 1;
 	public const int LINEGRID = 2;
 	private const int _maxSize = 56;
@@ -544,14 +543,14 @@ public class InputPanel : System.Windows.Forms.UserControl {
 	}
 
 	/// <summary>
-	/// Removes only the first selected glyph, scanning from index 1 so index 0 is never considered.
-	/// Returns null and removes nothing when none is selected.
+	/// Removes only the first selected glyph. Returns null and removes nothing when none is
+	/// selected.
 	/// </summary>
 	public Glyph removeGlyph() {
 		Glyph buf = null;
 		Glyph buf2 = null;
 
-		for(int i = 1 ; i < figures.Count ; i++) {
+		for(int i = 0 ; i < figures.Count ; i++) {
 			Glyph _name = (Glyph)figures[i];
 			if(_name.Selected) {
 				buf = _name;

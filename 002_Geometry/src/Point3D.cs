@@ -674,4 +674,22 @@ namespace Geometry
             }
         }
     }
+
+    /// <summary>
+    /// 三次元の点(float)
+    /// </summary>
+    [Serializable]
+    public struct PointF3D
+    {
+        public float X;
+        public float Y;
+        public float Z;
+
+        public PointF3D(float x, float y, float z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+    }
 }

@@ -37,8 +37,8 @@ namespace Ralviza
 		
 		static LayerController()
 		{
-			 _visibleImage = System.Drawing.Image.FromFile("Images\\visible.bmp");
-			 _halfVisibleImage = System.Drawing.Image.FromFile("Images\\halfVisible.bmp");
+			 _visibleImage = System.Drawing.Image.FromFile("Images/visible.bmp");
+			 _halfVisibleImage = System.Drawing.Image.FromFile("Images/halfVisible.bmp");
 		}
 
 		public LayerController(string title)

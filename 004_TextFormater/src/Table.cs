@@ -195,7 +195,7 @@ namespace TextFormater {
 		/// <summary>
 		/// Layout is redone on every draw, so size, pen and anchor changes take effect here.
 		/// </summary>
-		public void draw(Graphics g, float scale, float ox, float oy) {
+		public void draw(Graphics g, float scale, float ox = 0, float oy = 0) {
 			formatCells();
     
 			for (int i=0; i<_row; ++i) {
