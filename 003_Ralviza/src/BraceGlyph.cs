@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
-using Dorvofen.Structure;
-using Dorvofen.GlyphElements;
 using Cad;
 using Geometry;
 
@@ -162,7 +160,7 @@ namespace Ralviza
 			// the spec colour.
 			switch(_viewMode)
 			{
-				case GlyphViewMode.Normal:
+				case GlyphViewMode.Visible:
 					if(_selected)
 					{
 						pen = new Pen(new SolidBrush(Color.Red),3);
@@ -177,7 +175,7 @@ namespace Ralviza
 					}
 					break;
 
-				case GlyphViewMode.Underlay:
+				case GlyphViewMode.HalfVisible:
 					pen = new Pen(new SolidBrush(Color.LightGray),3);
 					pen2 = new Pen(new SolidBrush(Color.LightGray),1);
 					brush = Brushes.LightGray;

@@ -70,7 +70,7 @@ namespace Ralviza
             String[] al;
             //about default list
             string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-            StreamReader _sr = new StreamReader(path + "\\(一社)日本landarix\\仕様リスト_システム\\筋かい仕様リスト.csv");
+            StreamReader _sr = new StreamReader(path + "\\サンプル団体\\仕様リスト_システム\\筋かい仕様リスト.csv");
             // Skips the header row. saveList writes a single title line there, so both files need
             // exactly one line before the data.
             _sr.ReadLine();
@@ -157,7 +157,7 @@ namespace Ralviza
             _sr.Close();
 
             //about user list
-            _sr = new StreamReader(path + "\\(一社)日本landarix\\仕様リスト_システム\\User筋かい仕様リスト.csv");
+            _sr = new StreamReader(path + "\\サンプル団体\\仕様リスト_システム\\User筋かい仕様リスト.csv");
             _sr.ReadLine();
             i = 0;
             while ((s = _sr.ReadLine()) != null)
@@ -618,7 +618,7 @@ namespace Ralviza
         public static void saveList()
         {
             string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-            StreamWriter _sw = new StreamWriter(path + "\\(一社)日本landarix\\仕様リスト_システム\\筋かい仕様リスト.csv");
+            StreamWriter _sw = new StreamWriter(path + "\\サンプル団体\\仕様リスト_システム\\筋かい仕様リスト.csv");
             _sw.WriteLine("筋かい仕様リスト_システム");
             for (int i = 0; i < _specList.Count; i++)
             {
@@ -647,7 +647,7 @@ namespace Ralviza
             }
             _sw.Close();
 
-            _sw = new StreamWriter(path + "\\(一社)日本landarix\\仕様リスト_システム\\User筋かい仕様リスト.csv");
+            _sw = new StreamWriter(path + "\\サンプル団体\\仕様リスト_システム\\User筋かい仕様リスト.csv");
             _sw.WriteLine("筋かい仕様リスト_システム");
             for (int i = 0; i < _specList.Count; i++)
             {

@@ -219,11 +219,11 @@ namespace Ralviza{
 		 * **/
 		public int Mode{
 			get{
-				// Mode stays 0 when JudgeMode is neither NomalMode nor SensitiveMode; otherwise
+				// Mode stays 0 when JudgeMode is neither GeneralMode nor SensitiveMode; otherwise
 				// reinforcemance false with SensitiveMode gives 4.
 				int mode=0;
 				if(_house.reinforcemance){
-					if(_house.JudgeMode==JudgeModes.NomalMode){
+					if(_house.JudgeMode==JudgeModes.GeneralMode){
 						mode=1;
 					}
 					else if(_house.JudgeMode==JudgeModes.SensitiveMode){
@@ -231,7 +231,7 @@ namespace Ralviza{
 					}
 				}
 				else{
-					if(_house.JudgeMode==JudgeModes.NomalMode){
+					if(_house.JudgeMode==JudgeModes.GeneralMode){
 						mode=3;
 					}
 					else if(_house.JudgeMode==JudgeModes.SensitiveMode){

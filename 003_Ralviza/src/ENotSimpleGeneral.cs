@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ExtensionMethod;
-using APF;
 
 namespace Ralviza {
     public class ENotSimpleGeneral : System.Windows.Forms.UserControl {

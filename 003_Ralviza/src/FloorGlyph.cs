@@ -44,7 +44,7 @@ namespace Ralviza
 		public ArrayList innerFloors;
 
         [NonSerialized]private GlyphListener _listener=null;
-        [NonSerialized]private GlyphViewMode _viewMode=GlyphViewMode.NOT_PROC;
+        [NonSerialized]private GlyphViewMode _viewMode=GlyphViewMode.Visible;
 
         // プロパティの初期化
         //
@@ -190,14 +190,14 @@ namespace Ralviza
             float ww = (float) ( scale*b.width() );
             float hh = (float) ( scale*b.height() );
 
-            float cx = this.center().x;
-            float cy = this.center().y;
+            float cx = (float)this.center().x;
+            float cy = (float)this.center().y;
 
             System.Drawing.Color ForeColor = System.Drawing.Color.Black;
             System.Drawing.Brush FillBrush = System.Drawing.Brushes.Black;
             System.Drawing.Color DrawColor;
             System.Drawing.Brush DrawBrush;
-            if (_viewMode == GlyphViewMode.NORMAL_POS)
+            if (_viewMode == GlyphViewMode.Visible)
             {
                 if (this._selected)
                 {
@@ -225,7 +225,7 @@ namespace Ralviza
                     }
                 }
             }
-            else if (_viewMode == GlyphViewMode.FADED_POS)
+            else if (_viewMode == GlyphViewMode.HalfVisible)
             {
                 ForeColor = System.Drawing.Color.FromArgb(230, 230, 230);
                 FillBrush = new System.Drawing.SolidBrush(ForeColor);
@@ -335,8 +335,8 @@ namespace Ralviza
             float ww = (float) ( scale*b.width() );
             float hh = (float) ( scale*b.height() );
 
-            float cx = this.center().x;
-            float cy = this.center().y;
+            float cx = (float)this.center().x;
+            float cy = (float)this.center().y;
 
             System.Drawing.Color ForeColor=System.Drawing.Color.FromArgb(120, System.Drawing.Color.Orange);
             System.Drawing.Brush FillBrush=new System.Drawing.SolidBrush(ForeColor);

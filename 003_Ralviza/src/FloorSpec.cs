@@ -41,7 +41,7 @@ namespace Ralviza
 
 			//ユーザーデータフォルダ以下の、床仕様リストファイルを読み込み
 			string p = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-			StreamReader fr = new StreamReader(p + "\\ExampleOrg\\仕様リスト_システム\\床仕様リスト.csv");
+			StreamReader fr = new StreamReader(p + "\\サンプル団体\\仕様リスト_システム\\床仕様リスト.csv");
 			// The first line of each file is a header and is skipped; saveList writes one back so
 			// the files keep loading.
 			fr.ReadLine();
@@ -74,7 +74,7 @@ namespace Ralviza
 			fr.Close();
 
 			//ユーザーが追加したファイル
-			fr = new StreamReader(p + "\\ExampleOrg\\仕様リスト_システム\\User床仕様リスト.csv");
+			fr = new StreamReader(p + "\\サンプル団体\\仕様リスト_システム\\User床仕様リスト.csv");
 			fr.ReadLine();
 			string sign2,name2;
 			double mag2;
@@ -294,7 +294,7 @@ namespace Ralviza
 			
 			// Only IsDefault entries go to this file and the rest go to the user file, so each
 			// entry returns to the file it came from on the next load.
-			StreamWriter w = new StreamWriter(p + "\\ExampleOrg\\仕様リスト_システム\\床仕様リスト.csv");
+			StreamWriter w = new StreamWriter(p + "\\サンプル団体\\仕様リスト_システム\\床仕様リスト.csv");
 			w.WriteLine("床仕様リスト_システム");
 
 			for (int i=0;i<_specList.Count;i++)
@@ -315,7 +315,7 @@ namespace Ralviza
 			w.Close();
 
 			//ユーザーが追加したファイル
-			w = new StreamWriter(p + "\\ExampleOrg\\仕様リスト_システム\\User床仕様リスト.csv");
+			w = new StreamWriter(p + "\\サンプル団体\\仕様リスト_システム\\User床仕様リスト.csv");
 			w.WriteLine("床仕様リスト_システム");
 			for (int i=0;i<_specList.Count;i++)
 			{

@@ -11,14 +11,8 @@ namespace Ralviza
     /// <summary>
     /// 家全体
     /// </summary>
-    [Serializable]
-    public class House
+    public partial class House
     {
-        /// <summary>
-        /// This holds one ArrayList per story, indexed by story number. Only element 0 is read, and
-        /// it is cast to OutLineGlyph.
-        /// </summary>
-        public ArrayList[] _outlines; //プログラムメモを参照
         //! 中点の取得メソッド
         public List<Point2D> getMidPoints(int _currentStory, Boolean direction)
         {
@@ -57,7 +51,7 @@ namespace Ralviza
                 }
                 // Finding a single vertical edge is enough to accept the outline for either
                 // direction.
-                if (_templine.slopeType() == Line2D.SlopeType.vertical)
+                if (_templine.slopeType() == Line2D.SlopeType.Vertical)
                 {
                     testResult1 = true;
                     break;

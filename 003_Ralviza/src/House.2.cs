@@ -945,32 +945,32 @@ namespace Ralviza
 			}
 			switch (ViewMode[2])
 			{
-				case GlyphViewMode.VIEW_MODE_NOT_VIEWS:
+				case GlyphViewMode.Hide:
 				break;
 
-				case GlyphViewMode.VIEW_MODE_GRAY:
-				setVisibleMode(GlyphViewMode.VIEW_MODE_GRAY,s,2);
+				case GlyphViewMode.HalfVisible:
+				setVisibleMode(GlyphViewMode.HalfVisible,s,2);
 				arrayList.Add(_entity[s][2]);
 				break;
 
-				case GlyphViewMode.VIEW_MODE_DISPLAY:
-				setVisibleMode(GlyphViewMode.VIEW_MODE_DISPLAY,s,2);
+				case GlyphViewMode.Visible:
+				setVisibleMode(GlyphViewMode.Visible,s,2);
 				arrayList.Add(_entity[s][2]);
 				break;
 
 			}
 			switch (ViewMode[10])
 			{
-				case GlyphViewMode.VIEW_MODE_NOT_VIEWS:
+				case GlyphViewMode.Hide:
 				break;
 
-				case GlyphViewMode.VIEW_MODE_GRAY:
-				setVisibleMode(GlyphViewMode.VIEW_MODE_GRAY,s,10);
+				case GlyphViewMode.HalfVisible:
+				setVisibleMode(GlyphViewMode.HalfVisible,s,10);
 				arrayList.Add(_entity[s][10]);
 				break;
 
-				case GlyphViewMode.VIEW_MODE_DISPLAY:
-				setVisibleMode(GlyphViewMode.VIEW_MODE_DISPLAY,s,10);
+				case GlyphViewMode.Visible:
+				setVisibleMode(GlyphViewMode.Visible,s,10);
 				arrayList.Add(_entity[s][10]);
 				break;
 
@@ -985,16 +985,16 @@ namespace Ralviza
 			}
 			switch (ViewMode[0])
 			{
-				case GlyphViewMode.VIEW_MODE_NOT_VIEWS:
+				case GlyphViewMode.Hide:
 				break;
 
-				case GlyphViewMode.VIEW_MODE_GRAY:
-				setVisibleMode(GlyphViewMode.VIEW_MODE_GRAY,s,0);
+				case GlyphViewMode.HalfVisible:
+				setVisibleMode(GlyphViewMode.HalfVisible,s,0);
 				arrayList.Add(array);
 				break;
 
-				case GlyphViewMode.VIEW_MODE_DISPLAY:
-				setVisibleMode(GlyphViewMode.VIEW_MODE_DISPLAY,s,0);
+				case GlyphViewMode.Visible:
+				setVisibleMode(GlyphViewMode.Visible,s,0);
 				arrayList.Add(array);
 				break;
 
@@ -1007,16 +1007,16 @@ namespace Ralviza
 			}
 			switch (ViewMode[1])
 			{
-				case GlyphViewMode.VIEW_MODE_NOT_VIEWS:
+				case GlyphViewMode.Hide:
 				break;
 
-				case GlyphViewMode.VIEW_MODE_GRAY:
-				setVisibleMode(GlyphViewMode.VIEW_MODE_GRAY,s,1);
+				case GlyphViewMode.HalfVisible:
+				setVisibleMode(GlyphViewMode.HalfVisible,s,1);
 				arrayList.Add(array);
 				break;
 
-				case GlyphViewMode.VIEW_MODE_DISPLAY:
-				setVisibleMode(GlyphViewMode.VIEW_MODE_DISPLAY,s,1);
+				case GlyphViewMode.Visible:
+				setVisibleMode(GlyphViewMode.Visible,s,1);
 				arrayList.Add(array);
 				break;
 
@@ -1028,16 +1028,16 @@ namespace Ralviza
 			{
 				switch (ViewMode[i])
 				{
-					case GlyphViewMode.VIEW_MODE_NOT_VIEWS:
+					case GlyphViewMode.Hide:
 					break;
 
-					case GlyphViewMode.VIEW_MODE_GRAY:
-					setVisibleMode(GlyphViewMode.VIEW_MODE_GRAY,s,i);
+					case GlyphViewMode.HalfVisible:
+					setVisibleMode(GlyphViewMode.HalfVisible,s,i);
 					arrayList.Add(_entity[s][i]);
 					break;
 
-					case GlyphViewMode.VIEW_MODE_DISPLAY:
-					setVisibleMode(GlyphViewMode.VIEW_MODE_DISPLAY,s,i);
+					case GlyphViewMode.Visible:
+					setVisibleMode(GlyphViewMode.Visible,s,i);
 					arrayList.Add(_entity[s][i]);
 					break;
 
@@ -1049,7 +1049,7 @@ namespace Ralviza
 				{
 					if (_judgeMethod==0)
 					{
-						if (_judgeMode==JudgeModes.GENERAL)
+						if (_judgeMode==JudgeModes.GeneralMode)
 						{
 							for (int num2=0;num2 < _xNullWalls_gen[s].Count;num2++)
 							{
@@ -1080,7 +1080,7 @@ namespace Ralviza
 							}
 						}
 					}
-					else if (_judgeMode==JudgeModes.GENERAL)
+					else if (_judgeMode==JudgeModes.GeneralMode)
 					{
 						for (int num8=0;num8 < _xNullWalls_gen[s].Count;num8++)
 						{

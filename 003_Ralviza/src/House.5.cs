@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using Geometry;
-using RalvizaText;
-using Utility;
 
 namespace Ralviza
 {

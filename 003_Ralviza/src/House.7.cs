@@ -516,7 +516,7 @@ namespace Ralviza
                 Re_gen[i].x = (Math.Abs((double)SC_gen[i].y - G_gen[i].y)) / re_gen[i].x;
                 Re_gen[i].y = (Math.Abs((double)SC_gen[i].x - G_gen[i].x)) / re_gen[i].y;
 
-                if (_judgeMode == JudgeModes.GenericMode)
+                if (_judgeMode == JudgeModes.GeneralMode)
                 {
                     // Only the generic mode writes the display circles. The stiffness centre shown
                     // is S_gen, not the SC_gen used for Re_gen above.

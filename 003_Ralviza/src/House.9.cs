@@ -102,19 +102,19 @@ namespace Ralviza
 				VStreet vStreet=(VStreet)_vStreets[i];
 				// Street positions are rounded to whole pixels before the origin is added, so
 				// markers may sit up to half a pixel off the grid lines.
-				float yy = (float)vStreet.Position;
-				yy = (float)Math.Round(-d*yy)+oyy;
+				float vy = (float)vStreet.Position;
+				vy = (float)Math.Round(-d*vy)+oyy;
 				float x=xleft;
-				g.DrawLine(Pens.Black,x,yy,x-5,yy);
-				g.DrawLine(Pens.Black,x-5,yy,x-5,yy+5);
-				g.DrawLine(Pens.Black,x-5,yy,x-5,yy-5);
-				g.DrawLine(Pens.Black,x-5,yy+5,x-10,yy+5);
-				g.DrawLine(Pens.Black,x-5,yy-5,x-10,yy-5);
-				g.DrawLine(Pens.Black,x-5,yy,x-10,yy+5);
-				g.DrawLine(Pens.Black,x-5,yy,x-10,yy-5);
+				g.DrawLine(Pens.Black,x,vy,x-5,vy);
+				g.DrawLine(Pens.Black,x-5,vy,x-5,vy+5);
+				g.DrawLine(Pens.Black,x-5,vy,x-5,vy-5);
+				g.DrawLine(Pens.Black,x-5,vy+5,x-10,vy+5);
+				g.DrawLine(Pens.Black,x-5,vy-5,x-10,vy-5);
+				g.DrawLine(Pens.Black,x-5,vy,x-10,vy+5);
+				g.DrawLine(Pens.Black,x-5,vy,x-10,vy-5);
 				// Y streets are labelled from 1 in list order, to the left of the grid.
 				g.DrawString("Y"+(i+1).ToString(),new Font("Arial",6),
-					Brushes.Black,new RectangleF(x-30,yy-5,20,10));
+					Brushes.Black,new RectangleF(x-30,vy-5,20,10));
 			}
 			for(int i=0;i<_hStreets.Count;i++){
 				HStreet hStreet=(HStreet)_hStreets[i];
@@ -188,7 +188,7 @@ namespace Ralviza
 			if(story < _stories){
 				// && binds tighter than ||, so this branch runs for method 1 in any mode, or
 				// method 0 in general mode; only those cases also draw the Pr null walls.
-				if(JudgeMethod==0 && JudgeMode==JudgeModeType.General || JudgeMethod==1){
+				if(JudgeMethod==0 && JudgeMode==JudgeModes.GeneralMode || JudgeMethod==1){
 					if(isGeneral){
 						ArrayList xNullWalls=(ArrayList)_xNullWalls_gen[story];
 						for(int j=0;j<xNullWalls.Count;j++){
@@ -313,7 +313,7 @@ namespace Ralviza
 			if(story < _stories){
 				ArrayList pillars=_pillars[story];
 				if(JudgeMethod == 1){
-					if(JudgeMode==JudgeModeType.General){
+					if(JudgeMode==JudgeModes.GeneralMode){
 						for(int i=0;i<pillars.Count;i++){
 							int j;
 							// A break leaves j below Count, which excludes the pillar. continue
@@ -428,7 +428,7 @@ namespace Ralviza
 				//検討用の通し柱
 				ArrayList outNullPillars=new ArrayList();
 				if(JudgeMethod == 1){
-					if(JudgeMode==JudgeModeType.General){
+					if(JudgeMode==JudgeModes.GeneralMode){
 						// From here pillars holds NullPillar objects instead of the story's
 						// pillars.
 						pillars=_nullPillars_gen[story];

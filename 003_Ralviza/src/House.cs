@@ -16,6 +16,23 @@ namespace Ralviza
 		/// </summary>
 		public const int EntityNumber = 11;
 
+		/// <summary>
+		/// 要素の種類。値は makeEntityList が _entity[s] に並べる位置。
+		/// </summary>
+		public enum GlyphType
+		{
+			OUTLINE, ACCESSORY, FLOOR, WALLOUT, WALLIN, WINDOW, BRACE, MUDWALL, PILLAR, COMPOUNDWALL, ROOF
+		}
+
+		/// <summary>
+		/// 一般診断法の必要耐力の求め方。Simple は略算（eKfl は四分割法）、Sensitive は精算（eKfl は偏心率）。
+		/// </summary>
+		public enum TypeOfQr_gen
+		{
+			Simple,
+			Sensitive
+		}
+
 		private bool _generalstoryheight;
 
 		private int _module;
@@ -899,7 +916,7 @@ namespace Ralviza
 			}
 			for (int j = 0; j < 11; j++)
 			{
-				ViewMode[j] = GlyphViewMode.normal;
+				ViewMode[j] = GlyphViewMode.Visible;
 			}
 			_hStreets = new ArrayList();
 			_vStreets = new ArrayList();

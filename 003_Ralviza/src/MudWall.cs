@@ -156,7 +156,7 @@ namespace Ralviza
             switch (this._viewMode)
             {
                 
-                case GlyphViewMode.__Selected:
+                case GlyphViewMode.Visible:
                     if (_selected)
                     {
                         pen = new Pen(new SolidBrush(Color.Red), lindWeight);
@@ -181,7 +181,7 @@ namespace Ralviza
                     break;
 
                 
-                case GlyphViewMode.Reference:
+                case GlyphViewMode.HalfVisible:
 
                     pen = new Pen(new SolidBrush(Color.LightGray), lindWeight);
                     Pen sPen = new Pen(new SolidBrush(Color.LightGray), 1);

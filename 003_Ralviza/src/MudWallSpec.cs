@@ -45,7 +45,7 @@ namespace Ralviza
             string personal_folderName_system = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // The built-in file is read first, so system entries always come before user entries
             // in _specList; indexes such as the one used by MudWallSpec(int) depend on that order.
-            StreamReader sr_setumei_system = new StreamReader(personal_folderName_system + @"\SampleOrganization\仕様リスト_システム\土塗り壁仕様リスト.csv");
+            StreamReader sr_setumei_system = new StreamReader(personal_folderName_system + @"\サンプル団体\仕様リスト_システム\土塗り壁仕様リスト.csv");
             // The first line is a title line and is skipped; saveList writes the same title back.
             sr_setumei_system.ReadLine();
             int i = 0;
@@ -129,7 +129,7 @@ namespace Ralviza
 
             // User rows go through the same sorting as built-in rows but are flagged isDefault
             // false, which is what saveList uses to write them back to this file.
-            sr_setumei_system = new StreamReader(personal_folderName_system + @"\SampleOrganization\仕様リスト_システム\User土塗り壁仕様リスト.csv");
+            sr_setumei_system = new StreamReader(personal_folderName_system + @"\サンプル団体\仕様リスト_システム\User土塗り壁仕様リスト.csv");
             sr_setumei_system.ReadLine();
             i = 0;
             while ((sr_system = sr_setumei_system.ReadLine()) != null)
@@ -661,7 +661,7 @@ namespace Ralviza
             string personal_folderName_system = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // Both files are rewritten in full from _specList, split by IsDefault; rows in the
             // sub-lists but no longer in _specList are not written.
-            StreamWriter sw_now_system = new StreamWriter(personal_folderName_system + @"\SampleOrganization\仕様リスト_システム\土塗り壁仕様リスト.csv");
+            StreamWriter sw_now_system = new StreamWriter(personal_folderName_system + @"\サンプル団体\仕様リスト_システム\土塗り壁仕様リスト.csv");
             sw_now_system.WriteLine("土塗り壁仕様リスト_システム");
             for (int i = 0; i < _specList.Count; i++)
             {
@@ -685,7 +685,7 @@ namespace Ralviza
             }
             sw_now_system.Close();
 
-            sw_now_system = new StreamWriter(personal_folderName_system + @"\SampleOrganization\仕様リスト_システム\User土塗り壁仕様リスト.csv");
+            sw_now_system = new StreamWriter(personal_folderName_system + @"\サンプル団体\仕様リスト_システム\User土塗り壁仕様リスト.csv");
             sw_now_system.WriteLine("土塗り壁仕様リスト_システム");
             for (int i = 0; i < _specList.Count; i++)
             {

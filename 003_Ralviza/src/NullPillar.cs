@@ -239,7 +239,7 @@ namespace Ralviza
                 g.DrawLine(pen, 0.0f, 4.0f * w, 2.0f, -2.0f);
 
                 string value = "";
-                if (this._judgeMode == JudgeModes.GENERAL)
+                if (this._judgeMode == JudgeModes.GeneralMode)
                 {
                     value = this.Strength_gen.x.ToString("0.00");
                     string value2 = this.Strength_gen.y.ToString("0.00");
@@ -403,7 +403,7 @@ namespace Ralviza
                     float x2;
                     float y;
                     float y2;
-                    if (_judgeMode == JudgeModes.GENERAL)
+                    if (_judgeMode == JudgeModes.GeneralMode)
                     {
                         x = (float)(scale * this.Ll_gen) - 2.0f;
                         x2 = (float)(scale * this.Lr_gen) - 2.0f;
@@ -460,7 +460,7 @@ namespace Ralviza
                     float x2;
                     float y;
                     float y2;
-                    if (_judgeMode == JudgeModes.GENERAL)
+                    if (_judgeMode == JudgeModes.GeneralMode)
                     {
                         x = (float)(scale * this.Ll_gen) - 2.0f;
                         x2 = (float)(scale * this.Lr_gen) - 2.0f;

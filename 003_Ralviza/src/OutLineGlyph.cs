@@ -98,7 +98,7 @@ namespace Ralviza
             {
                 switch (_viewMode)
                 {
-                    case GlyphViewMode.Normal:
+                    case GlyphViewMode.Visible:
 
                         if (_selected)
                         {
@@ -110,7 +110,7 @@ namespace Ralviza
                         }
                         break;
 
-                    case GlyphViewMode.Gray:
+                    case GlyphViewMode.HalfVisible:
 
                         p1 = new Pen(Brushes.LightGray, width);
                         break;

@@ -352,7 +352,7 @@ namespace Ralviza {
       // The colours set just above are used for every mode other than Erasing and History. Erasing
       // turns the pillar red only when it is selected.
       switch(_viewMode) {
-			case GlyphViewMode.Erasing:
+			case GlyphViewMode.Visible:
 	  		if(_selected){
 		    	black=Color.Red;
 		    	rColor=Color.Red;
@@ -361,7 +361,7 @@ namespace Ralviza {
 		    	rColor=Color.Magenta;
 	  		}
           break;
-			case GlyphViewMode.History:
+			case GlyphViewMode.HalfVisible:
 		    black=Color.LightGray;
 	      rColor=Color.LightGray;
           break;
@@ -876,17 +876,17 @@ namespace Ralviza {
 
  	/// <summary>
  	/// The _gen and _sen variants differ only in the wall and brace values used under the
- 	/// effective-magnification method. Under NormalMethod both return the same N_normal.
+ 	/// effective-magnification method. Under Use1460Method both return the same N_normal.
  	/// </summary>
  	public double N_gen() {
-		if(RankIMethod==RankIMethodConstants.NormalMethod)
+		if(RankIMethod==RankIMethodConstants.Use1460Method)
 		    return N_normal();
 		else
 		    return N_byEffectiveMag_gen();
     }
 
     public double N_sen() {
-		if(RankIMethod==RankIMethodConstants.NormalMethod)
+		if(RankIMethod==RankIMethodConstants.Use1460Method)
 		    return N_normal();
 		else
 		    return N_byEffectiveMag_sen();
@@ -979,14 +979,14 @@ namespace Ralviza {
 
 
 		public double A1_gen() {
-			if(RankIMethod==RankIMethodConstants.NormalMethod)
+			if(RankIMethod==RankIMethodConstants.Use1460Method)
 				return A1_normal();
 			else
 				return A1_byEffectiveMag_gen();
 		}
 
 		public double A1_sen() {
-			if(RankIMethod==RankIMethodConstants.NormalMethod)
+			if(RankIMethod==RankIMethodConstants.Use1460Method)
 				return A1_normal();
 			else
 				return A1_byEffectiveMag_sen();
@@ -1157,14 +1157,14 @@ namespace Ralviza {
 		}
 
 		public double A2_gen() {
-			if(RankIMethod==RankIMethodConstants.NormalMethod)
+			if(RankIMethod==RankIMethodConstants.Use1460Method)
 				return A2_normal();
 			else
 				return A2_byEffectiveMag_gen();
 		}
 
 		public double A2_sen() {
-			if(RankIMethod==RankIMethodConstants.NormalMethod)
+			if(RankIMethod==RankIMethodConstants.Use1460Method)
 				return A2_normal();
 			else
 				return A2_byEffectiveMag_sen();

@@ -235,7 +235,7 @@ namespace Ralviza
 			// Gray mode keeps the default orange fill but draws a 2-pixel dotted blue outline.
 			if( drawMode == DrawMode.Normal ){
 				switch( _viewMode ){
-					case Cad.GlyphViewMode.Mode1:
+					case Cad.GlyphViewMode.Visible:
 						if( _selected ){
 							pen1 = new System.Drawing.Pen( System.Drawing.Brushes.LightSteelBlue, width);
 							brush = new System.Drawing.SolidBrush( 
@@ -246,7 +246,7 @@ namespace Ralviza
 								System.Drawing.Color.FromArgb( 80, System.Drawing.Color.Orange ) ) ;
 						}
 						break;
-					case Cad.GlyphViewMode.Mode2:
+					case Cad.GlyphViewMode.HalfVisible:
 						pen1 = new System.Drawing.Pen( System.Drawing.Brushes.LightGray, width);
 						brush = new System.Drawing.SolidBrush( 
 							System.Drawing.Color.FromArgb( 80, System.Drawing.Color.LightYellow ) );

@@ -178,7 +178,7 @@ namespace Ralviza
             {
                 // Any view mode other than Normal or Background keeps the spec colour set above,
                 // and tarekabe walls are then drawn solid.
-                case Cad.GlyphViewMode.Normal:
+                case Cad.GlyphViewMode.Visible:
                     if (_selected == true)
                     {
                         pen = new Pen(new SolidBrush(Color.Red), 3.0f);
@@ -197,7 +197,7 @@ namespace Ralviza
                     }
                     break;
 
-                case Cad.GlyphViewMode.Background:
+                case Cad.GlyphViewMode.HalfVisible:
                     pen = new Pen(Brushes.LightGray, 3.0f);
                     fontBrush = Brushes.LightGray;
 

@@ -182,7 +182,7 @@ namespace Ralviza
             // selection in red.
             switch (_viewMode)
             {
-                case GlyphViewMode.DEFAULT:
+                case GlyphViewMode.Visible:
                     if (_selected)
                     {
                         b = Brushes.Red;
@@ -192,7 +192,7 @@ namespace Ralviza
                         b = Brushes.Black;
                     }
                     break;
-                case GlyphViewMode.FROZEN:
+                case GlyphViewMode.HalfVisible:
                     b = Brushes.LightGray;
                     break;
 

@@ -3,8 +3,6 @@ using Geometry;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Dorvofen.GlyphElements;
-using Dorvofen.Toolbox;
 namespace Ralviza
 {
 	/// <summary>

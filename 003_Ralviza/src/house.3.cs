@@ -1,12 +1,8 @@
 using System;
 using System.Collections;
 using Geometry;
-using XYZ.Entity;
 using System.Windows.Forms;
-using XYZ;
-using Job;
 using TextFormater;
-using XYZ.DetailSheet;
 
 namespace Ralviza
 {
