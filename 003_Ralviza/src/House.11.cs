@@ -890,5 +890,7 @@ namespace Ralviza
 			
 			return flag;
 		}
+		// SKELETON: replaced by real code (issue 3)
+		public System.Collections.Generic.List<RoofGlyph> makeRoofGlyph(int story, System.Collections.Generic.List<Geometry.Point2D> midPoints, bool direction) { throw new NotImplementedException(); }
 	}
 }

@@ -1,0 +1,12 @@
+// SKELETON: replaced by real code (issue 3)
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+using Cad;
+using Geometry;
+namespace Ralviza {
+public class PillarMaker {
+	public static int DefaultJoint { get { throw new NotImplementedException(); } set { } }
+}
+}
