@@ -251,13 +251,48 @@ namespace Ralviza
 			new float[11] { 0f, 0.16f, 0.16f, 0.24f, 0.035f, 0.151f, 0.151f, 0.151f, 0.151f, 0.151f, 0f }
 		};
 
-		private static double[][] Ci_sen2;
+		/// <summary>
+		/// 一般診断法の床面積あたりの必要耐力 (kN/m2, Z=1)、簡便な求め方。[重さ 0 軽い/1 重い/2 非常に重い][列]、
+		/// 列は getCol の順: 0 平屋、1 2階建ての2階、2 同1階、3 3階建ての3階、4 同2階、5 同1階。
+		/// </summary>
+		private static double[][] Ci_gen = new double[3][]
+		{
+			new double[6] { 0.28, 0.37, 0.83, 0.43, 0.98, 1.34 },
+			new double[6] { 0.40, 0.53, 1.06, 0.62, 1.25, 1.66 },
+			new double[6] { 0.64, 0.78, 1.41, 0.91, 1.59, 2.07 }
+		};
 
-		private static double[][] Ci_gen;
+		/// <summary>
+		/// 精算法の床面積あたりの必要耐力の係数 (kN/m2, Z=1)。Ci_gen と同じ並びで、列ごとの K (K2, K1, K6, K4·K5, K3) を掛けて使う。
+		/// 値は C0=0.2 × 上に載る単位重量の和: 屋根の階 1.4/2.0/3.2、床の階 2.2/2.6/2.9 kN/m2 (WeightTableForGC)。
+		/// </summary>
+		private static double[][] Ci_gen_sensitive = new double[3][]
+		{
+			new double[6] { 0.28, 0.28, 0.72, 0.28, 0.72, 1.16 },
+			new double[6] { 0.40, 0.40, 0.92, 0.40, 0.92, 1.44 },
+			new double[6] { 0.64, 0.64, 1.22, 0.64, 1.22, 1.80 }
+		};
 
-		private static double[][] Ci_gen_sensitive;
+		/// <summary>
+		/// setQr_sen2 用。Ci_gen_sensitive と同じ表。
+		/// </summary>
+		private static double[][] Ci_sen2 = Ci_gen_sensitive;
 
-		private static double[][] WeightTableForGC;
+		/// <summary>
+		/// 重心計算の単位荷重 W (kN/m2)。行は 3×重さ+階数-1、列は階 (0 が1階)。最上階は屋根の階、下の階は床の階の重さ。
+		/// </summary>
+		private static double[][] WeightTableForGC = new double[9][]
+		{
+			new double[3] { 1.4, 0.0, 0.0 },
+			new double[3] { 2.2, 1.4, 0.0 },
+			new double[3] { 2.2, 2.2, 1.4 },
+			new double[3] { 2.0, 0.0, 0.0 },
+			new double[3] { 2.6, 2.0, 0.0 },
+			new double[3] { 2.6, 2.6, 2.0 },
+			new double[3] { 3.2, 0.0, 0.0 },
+			new double[3] { 2.9, 3.2, 0.0 },
+			new double[3] { 2.9, 2.9, 3.2 }
+		};
 
 		public ArrayList[] _xWalls;
 
