@@ -890,7 +890,126 @@ namespace Ralviza
 			
 			return flag;
 		}
-		// SKELETON: replaced by real code (issue 3)
-		public System.Collections.Generic.List<RoofGlyph> makeRoofGlyph(int story, System.Collections.Generic.List<Geometry.Point2D> midPoints, bool direction) { throw new NotImplementedException(); }
+		
+		/// <summary>
+		/// 切妻屋根の屋根面を作る．
+		/// midPoints comes from getMidPoints in pairs; each pair is the ridge (棟) of one strip of
+		/// the outline. With direction true the ridge runs along x and the gable ends are on the
+		/// vertical outline edges; with false it runs along y. Each ridge gets two sloped faces,
+		/// from the ridge out to the eave edge on either side, so the faces of all strips cover
+		/// the outline. As for the hip roof, the faces are then cut by the outline of the storey
+		/// above.
+		/// </summary>
+		public System.Collections.Generic.List<RoofGlyph> makeRoofGlyph( int story , System.Collections.Generic.List<Geometry.Point2D> midPoints , bool direction )
+		{
+			System.Collections.Generic.List<RoofGlyph> roofs = new System.Collections.Generic.List<RoofGlyph>();
+			if ( this._outlines[story].Count <= 0 ) return roofs;
+			
+			OutLineGlyph outline = (OutLineGlyph)this._outlines[story][0];
+			System.Collections.Generic.List<Geometry.Polygon2D> faces = new System.Collections.Generic.List<Geometry.Polygon2D>();
+			
+			// The work is done in (u, v): u along the ridge and v across it, so u is x when
+			// direction is true and y when it is false.
+			for ( int i = 0 ; i + 1 < midPoints.Count ; i += 2 )
+			{
+				double u0 = direction ? midPoints[i].x : midPoints[i].y;
+				double v0 = direction ? midPoints[i].y : midPoints[i].x;
+				double u1 = direction ? midPoints[i+1].x : midPoints[i+1].y;
+				double v1 = direction ? midPoints[i+1].y : midPoints[i+1].x;
+				// A pair with both ends at one u spans no strip.
+				if ( u0 == u1 ) continue;
+				
+				for ( int side = 0 ; side < 2 ; side ++ )
+				{
+					double e0 , e1;
+					if ( !this.gableEave( outline , u0 , v0 , u1 , v1 , side == 0 , direction , out e0 , out e1 ) ) continue;
+					
+					// Ridge ends first, then the eave ends under them: a quadrilateral that is a
+					// rectangle for a rectangular strip.
+					Geometry.Polygon2D face = new Geometry.Polygon2D( new Geometry.Point2D[]{
+						this.gablePoint( u0 , v0 , direction ) ,
+						this.gablePoint( u1 , v1 , direction ) ,
+						this.gablePoint( u1 , e1 , direction ) ,
+						this.gablePoint( u0 , e0 , direction ) } );
+					if ( face.area() > 0 )
+					{
+						faces.Add( face );
+					}
+				}
+			}
+			
+			for ( int i = 0 ; i < faces.Count ; i ++ )
+			{
+				// A face under the storey above keeps only the pieces outside that outline; a face
+				// wholly under it disappears.
+				if ( this._outlines[story+1].Count > 0 )
+				{
+					ArrayList pieces = new ArrayList();
+					Geometry.Polygon2D.difference( faces[i] , (Geometry.Polygon2D)this._outlines[story+1][0] , ref pieces );
+					for ( int j = 0 ; j < pieces.Count ; j ++ )
+					{
+						RoofGlyph piece = new RoofGlyph( (Geometry.Polygon2D)pieces[j] );
+						piece.ElementType = RoofGlyph.RoofElementType.Normal;
+						piece.Slope = (float)this.roofSlope[story];
+						roofs.Add( piece );
+					}
+				}
+				else
+				{
+					RoofGlyph roofGlyph = new RoofGlyph( faces[i] );
+					roofGlyph.ElementType = RoofGlyph.RoofElementType.Normal;
+					roofGlyph.Slope = (float)this.roofSlope[story];
+					roofs.Add( roofGlyph );
+				}
+			}
+			return roofs;
+		}
+		
+		/// <summary>
+		/// (u, v) を平面の点に戻す．
+		/// </summary>
+		private Geometry.Point2D gablePoint( double u , double v , bool direction )
+		{
+			return direction ? new Geometry.Point2D( u , v ) : new Geometry.Point2D( v , u );
+		}
+		
+		/// <summary>
+		/// 棟から見た軒の線．
+		/// The eave of a strip is the outline edge met first when going from the middle of the
+		/// ridge across it, to larger v (upper) or smaller v. Its line is read at both ridge ends,
+		/// e0 at u0 and e1 at u1. Returns false when no edge lies on that side.
+		/// </summary>
+		private bool gableEave( OutLineGlyph outline , double u0 , double v0 , double u1 , double v1 , bool upper , bool direction , out double e0 , out double e1 )
+		{
+			double uMid = ( u0 + u1 ) / 2.0;
+			double vRidge = ( v0 + v1 ) / 2.0;
+			bool found = false;
+			double vBest = 0;
+			e0 = 0;
+			e1 = 0;
+			
+			for ( int i = 0 ; i < outline.VertexCount ; i ++ )
+			{
+				Geometry.Point2D p = outline.Vertex[i];
+				Geometry.Point2D q = outline.Vertex[ ( i + 1 ) % outline.VertexCount ];
+				double pu = direction ? p.x : p.y;
+				double pv = direction ? p.y : p.x;
+				double qu = direction ? q.x : q.y;
+				double qv = direction ? q.y : q.x;
+				// Only edges that cross the middle of the strip count; gable-end edges (pu == qu)
+				// never do.
+				if ( Math.Min( pu , qu ) >= uMid || Math.Max( pu , qu ) <= uMid ) continue;
+				
+				double v = pv + ( qv - pv ) * ( uMid - pu ) / ( qu - pu );
+				if ( upper ? v <= vRidge : v >= vRidge ) continue;
+				if ( found && ( upper ? v >= vBest : v <= vBest ) ) continue;
+				
+				found = true;
+				vBest = v;
+				e0 = pv + ( qv - pv ) * ( u0 - pu ) / ( qu - pu );
+				e1 = pv + ( qv - pv ) * ( u1 - pu ) / ( qu - pu );
+			}
+			return found;
+		}
 	}
 }

@@ -1,12 +1,16 @@
-// SKELETON: replaced by real code (issue 3)
 using System;
-using System.Collections;
-using System.Drawing;
-using System.Windows.Forms;
-using Cad;
-using Geometry;
-namespace Ralviza {
-public class PillarMaker {
-	public static int DefaultJoint { get { throw new NotImplementedException(); } set { } }
-}
+
+namespace Ralviza
+{
+	/// <summary>
+	/// 柱の入力ツール. For now it holds only the default pillar-joint spec that House sets
+	/// (House.PillarJointSpecNumber); the drawing tool itself is to come.
+	/// </summary>
+	public class PillarMaker
+	{
+		/// <summary>
+		/// 新しい柱の柱頭・柱脚接合部: an index into PillarJoint._specList.
+		/// </summary>
+		public static int DefaultJoint;
+	}
 }
