@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
@@ -81,9 +81,40 @@ namespace Ralviza{
 
 		public void setValue(House h){
 			_house = h; //コメント表記のため
-			// Every storey from 0 to Stories-1 must have at least one outline; otherwise the sheet
-			// is left unfilled and the comment boxes stay disabled, although _house is already set
-			// so closing still saves.
+			// The checkboxes and comment boxes are filled from the house before the outline test, so
+			// reopening the sheet shows what putValue last saved, and closing never hands another
+			// house's comments to this one.
+			_gr1CB.Checked = h._groundCheck[0];
+			_gr2CB.Checked = h._groundCheck[1];
+			_gr3CB.Checked = h._groundCheck[2];
+			_gr4CB.Checked = h._groundCheck[3];
+			_gr5CB.Checked = h._groundCheck[4];
+			_gr6CB.Checked = h._groundCheck[5];
+
+			_fl1CB.Checked = h._slabCheck[0];
+			_fl2CB.Checked = h._slabCheck[1];
+			_fl3CB.Checked = h._slabCheck[2];
+			_fl4CB.Checked = h._slabCheck[3];
+			_fl5CB.Checked = h._slabCheck[4];
+			
+			_be1CB.Checked = h._beamCheck[0];
+			_be2CB.Checked = h._beamCheck[1];
+			_be3CB.Checked = h._beamCheck[2];
+
+			_grTB.Text = h._groundComment;
+			_flTB.Text = h._slabComment2;
+			_beTB.Text = h._beamComment2;
+
+			_groundTB2.Text = h._groundComment3;
+			_foundationTB2.Text = h._foundationComment3;
+			_slabTB2.Text = h._slabComment3;
+			_beamTB2.Text = h._beamComment3;
+			_roofTB2.Text = h._roofComment3;
+			_pillarTB2.Text = h._pillarComment3;
+
+			_otherComment.Text = h._otherComment_sen;
+			// Every storey from 0 to Stories-1 must have at least one outline; otherwise the result
+			// cells are left unfilled and the comment boxes stay disabled.
 			for(int i=0; i<h.Stories; i++){
 				if(h._outlines[i].Count == 0){
 					return;
@@ -474,37 +505,6 @@ namespace Ralviza{
 			_RtL.Text = h.Rt.ToString("0.00");
 
             
-			// The checkboxes and comment boxes are filled last from the house, so reopening the
-			// sheet shows what putValue last saved.
-			_gr1CB.Checked = h._groundCheck[0];
-			_gr2CB.Checked = h._groundCheck[1];
-			_gr3CB.Checked = h._groundCheck[2];
-			_gr4CB.Checked = h._groundCheck[3];
-			_gr5CB.Checked = h._groundCheck[4];
-			_gr6CB.Checked = h._groundCheck[5];
-
-			_fl1CB.Checked = h._slabCheck[0];
-			_fl2CB.Checked = h._slabCheck[1];
-			_fl3CB.Checked = h._slabCheck[2];
-			_fl4CB.Checked = h._slabCheck[3];
-			_fl5CB.Checked = h._slabCheck[4];
-			
-			_be1CB.Checked = h._beamCheck[0];
-			_be2CB.Checked = h._beamCheck[1];
-			_be3CB.Checked = h._beamCheck[2];
-
-			_grTB.Text = h._groundComment;
-			_flTB.Text = h._slabComment2;
-			_beTB.Text = h._beamComment2;
-
-			_groundTB2.Text = h._groundComment3;
-			_foundationTB2.Text = h._foundationComment3;
-			_slabTB2.Text = h._slabComment3;
-			_beamTB2.Text = h._beamComment3;
-			_roofTB2.Text = h._roofComment3;
-			_pillarTB2.Text = h._pillarComment3;
-
-			_otherComment.Text = h._otherComment_sen;
 
 		}
 
