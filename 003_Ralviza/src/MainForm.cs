@@ -82,5 +82,15 @@ namespace Ralviza
 		{
 			Application.Run(new MainForm());
 		}
+
+		/// <summary>
+		/// プログラムのバージョン（アセンブリのバージョン）。診断表の表紙に印字する。
+		/// </summary>
+		public static readonly string VERSION = typeof(MainForm).Assembly.GetName().Version.ToString();
+
+		/// <summary>
+		/// シリアル番号。このプロジェクトはライセンス情報を持たないので空。
+		/// </summary>
+		public const string SERIALNUMBER = "";
 	}
 }

@@ -4,8 +4,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using TextFormater;
-using Cad.Data;
-using Cad.Shape;
 
 namespace Ralviza
 { 
@@ -77,9 +75,9 @@ namespace Ralviza
 
 			int _ListNumber = WallOutSpec.ListNumber;
 			Table _TableWallOut;
-			// Outside NormalMode the table gets one row fewer than the list, so the row count
+			// Outside GeneralMode the table gets one row fewer than the list, so the row count
 			// assumes exactly one entry has Sign "?" and is left out below.
-			if(_house.JudgeMode == JudgeModes.NormalMode)
+			if(_house.JudgeMode == JudgeModes.GeneralMode)
 				_TableWallOut = new Table(_ListNumber + 1, 2);
 			else
 				_TableWallOut = new Table(_ListNumber, 2);
@@ -93,7 +91,7 @@ namespace Ralviza
 			_TableWallOut[0, 0].Text = "記号";
 			_TableWallOut[0, 1].Text = "名称";
 
-			if(_house.JudgeMode == JudgeModes.NormalMode)
+			if(_house.JudgeMode == JudgeModes.GeneralMode)
 			{
 				for(int i = 0; i < _ListNumber; i++)
 				{
@@ -118,7 +116,7 @@ namespace Ralviza
 				for(int i = 0; i < _ListNumber; i++)
 				{
 					WallOutSpec _spec = (WallOutSpec)(WallOutSpec._specList[i]);
-					// Entries with Sign "?" are not printed outside NormalMode; every other entry
+					// Entries with Sign "?" are not printed outside GeneralMode; every other entry
 					// keeps its list order.
 					if(_spec.Sign != "?")
 					{
@@ -150,7 +148,7 @@ namespace Ralviza
 			//************************************************追加ここから
 			_ListNumber = WallInSpec.ListNumber;
 			Table _TableWallIn;
-			if(_house.JudgeMode == JudgeModes.NormalMode)
+			if(_house.JudgeMode == JudgeModes.GeneralMode)
 				_TableWallIn = new Table(_ListNumber + 1, 2);
 			else
 				_TableWallIn = new Table(_ListNumber, 2);
@@ -163,7 +161,7 @@ namespace Ralviza
 			_TableWallIn[0, 0].Text = "記号";
 			_TableWallIn[0, 1].Text = "名称";
 
-			if(_house.JudgeMode == JudgeModes.NormalMode)
+			if(_house.JudgeMode == JudgeModes.GeneralMode)
 			{
 				for(int i = 0; i < _ListNumber; i++)
 				{
@@ -418,7 +416,7 @@ namespace Ralviza
 
 			int _ListNumber = BraceSpec.ListNumber;
 			Table _TableBrace;
-			// Here the row count drops for SensitiveMode, but the filling below checks NormalMode.
+			// Here the row count drops for SensitiveMode, but the filling below checks GeneralMode.
 			// The two conditions agree only when those are the only two modes.
 			if(_house.JudgeMode == JudgeModes.SensitiveMode)
 				_TableBrace = new Table(_ListNumber  , 2);
@@ -434,7 +432,7 @@ namespace Ralviza
 			_TableBrace[0, 0].Text = "記号";
 			_TableBrace[0, 1].Text = "名称";
 
-			if(_house.JudgeMode == JudgeModes.NormalMode)
+			if(_house.JudgeMode == JudgeModes.GeneralMode)
 			{
 				for(int i = 0; i < _ListNumber; i++)
 				{

@@ -138,9 +138,9 @@ namespace Ralviza
             strFormat.LineAlignment = StringAlignment.Center;
             ev.Graphics.DrawString("この診断表は，「ＸＹＺ耐震診断プログラム2012」によって出力されています．", new Font("ＭＳ 明朝", 9, FontStyle.Regular),
                 Brushes.Black, new Rectangle(50, 350, 649, 20), strFormat);
-            ev.Graphics.DrawString("バージョン：" + StartUpForm.VERSION, new Font("ＭＳ 明朝", 9, FontStyle.Regular),
+            ev.Graphics.DrawString("バージョン：" + MainForm.VERSION, new Font("ＭＳ 明朝", 9, FontStyle.Regular),
                 Brushes.Black, new Rectangle(50, 370, 649, 20), strFormat);
-            ev.Graphics.DrawString("シリアル：" + StartUpForm.SERIALNUMBER, new Font("ＭＳ 明朝", 9, FontStyle.Regular),
+            ev.Graphics.DrawString("シリアル：" + MainForm.SERIALNUMBER, new Font("ＭＳ 明朝", 9, FontStyle.Regular),
                 Brushes.Black, new Rectangle(50, 390, 649, 20), strFormat);
         }
 
@@ -309,9 +309,9 @@ namespace Ralviza
             // they appear over its fill.
             ev.Graphics.DrawString("この診断表は，「ＸＹＺ耐震診断プログラム2012」によって出力されています．", new Font("ＭＳ 明朝", 9, FontStyle.Regular),
                 Brushes.Black, new Rectangle(50, 345, 649, 20), strFormat);
-            ev.Graphics.DrawString("バージョン："+StartUpForm.VERSION, new Font("ＭＳ 明朝", 9, FontStyle.Regular),
+            ev.Graphics.DrawString("バージョン："+MainForm.VERSION, new Font("ＭＳ 明朝", 9, FontStyle.Regular),
                 Brushes.Black, new Rectangle(50, 365, 649, 20), strFormat);
-            ev.Graphics.DrawString("シリアル："+StartUpForm.SERIALNUMBER, new Font("ＭＳ 明朝", 9, FontStyle.Regular),
+            ev.Graphics.DrawString("シリアル："+MainForm.SERIALNUMBER, new Font("ＭＳ 明朝", 9, FontStyle.Regular),
                 Brushes.Black, new Rectangle(50, 385, 649, 20), strFormat);
         }
 

@@ -14,29 +14,8 @@ namespace Ralviza
 	/// <summary>
 	/// 床倍率の算定結果および偏心率・必要耐力をレポートとして印刷する為のパーツ
 	/// </summary>
-	public class SheetPrinter
+	public partial class SheetPrinter
 	{
-		/// <summary>
-		/// Read for floor lists by story (index 1 to 3), per-story areas, average floor ratios,
-		/// eccentricities, reductions and strengths; nothing here changes it.
-		/// </summary>
-		private House _house;
-
-		/// <summary>
-		/// 1階床に敷かれたFloorGlyphリストのうち、すでに印刷されたFloorGlyphの最終インデックス
-		/// </summary>
-		private int _printedFloor1;
-
-		/// <summary>
-		/// 印刷される2階床に敷かれたFloorGlyphリストのうち、すでに印刷されたFloorGlyphの最終インデックス
-		/// </summary>
-		private int _printedFloor2;
-
-		/// <summary>
-		/// 3階床に敷かれたFloorGlyphリストのうち、すでに印刷されたFloorGlyphの最終インデックス
-		/// </summary>
-		private int _printedFloor3;
-
 		/// <summary>
 		/// 平均床倍率の算定結果と偏心率による低減係数を印刷する
 		/// </summary>

@@ -50,9 +50,9 @@ namespace Ralviza
 			switch(_pageNumber_sen){
 				case 0:
 					{
-						// WELLBALANCED is the only mode that passes true; every other JudgeMode
+						// GeneralMode is the only mode that passes true; every other JudgeMode
 						// prints with false.
-						if(this._house.JudgeMode == JUDGMODE.WELLBALANCED){
+						if(this._house.JudgeMode == JudgeModes.GeneralMode){
 							print_bearingElement(sender, ev, _pageStory_sen, true);
 						}else{
 							print_bearingElement(sender, ev, _pageStory_sen, false);

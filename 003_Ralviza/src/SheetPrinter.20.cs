@@ -177,9 +177,9 @@ namespace Ralviza
 						ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 						_contPage++;
 						ev.HasMorePages = true;
-						// Without the プリント option, state 9 is skipped and the job goes straight to
+						// Without the Simple option, state 9 is skipped and the job goes straight to
 						// the wall checks in case 10.
-						if(_house.Qr_genOption == FormMain.QrOption.プリント)
+						if(_house.Qr_genOption == House.TypeOfQr_gen.Simple)
 						{
 							_pageNumber_gen++;
 						}else
@@ -188,8 +188,8 @@ namespace Ralviza
 						}
 						break;
 					case 9:
-						// From case 8 this state is reached only with プリント.
-						if(_house.Qr_genOption == FormMain.QrOption.プリント)
+						// From case 8 this state is reached only with Simple.
+						if(_house.Qr_genOption == House.TypeOfQr_gen.Simple)
 						{
 							print_gen41(sender,ev);
 							ev.Graphics.DrawString(_contPage.ToString(),new System.Drawing.Font("ＭＳ 明朝",10),System.Drawing.Brushes.Black,ev.PageBounds.Width/2,ev.PageBounds.Height - 40);
@@ -311,7 +311,7 @@ namespace Ralviza
 						}
 						break;
 					case 11:
-						if(_house.Qr_genOption != FormMain.QrOption.プリント)
+						if(_house.Qr_genOption != House.TypeOfQr_gen.Simple)
 						{
 							// _test6 runs 0 and 1 once each, 2 once per floor, 3 once, and then
 							// any value from 4 prints the closing page, resets _test6 and leaves
@@ -537,9 +537,9 @@ namespace Ralviza
 						break;
 					case 9:
 						// In this layout case 8 always advances by one, so this state is entered
-						// with either option. Without プリント it draws nothing and leaves _contPage
+						// with either option. Without Simple it draws nothing and leaves _contPage
 						// unchanged.
-						if(_house.Qr_genOption == FormMain.QrOption.プリント)
+						if(_house.Qr_genOption == House.TypeOfQr_gen.Simple)
 						{
 							print_gen41(sender,ev);
 							ev.Graphics.DrawString(_contPage.ToString(),new System.Drawing.Font("ＭＳ 明朝",10),System.Drawing.Brushes.Black,ev.PageBounds.Width/2,ev.PageBounds.Height - 40);
@@ -642,7 +642,7 @@ namespace Ralviza
 						}
 						break;
 					case 11:
-						if(_house.Qr_genOption != FormMain.QrOption.プリント)
+						if(_house.Qr_genOption != House.TypeOfQr_gen.Simple)
 						{
 							switch(_test6)
 							{

@@ -50,7 +50,7 @@ namespace Ralviza
 
                     // Pillar totals are only recomputed for this judge method. For other methods
                     // the per-storey pillar totals keep whatever values they had before.
-                    if (_house.JudgeMethod == JudgeMethod.保有水平耐力比)
+                    if (_house.JudgeMethod == 1)
                     {
                         int xnPillar = _house._xNorthPillars[j].Count;
                         int xsPillar = _house._xSouthPillars[j].Count;
@@ -311,7 +311,7 @@ namespace Ralviza
                     _yWallNumber_sen[j] = _house._ySolidWalls[j].Count;
                     // As in the general sheet, pillar counts are only refreshed for this judge
                     // method.
-                    if (_house.JudgeMethod == JudgeMethod.保有水平耐力比)
+                    if (_house.JudgeMethod == 1)
                     {
                         _xPillarNumber_sen[j] = _house._xNullPillars_sen[j].Count;
                         _yPillarNumber_sen[j] = _house._yNullPillars_sen[j].Count;

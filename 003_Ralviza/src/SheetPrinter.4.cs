@@ -13,13 +13,8 @@ namespace Ralviza
     /// Prints the structural assessment report pages for the house held in _house. Each print_*
     /// method is a PrintPage handler that draws one page at fixed page coordinates.
     /// </summary>
-    public class SheetPrinter
+    public partial class SheetPrinter
     {
-    #region メンバ変数
-        //表示する物件
-        private House _house;
-    #endregion
-
     #region 表示系
 
         #region 品質劣化対策（劣化対策等級）についての検討
@@ -38,7 +33,7 @@ namespace Ralviza
             float fScale = (float)1.0;
 
             //テーブルの表示
-            if (_house.Qr_genOption == Define.GenQrOption.Normal)
+            if (_house.Qr_genOption == House.TypeOfQr_gen.Simple)
             {
                 //床の仕様を記載
                 ev.Graphics.DrawString("【床の仕様】", new Font("MS ゴシック", 9), Brushes.Black, 50, 95);
@@ -57,7 +52,7 @@ namespace Ralviza
                 table[0, 3].Text = "領域の必要耐力Qr\r\n[kN]";
                 // The strength column shows walls only, or walls plus other elements, matching the
                 // sum used in the rows below.
-                if (_house.JudgeMethod == Define.JudgeMethod.WallOnly)
+                if (_house.JudgeMethod == 0)
                 {
                     table[0, 4].Text = "領域毎の壁の耐力\r\n[kN]";
                     table[0, 5].Text = "充足率\r\n" + "Qw/Qr";
@@ -109,7 +104,7 @@ namespace Ralviza
 
                     // In Both mode the available strength is wall strength Pw plus other elements
                     // Pe, the same sum used in the Qu/Qr ratio heading.
-                    if (_house.JudgeMethod == Define.JudgeMethod.Both)
+                    if (_house.JudgeMethod == 1)
                     {
                         table[9 - 4 * i, 4].Text = (_house.northPw[i] + _house.northPe[i]).ToString("0.00");
                         table[9 - 4 * i + 1, 4].Text = (_house.southPw[i] + _house.southPe[i]).ToString("0.00");

@@ -9,26 +9,8 @@ namespace Ralviza
     /// <summary>
     /// 大分様式2 印刷用クラス
     /// </summary>
-    public class SheetPrinter
+    public partial class SheetPrinter
     {
-        /// <summary>
-        /// The house whose per-storey wall and pillar lists and region totals are read by every
-        /// page below. It must be set before printing.
-        /// </summary>
-        private House _house;
-
-        /// <summary>
-        /// These are the total row counts per storey for each table. Each table is indexed by
-        /// storey and compared against the matching current-number array.
-        /// </summary>
-        private int[] _xWallNumber_gen, _yWallNumber_Pe_gen, _xPillarNumber_gen;//現時点でまだ計算していない引数を表す配列
-        /// <summary>
-        /// This is the print cursor per storey: how many rows of each table earlier pages have
-        /// already printed. Each print method advances it by the rows it drew, so calling a method
-        /// again for the same storey continues the table.
-        /// </summary>
-        private int[] _xWallCurrentNumber_gen, _yWallCurrentNumber_Pe_gen, _xPillarCurrentNumber_gen;//現時点で印刷しようとしている壁や柱の配列番号
-
         // ここから 5:誌面の算出
         #region ここから 誌面の算出
         #region ここから 4枚目-14.print_gen5y_1

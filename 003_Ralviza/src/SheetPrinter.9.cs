@@ -480,7 +480,7 @@ namespace Ralviza
             //罫線を整える-----
 
             //表示
-            zoom = walls_table.draw(ev.Graphics, zoom, 0, 0);
+            walls_table.draw(ev.Graphics, zoom, 0, 0);
 
             // This advances past the rows printed here. When gen_remains was capped, the next call
             // resumes at entry 25, 49 and so on.
@@ -825,7 +825,7 @@ namespace Ralviza
             //罫線を整える-----
 
             //表示
-            zoom = walls_table.draw(ev.Graphics, zoom, 0, 0);
+            walls_table.draw(ev.Graphics, zoom, 0, 0);
 
             // This advances the pillar count so the next call continues where this page stopped.
             _yPillarCurrentNumber_gen[story] += gen_remains;
@@ -1096,7 +1096,7 @@ namespace Ralviza
                 }
             }
 
-            zoom = genTable.draw(ev.Graphics, zoom, 0f, 0f);
+            genTable.draw(ev.Graphics, zoom, 0f, 0f);
         }
 
 

@@ -1,13 +1,11 @@
 using System;
 using System.Collections;
-using System.Geometry;
-using System.Cad;
 using System.Drawing;
 using System.Drawing.Printing;
 
 namespace Ralviza
 {
-	public class SheetPrinter
+	public partial class SheetPrinter
 	{
 		private House _house;
 
@@ -541,7 +539,7 @@ namespace Ralviza
 			string storyname = (story + 1).ToString() + "階";
 			int x = 50;
 			bool signOld = false;
-			if (_house.RankIMethod == RankIMethodType.Doukenbei)
+			if (_house.RankIMethod == RankIMethodConstants.UseNMethod)
 			{
 				signOld = true;
 			}
@@ -629,20 +627,15 @@ namespace Ralviza
 				// 小径[mm]
 				table[i + 2, 3].Text = pillar.Diameter.ToString("0");
 				//基礎
-				switch (_house.Foundation)
+				switch (_house.foundationGrade())
 				{
-					case Sellavia.Foundation.RankI:
+					case 0:
 						tmp4 = "Ⅰ";
 						break;
-					case Sellavia.Foundation.RankII1:
-					case Sellavia.Foundation.RankII2:
-					case Sellavia.Foundation.RankII1_6:
-					case Sellavia.Foundation.RankII2_6:
+					case 1:
 						tmp4 = "Ⅱ";
 						break;
-					case Sellavia.Foundation.RankIII:
-					case Sellavia.Foundation.RankIII1_6:
-					case Sellavia.Foundation.RankIII2_6:
+					case 2:
 						tmp4 = "Ⅲ";
 						break;
 					default:
