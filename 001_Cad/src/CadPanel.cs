@@ -61,7 +61,7 @@ namespace Cad
 		}
 
 	}
-	public class CadPanel : System.Windows.Forms.UserControl
+	public class CadPanel : System.Windows.Forms.UserControl, GlyphListener
 	{
 		
 		public event InputModeChangedHandler modeChanged;

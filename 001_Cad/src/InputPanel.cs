@@ -1365,6 +1365,7 @@ public class InputPanel : System.Windows.Forms.UserControl {
 		}
 	}
 	public void setPerspective() {
+		setProjector3Dper();
 		makePerspectiveObjects();
 	}
 	public void clearSnapPoints() {

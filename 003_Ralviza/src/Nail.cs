@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 namespace Ralviza
 {
@@ -6,6 +7,7 @@ namespace Ralviza
 	/// 釘の仕様（面材の留め付け）
 	/// </summary>
 	[Serializable]
+	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public class Nail
 	{
 		//釘の名称 (N50 など)

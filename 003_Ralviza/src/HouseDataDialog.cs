@@ -1,0 +1,210 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Ralviza
+{
+	/// <summary>
+	/// 建物データの入力フォーム: the house's properties in a property grid, and below it the
+	/// settings House keeps in fields (structure, before/after reinforcement, storey heights).
+	/// Every change is reported through OptionModified.
+	/// </summary>
+	public class HouseDataDialog : System.Windows.Forms.Form
+	{
+		private System.ComponentModel.IContainer components = null;
+		private System.Windows.Forms.PropertyGrid _propertyGrid;
+		private System.Windows.Forms.Panel _fieldPanel;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.ComboBox _structureCB;
+		private System.Windows.Forms.CheckBox _reinforcemanceCB;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.TextBox _height1TB;
+		private System.Windows.Forms.TextBox _height2TB;
+		private System.Windows.Forms.TextBox _height3TB;
+		private House _house;
+		private bool _setting;
+
+		public event optionModifiedHandler OptionModified;
+
+		public HouseDataDialog()
+		{
+			InitializeComponent();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this._propertyGrid = new System.Windows.Forms.PropertyGrid();
+			this._fieldPanel = new System.Windows.Forms.Panel();
+			this.label1 = new System.Windows.Forms.Label();
+			this._structureCB = new System.Windows.Forms.ComboBox();
+			this._reinforcemanceCB = new System.Windows.Forms.CheckBox();
+			this.label2 = new System.Windows.Forms.Label();
+			this._height1TB = new System.Windows.Forms.TextBox();
+			this._height2TB = new System.Windows.Forms.TextBox();
+			this._height3TB = new System.Windows.Forms.TextBox();
+			this._fieldPanel.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// _propertyGrid
+			// 
+			this._propertyGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this._propertyGrid.Location = new System.Drawing.Point(0, 0);
+			this._propertyGrid.Name = "_propertyGrid";
+			this._propertyGrid.Size = new System.Drawing.Size(392, 430);
+			this._propertyGrid.TabIndex = 0;
+			this._propertyGrid.PropertyValueChanged += new System.Windows.Forms.PropertyValueChangedEventHandler(this._propertyGrid_PropertyValueChanged);
+			// 
+			// _fieldPanel
+			// 
+			this._fieldPanel.Controls.Add(this._height3TB);
+			this._fieldPanel.Controls.Add(this._height2TB);
+			this._fieldPanel.Controls.Add(this._height1TB);
+			this._fieldPanel.Controls.Add(this.label2);
+			this._fieldPanel.Controls.Add(this._reinforcemanceCB);
+			this._fieldPanel.Controls.Add(this._structureCB);
+			this._fieldPanel.Controls.Add(this.label1);
+			this._fieldPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this._fieldPanel.Location = new System.Drawing.Point(0, 430);
+			this._fieldPanel.Name = "_fieldPanel";
+			this._fieldPanel.Size = new System.Drawing.Size(392, 64);
+			this._fieldPanel.TabIndex = 1;
+			// 
+			// label1
+			// 
+			this.label1.Location = new System.Drawing.Point(8, 8);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(48, 19);
+			this.label1.TabIndex = 0;
+			this.label1.Text = "構造";
+			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// _structureCB
+			// 
+			this._structureCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this._structureCB.Items.AddRange(new object[] {
+															  "在来軸組構造",
+															  "伝統構法",
+															  "枠組壁工法"});
+			this._structureCB.Location = new System.Drawing.Point(56, 8);
+			this._structureCB.Name = "_structureCB";
+			this._structureCB.Size = new System.Drawing.Size(120, 19);
+			this._structureCB.TabIndex = 1;
+			this._structureCB.SelectedIndexChanged += new System.EventHandler(this.handleField);
+			// 
+			// _reinforcemanceCB
+			// 
+			this._reinforcemanceCB.Location = new System.Drawing.Point(200, 8);
+			this._reinforcemanceCB.Name = "_reinforcemanceCB";
+			this._reinforcemanceCB.Size = new System.Drawing.Size(120, 19);
+			this._reinforcemanceCB.TabIndex = 2;
+			this._reinforcemanceCB.Text = "補強後";
+			this._reinforcemanceCB.CheckedChanged += new System.EventHandler(this.handleField);
+			// 
+			// label2
+			// 
+			this.label2.Location = new System.Drawing.Point(8, 36);
+			this.label2.Name = "label2";
+			this.label2.Size = new System.Drawing.Size(120, 19);
+			this.label2.TabIndex = 3;
+			this.label2.Text = "階高(m) 1階/2階/3階";
+			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// _height1TB
+			// 
+			this._height1TB.Location = new System.Drawing.Point(128, 36);
+			this._height1TB.Name = "_height1TB";
+			this._height1TB.Size = new System.Drawing.Size(56, 19);
+			this._height1TB.TabIndex = 4;
+			this._height1TB.Validated += new System.EventHandler(this.handleField);
+			// 
+			// _height2TB
+			// 
+			this._height2TB.Location = new System.Drawing.Point(192, 36);
+			this._height2TB.Name = "_height2TB";
+			this._height2TB.Size = new System.Drawing.Size(56, 19);
+			this._height2TB.TabIndex = 5;
+			this._height2TB.Validated += new System.EventHandler(this.handleField);
+			// 
+			// _height3TB
+			// 
+			this._height3TB.Location = new System.Drawing.Point(256, 36);
+			this._height3TB.Name = "_height3TB";
+			this._height3TB.Size = new System.Drawing.Size(56, 19);
+			this._height3TB.TabIndex = 6;
+			this._height3TB.Validated += new System.EventHandler(this.handleField);
+			// 
+			// HouseDataDialog
+			// 
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 12);
+			this.ClientSize = new System.Drawing.Size(392, 494);
+			this.Controls.Add(this._propertyGrid);
+			this.Controls.Add(this._fieldPanel);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
+			this.Name = "HouseDataDialog";
+			this.Text = "建物データ";
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.handleClosing);
+			this._fieldPanel.ResumeLayout(false);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		public void setHouse(House h)
+		{
+			_house = h;
+			_setting = true;
+			_propertyGrid.SelectedObject = h;
+			_structureCB.SelectedIndex = h.structure;
+			_reinforcemanceCB.Checked = h.reinforcemance;
+			_height1TB.Text = h.storyHeight[0].ToString();
+			_height2TB.Text = h.storyHeight[1].ToString();
+			_height3TB.Text = h.storyHeight[2].ToString();
+			_setting = false;
+		}
+
+		private void _propertyGrid_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
+		{
+			if(OptionModified != null) OptionModified(this, e);
+		}
+
+		/// <summary>
+		/// Writes the field controls into the house; a height that is not a number is shown
+		/// again as the house holds it.
+		/// </summary>
+		private void handleField(object sender, EventArgs e)
+		{
+			if(_setting) return;
+			_house.structure = _structureCB.SelectedIndex;
+			_house.reinforcemance = _reinforcemanceCB.Checked;
+			TextBox[] heights = { _height1TB, _height2TB, _height3TB };
+			for(int i = 0; i < 3; i++)
+			{
+				double h;
+				if(double.TryParse(heights[i].Text, out h)) _house.storyHeight[i] = h;
+				else heights[i].Text = _house.storyHeight[i].ToString();
+			}
+			_propertyGrid.Refresh();
+			if(OptionModified != null) OptionModified(this, new PropertyValueChangedEventArgs(null, null));
+		}
+
+		private void handleClosing(object sender, CancelEventArgs e)
+		{
+			e.Cancel = true;
+			Hide();
+		}
+	}
+}

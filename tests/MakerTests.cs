@@ -1,0 +1,160 @@
+using System;
+using System.Windows.Forms;
+using Cad;
+using Geometry;
+using Xunit;
+
+namespace Ralviza.Tests
+{
+	/// <summary>
+	/// Each drawing tool, chosen from the main window's input menu, turns clicks on the canvas into
+	/// glyphs in the house's lists of the current level.
+	/// </summary>
+	public class MakerTests : IDisposable
+	{
+		internal readonly MainForm form;
+		internal readonly InputPanel panel;
+
+		public MakerTests()
+		{
+			TestData.Install();
+			form = new MainForm();
+			form.Show();
+			panel = CadTests.Field<InputPanel>(form.CadPanel, "_inputPanel");
+		}
+
+		public void Dispose()
+		{
+			form.Dispose();
+		}
+
+		internal static MenuItem Item(Menu menu, string text)
+		{
+			foreach (MenuItem item in menu.MenuItems)
+			{
+				if (item.Text == text) return item;
+				MenuItem found = Item(item, text);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		internal void Tool(string text)
+		{
+			Item(form.Menu, text).PerformClick();
+		}
+
+		internal void Click(params double[] xy)
+		{
+			for (int i = 0; i < xy.Length; i += 2)
+			{
+				Point2D v = panel.WorldToView(new Point2D(xy[i], xy[i + 1]));
+				int x = (int)Math.Round(v.x), y = (int)Math.Round(v.y);
+				CadTests.Move(panel, x, y);
+				CadTests.Call(panel, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+			}
+		}
+
+		internal void Rectangle(double l, double b, double r, double t)
+		{
+			Click(l, b, r, b, r, t, l, t, l, b);
+		}
+
+		[Fact]
+		public void OutlineIsClosedOnItsStartPointAndReplacesTheLevelsOutline()
+		{
+			Tool("外形線");
+			Rectangle(0, 0, 3640, 2730);
+			Rectangle(0, 0, 5460, 3640);
+			Assert.Single(form.House._outlines[0]);
+			Assert.Equal(5460.0 * 3640.0, ((OutLineGlyph)form.House._outlines[0][0]).area(), 3);
+		}
+
+		[Fact]
+		public void AccessoryTakesTheOptionsKindAndHeight()
+		{
+			Tool("付属架構");
+			ComboBox type = CadTests.Field<ComboBox>(form.CadPanel.Parent.Controls.Find("_optionPanel", true)[0].Controls[0], "_typeCB");
+			type.SelectedIndex = 2;
+			Rectangle(0, 0, 1820, 910);
+			AccessoryGlyph storage = (AccessoryGlyph)form.House._accessories[0][0];
+			Assert.Equal(AccessoryGlyph.AccessoryType.Storage, storage.Type);
+			Assert.Equal(1.4, storage.StorageHeight);
+		}
+
+		[Fact]
+		public void FloorGetsTheFirstSpecAfterTheCutOut()
+		{
+			Tool("床");
+			Rectangle(0, 0, 3640, 3640);
+			FloorGlyph floor = (FloorGlyph)form.House._floors[0][0];
+			Assert.Equal(1, floor.Spec.Number);
+		}
+
+		[Fact]
+		public void OuterWallTakesTheSpecOfTheJudgeModesList()
+		{
+			Tool("外壁");
+			Click(0, 0, 3640, 0);
+			WallOutGlyph wall = (WallOutGlyph)form.House._extWalls[0][0];
+			Assert.True(wall.Spec.match((WallOutSpec)WallOutSpec._specListGeneralReinformance[0]));
+			Assert.Equal(3640, wall.Length);
+		}
+
+		[Fact]
+		public void CompoundWallGivesItsFacesAndFrameOnBothSides()
+		{
+			Tool("複合耐力壁");
+			CompoundWallSpec spec = ((CompoundWallOption)form.CadPanel.Parent.Controls.Find("_optionPanel", true)[0].Controls[0]).Spec;
+			Click(0, 0, 0, 2730);
+			int glyphs = 0;
+			foreach (int kind in new int[] { 3, 4, 6, 7 })
+				glyphs += form.House.Entity(0, (House.GlyphType)kind).Count;
+			int parts = 0;
+			foreach (object part in spec._wallList)
+				if (part != null) parts++;
+			Assert.Equal(parts, glyphs);
+			House h = form.House;
+			if (spec._wallList[0] != null && spec._wallList[2] != null && spec._wallList[0].GetType() == spec._wallList[2].GetType())
+			{
+				System.Collections.ArrayList faces = spec._wallList[0] is WallOutSpec ? h._extWalls[0] : h._intWalls[0];
+				Assert.NotEqual(((BearingWall)faces[0]).isNormalDirection(), ((BearingWall)faces[1]).isNormalDirection());
+			}
+		}
+
+		[Fact]
+		public void WindowTakesItsTypeStoryAndHeights()
+		{
+			Tool("開口");
+			Click(910, 0, 2730, 0);
+			WindowGlyph window = (WindowGlyph)form.House._windows[0][0];
+			Assert.Equal(WindowGlyph.WindowTypes.WINDOW, window.WindowType);
+			Assert.Equal(1820, window.Length);
+		}
+
+		[Fact]
+		public void PillarIsPlacedByOneClickWithTheDefaultJoint()
+		{
+			PillarMaker.DefaultJoint = 3;
+			Tool("柱");
+			Click(1820, 910);
+			PillarGlyph pillar = (PillarGlyph)form.House._pillars[0][0];
+			Assert.True(pillar.Position.equals(new Point2D(1820, 910)));
+			Assert.Equal(((PillarJoint)PillarJoint._specList[3]).Name, pillar.CapitalJoint.Name);
+			Assert.Equal(((PillarJoint)PillarJoint._specList[3]).Name, pillar.BaseJoint.Name);
+		}
+
+		[Fact]
+		public void GridLinesAreNumberedAndBecomeSnapLines()
+		{
+			Tool("通り芯(X)");
+			Click(1820, 0, 3640, 0);
+			Tool("通り芯(Y)");
+			Click(0, 2730);
+			Assert.Equal(new object[] { "X1", "X2" }, new object[] { ((HStreet)form.House.HStreets[0]).Name, ((HStreet)form.House.HStreets[1]).Name });
+			Assert.Equal(3640, ((HStreet)form.House.HStreets[1]).Position);
+			Assert.Equal(2730, ((VStreet)form.House.VStreets[0]).Position);
+			Assert.Equal(2, panel._xSnapPoints.Count);
+		}
+	}
+}
