@@ -7,7 +7,7 @@ namespace Ralviza
 {
 	/// <summary>
 	/// 建物データの入力フォーム: the house's properties in a property grid, and below it the
-	/// settings House keeps in fields (structure, before/after reinforcement, storey heights).
+	/// settings House keeps in fields (structure, before/after reinforcement, storey heights, soil class).
 	/// Every change is reported through OptionModified.
 	/// </summary>
 	public class HouseDataDialog : System.Windows.Forms.Form
@@ -22,6 +22,8 @@ namespace Ralviza
 		private System.Windows.Forms.TextBox _height1TB;
 		private System.Windows.Forms.TextBox _height2TB;
 		private System.Windows.Forms.TextBox _height3TB;
+		private System.Windows.Forms.Label label3;
+		private System.Windows.Forms.ComboBox _soilCB;
 		private House _house;
 		private bool _setting;
 
@@ -56,6 +58,8 @@ namespace Ralviza
 			this._height1TB = new System.Windows.Forms.TextBox();
 			this._height2TB = new System.Windows.Forms.TextBox();
 			this._height3TB = new System.Windows.Forms.TextBox();
+			this.label3 = new System.Windows.Forms.Label();
+			this._soilCB = new System.Windows.Forms.ComboBox();
 			this._fieldPanel.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -70,6 +74,8 @@ namespace Ralviza
 			// 
 			// _fieldPanel
 			// 
+			this._fieldPanel.Controls.Add(this._soilCB);
+			this._fieldPanel.Controls.Add(this.label3);
 			this._fieldPanel.Controls.Add(this._height3TB);
 			this._fieldPanel.Controls.Add(this._height2TB);
 			this._fieldPanel.Controls.Add(this._height1TB);
@@ -80,7 +86,7 @@ namespace Ralviza
 			this._fieldPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this._fieldPanel.Location = new System.Drawing.Point(0, 430);
 			this._fieldPanel.Name = "_fieldPanel";
-			this._fieldPanel.Size = new System.Drawing.Size(392, 64);
+			this._fieldPanel.Size = new System.Drawing.Size(392, 92);
 			this._fieldPanel.TabIndex = 1;
 			// 
 			// label1
@@ -147,10 +153,33 @@ namespace Ralviza
 			this._height3TB.TabIndex = 6;
 			this._height3TB.Validated += new System.EventHandler(this.handleField);
 			// 
+			// label3
+			// 
+			this.label3.Location = new System.Drawing.Point(8, 64);
+			this.label3.Name = "label3";
+			this.label3.Size = new System.Drawing.Size(120, 19);
+			this.label3.TabIndex = 7;
+			this.label3.Text = "地盤種別（精密診断法）";
+			this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// _soilCB
+			// 
+			this._soilCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this._soilCB.Items.AddRange(new object[] {
+														 "未設定",
+														 "第1種地盤",
+														 "第2種地盤",
+														 "第3種地盤"});
+			this._soilCB.Location = new System.Drawing.Point(128, 64);
+			this._soilCB.Name = "_soilCB";
+			this._soilCB.Size = new System.Drawing.Size(120, 19);
+			this._soilCB.TabIndex = 8;
+			this._soilCB.SelectedIndexChanged += new System.EventHandler(this.handleField);
+			// 
 			// HouseDataDialog
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 12);
-			this.ClientSize = new System.Drawing.Size(392, 494);
+			this.ClientSize = new System.Drawing.Size(392, 522);
 			this.Controls.Add(this._propertyGrid);
 			this.Controls.Add(this._fieldPanel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
@@ -170,6 +199,7 @@ namespace Ralviza
 			_propertyGrid.SelectedObject = h;
 			_structureCB.SelectedIndex = h.structure;
 			_reinforcemanceCB.Checked = h.reinforcemance;
+			_soilCB.SelectedIndex = h.classOfSoil;
 			_height1TB.Text = h.storyHeight[0].ToString();
 			_height2TB.Text = h.storyHeight[1].ToString();
 			_height3TB.Text = h.storyHeight[2].ToString();
@@ -190,6 +220,7 @@ namespace Ralviza
 			if(_setting) return;
 			_house.structure = _structureCB.SelectedIndex;
 			_house.reinforcemance = _reinforcemanceCB.Checked;
+			_house.classOfSoil = _soilCB.SelectedIndex;
 			TextBox[] heights = { _height1TB, _height2TB, _height3TB };
 			for(int i = 0; i < 3; i++)
 			{
