@@ -23,8 +23,10 @@ namespace Ralviza.Tests
 			panel = CadTests.Field<InputPanel>(form.CadPanel, "_inputPanel");
 		}
 
+		/// <summary>The info panels are shared by all glyphs of a kind: take them out before the window goes.</summary>
 		public void Dispose()
 		{
+			CadTests.Field<InfoPalette>(form, "_palette").Controls.Clear();
 			form.Dispose();
 		}
 

@@ -673,8 +673,8 @@ namespace Ralviza
 
 		/// <summary>
 		/// Selects what the click or rectangle hits: in the active layer, or on the whole level
-		/// when no layer is active (wall lines included when they are shown). The first glyph
-		/// fills the info palette and the others join it.
+		/// when no layer is active (wall lines included when they are shown). The glyph drawn last
+		/// (on top) fills the info palette and the others join it.
 		/// </summary>
 		private void handleSelecting(object sender, EventArgs e)
 		{
@@ -685,6 +685,7 @@ namespace Ralviza
 			else
 				foreach(ArrayList list in _house.Story(_story))
 					candidates.AddRange(list);
+			candidates.Reverse();
 			Glyph first = null;
 			foreach(Glyph g in candidates)
 			{
@@ -738,14 +739,11 @@ namespace Ralviza
 		private void _nullWallListMI_Click(object sender, EventArgs e)
 		{
 			ArrayList rows = new ArrayList();
-			foreach(ArrayList list in _house.NullWalls(_story))
+			foreach(NullWall wall in _house.NullWalls(_story))
 			{
-				foreach(NullWall wall in list)
-				{
-					NullWallDialogController row = new NullWallDialogController();
-					row.NullWall = wall;
-					rows.Add(row);
-				}
+				NullWallDialogController row = new NullWallDialogController();
+				row.NullWall = wall;
+				rows.Add(row);
 			}
 			new ListViewer("必要壁の一覧", rows).ShowDialog(this);
 		}

@@ -1,0 +1,241 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Cad;
+using Geometry;
+using Xunit;
+
+namespace Ralviza.Tests
+{
+	/// <summary>
+	/// The main window's jobs, driven through its own menus and handlers on a house drawn with
+	/// its own tools: a 3640 × 2730 storey with outer walls on every side and pillars at the
+	/// corners and at the middle of the long sides.
+	/// </summary>
+	public class MainFormTests : IDisposable
+	{
+		readonly MakerTests t = new MakerTests();
+		MainForm Form { get { return t.form; } }
+		House House { get { return t.form.House; } }
+
+		public void Dispose()
+		{
+			t.Dispose();
+		}
+
+		void Menu(string text)
+		{
+			MakerTests.Item(Form.Menu, text).PerformClick();
+			if (modalError != null) throw modalError;
+		}
+
+		void DrawStorey()
+		{
+			t.Tool("外形線");
+			t.Rectangle(0, 0, 3640, 2730);
+			t.Tool("外壁");
+			t.Click(0, 0, 3640, 0);
+			t.Click(3640, 0, 3640, 2730);
+			t.Click(3640, 2730, 0, 2730);
+			t.Click(0, 2730, 0, 0);
+			t.Tool("柱");
+			t.Click(0, 0, 1820, 0, 3640, 0, 3640, 2730, 1820, 2730, 0, 2730);
+		}
+
+		void Select(double x, double y)
+		{
+			CadTests.Call(Form, "handleSelecting", Form.CadPanel, new SelectionEventArgs(false, null, new Point2D(x, y)));
+		}
+
+		InfoPalette Palette { get { return CadTests.Field<InfoPalette>(Form, "_palette"); } }
+
+		[Fact]
+		public void StoreysAreSetAndTheOneBelowShowsGrey()
+		{
+			DrawStorey();
+			Menu("2階建て");
+			Assert.Equal(2, House.Stories);
+			Menu("2階");
+			ArrayList visible = CadTests.Field<ArrayList>(CadTests.Field<InputPanel>(Form.CadPanel, "_inputPanel"), "visibleFigures");
+			Assert.Same(House._outlines[0], visible[0]);
+			Assert.Equal(OutLineGlyph.DrawMode.Gray, ((OutLineGlyph)House._outlines[0][0]).drawMode);
+			Assert.NotNull(MakerTests.Item(Form.Menu, "R階（屋根面）"));
+		}
+
+		[Fact]
+		public void LayerEyeSetsItsViewModeAndTheNameMakesItActive()
+		{
+			DrawStorey();
+			LayerController walls = CadTests.Field<LayerController[]>(Form, "_layers")[3];
+			CadTests.Call(CadTests.Field<ViewButton>(walls, "_viewBtn"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+			Assert.Equal(GlyphViewMode.HalfVisible, House.ViewMode[3]);
+			Assert.Equal(GlyphViewMode.HalfVisible, ((Glyph)House._extWalls[0][0]).ViewMode);
+			walls.handleMouseDown(walls, null);
+			Assert.Equal(3, CadTests.Field<int>(Form, "_layer"));
+			Select(1820, 60);
+			Assert.True(((Glyph)House._extWalls[0][0]).Selected);
+			Assert.False(((Glyph)House._pillars[0][1]).Selected);
+		}
+
+		[Fact]
+		public void PerspectiveViewIsSetUp()
+		{
+			DrawStorey();
+			Menu("パース(&P)");
+			Assert.Equal(ViewModes.Parspective, Form.CadPanel.ViewMode);
+			Assert.NotNull(CadTests.Field<InputPanel>(Form.CadPanel, "_inputPanel").worldWindow3Dper);
+			Menu("平面(&2)");
+			Assert.Equal(ViewModes.View2D, Form.CadPanel.ViewMode);
+		}
+
+		[Fact]
+		public void SelectedGlyphsShowTheirPanelAndEditTogether()
+		{
+			DrawStorey();
+			t.Tool("柱");
+			CadTests.Call(Form, "handleSelecting", Form.CadPanel, new SelectionEventArgs(true, new Rectangle2D(-200, 200, -200, 3840), null));
+			PillarGlyph first = (PillarGlyph)House._pillars[0][0];
+			Assert.Same(first.InfoPalette, Palette.Controls[0]);
+			Assert.True(((PillarGlyph)House._pillars[0][2]).Selected);
+			Assert.False(((PillarGlyph)House._pillars[0][3]).Selected);
+		}
+
+		[Fact]
+		public void DeleteRemovesTheSelectedGlyphsAndRecalculates()
+		{
+			DrawStorey();
+			double pw = House.Pw[0].x;
+			Assert.True(pw > 0);
+			t.Tool("外壁");
+			Select(1820, 60);
+			Menu("削除(&D)");
+			Assert.Equal(3, House._extWalls[0].Count);
+			Assert.True(House.Pw[0].x < pw);
+		}
+
+		[Fact]
+		public void HouseDataChangesAreRecalculated()
+		{
+			DrawStorey();
+			double qr = House.Qr_gen[0];
+			Menu("建物データ(&B)...");
+			HouseDataDialog dialog = CadTests.Field<HouseDataDialog>(Form, "_houseDataDialog");
+			House.WeightRank = 1;
+			CadTests.Call(dialog, "_propertyGrid_PropertyValueChanged", dialog, new PropertyValueChangedEventArgs(null, 0));
+			Assert.True(House.Qr_gen[0] > qr);
+			CadTests.Field<TextBox>(dialog, "_height1TB").Text = "2.9";
+			CadTests.Call(dialog, "handleField", dialog, EventArgs.Empty);
+			Assert.Equal(2.9, House.storyHeight[0]);
+			dialog.Close();
+			Assert.False(dialog.IsDisposed);
+		}
+
+		[Fact]
+		public void ResultsFollowTheQrOption()
+		{
+			DrawStorey();
+			Label judge = CadTests.Field<Label>(Form, "_judgeL");
+			Assert.Contains(House.TotalJudgeString_gen, judge.Text);
+			Panel results = CadTests.Field<Panel>(Form, "_resultPanel");
+			Assert.Contains(CadTests.Field<ESimpleGeneral>(Form, "_simpleResult"), results.Controls.Cast<Control>());
+			House.Qr_genOption = House.TypeOfQr_gen.Sensitive;
+			CadTests.Call(Form, "recalc");
+			Assert.Contains(CadTests.Field<ENotSimpleGeneral>(Form, "_notSimpleResult"), results.Controls.Cast<Control>());
+			Assert.DoesNotContain(CadTests.Field<ESimpleGeneral>(Form, "_simpleResult"), results.Controls.Cast<Control>());
+		}
+
+		[Fact]
+		public void WallLinesAreShownSelectableAndListed()
+		{
+			DrawStorey();
+			Menu("必要壁の表示(&W)");
+			Assert.True(House.ShowNullWall);
+			LayerController pillars = CadTests.Field<LayerController[]>(Form, "_layers")[8];
+			pillars.handleMouseDown(pillars, null);
+			Assert.Equal(-1, CadTests.Field<int>(Form, "_layer"));
+			Select(910, 0);
+			Assert.IsType<NullWallInfoPanel>(Palette.Controls[0]);
+			int count = House.NullWalls(0).Count;
+			Assert.True(count >= 6);
+			ListViewer viewer = null;
+			Modal(delegate (Form f) { viewer = (ListViewer)f; });
+			Menu("必要壁の一覧(&L)...");
+			Assert.Equal(count, CadTests.Field<Panel>(viewer, "_listPanel").Controls.Count);
+		}
+
+		[Fact]
+		public void FloorSpecEditIsSavedAndCompoundWallChangesRefreshTheTools()
+		{
+			FloorSpec spec = (FloorSpec)FloorSpec._specList[2];
+			double mag = spec.Mag;
+			string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "サンプル団体", "仕様リスト_システム", "床仕様リスト.csv");
+			byte[] saved = File.ReadAllBytes(file);
+			try
+			{
+				Modal(delegate (Form f)
+				{
+					Panel rows = CadTests.Field<Panel>(f, "_listPanel");
+					FloorController row = (FloorController)rows.Controls[2];
+					CadTests.Call(row, "handleMouseDown", row, null);
+					spec.Mag = mag + 1;
+					CadTests.Call(f, "_propertyGrid_PropertyValueChanged", f, new PropertyValueChangedEventArgs(null, mag));
+				});
+				Menu("床仕様リスト(&F)...");
+				Assert.Contains((mag + 1).ToString(), File.ReadAllText(file));
+			}
+			finally
+			{
+				spec.Mag = mag;
+				File.WriteAllBytes(file, saved);
+			}
+			Modal(delegate (Form f) { Assert.IsType<CompoundWallViewer>(f); });
+			Menu("複合耐力壁仕様リスト(&C)...");
+		}
+
+		[Fact]
+		public void SavedHouseOpensWithTheSameResults()
+		{
+			DrawStorey();
+			string file = Path.GetTempFileName();
+			try
+			{
+				Form.saveFile(file);
+				double pw = House.Pw[0].x, value = House.TotalJudgeValue_gen;
+				House before = House;
+				Menu("新規(&N)");
+				Assert.Empty(House._extWalls[0]);
+				Form.openFile(file);
+				Assert.NotSame(before, House);
+				Assert.Equal(4, House._extWalls[0].Count);
+				Assert.Equal(pw, House.Pw[0].x, 6);
+				Assert.Equal(value, House.TotalJudgeValue_gen, 6);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		Exception modalError;
+
+		/// <summary>Runs act on the next modal window once it is shown, then closes it; Menu rethrows what act threw.</summary>
+		void Modal(Action<Form> act)
+		{
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (!f.Modal) continue;
+					timer.Stop();
+					try { act(f); } catch (Exception e) { modalError = e; } finally { f.Close(); }
+					return;
+				}
+			};
+			timer.Start();
+		}
+	}
+}
