@@ -220,6 +220,38 @@ namespace Ralviza.Tests
 
 		Exception modalError;
 
+		[Fact]
+		public void PreciseSheetShowsTheCalculatedHouseAndKeepsItsCommentsThroughSaveAndOpen()
+		{
+			DrawStorey();
+			House.storyHeight[0] = 2.8;
+			House.MaxHeight = 5.0;
+			House.EavesHeight = 3.0;
+			House.classOfSoil = 2;
+			Menu("精密診断法(&D)...");
+			SensitiveSheet sheet = CadTests.Field<SensitiveSheet>(Form, "_sensitiveSheet");
+			Assert.True(sheet.Visible);
+			Assert.False(double.IsNaN(House.Qr_sen[0]));
+			Assert.Equal(House.Qr_sen[0].ToString("0.00"), CadTests.Field<Label>(sheet, "_Qrx1CopyL").Text);
+			CadTests.Field<TextBox>(sheet, "_otherComment").Text = "土台に腐朽あり";
+			sheet.Close();
+			Assert.False(sheet.Visible);
+			Assert.Equal("土台に腐朽あり", House._otherComment_sen);
+			string file = Path.GetTempFileName();
+			try
+			{
+				Form.saveFile(file);
+				Menu("新規(&N)");
+				Assert.NotEqual("土台に腐朽あり", CadTests.Field<TextBox>(sheet, "_otherComment").Text);
+				Form.openFile(file);
+				Assert.Equal("土台に腐朽あり", CadTests.Field<TextBox>(sheet, "_otherComment").Text);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
 		/// <summary>Runs act on the next modal window once it is shown, then closes it; Menu rethrows what act threw.</summary>
 		void Modal(Action<Form> act)
 		{
