@@ -147,6 +147,19 @@ namespace Ralviza.Tests
 		}
 
 		[Fact]
+		public void RoofsAreGeneratedFromTheOutlinesOntoTheRoofLayer()
+		{
+			DrawStorey();
+			Menu("屋根の自動生成(&R)");
+			Assert.NotEmpty(House._roofs[1]);
+			double area = 0;
+			foreach (RoofGlyph roof in House._roofs[1])
+				area += roof.Area;
+			Assert.True(area >= 3.64 * 2.73 - 0.01);
+			Assert.Same(House._roofs[1], House.Entity(1, House.GlyphType.ROOF));
+		}
+
+		[Fact]
 		public void WallLinesAreShownSelectableAndListed()
 		{
 			DrawStorey();
