@@ -1418,9 +1418,10 @@ public class InputPanel : System.Windows.Forms.UserControl {
 			PrintDocument pd = new PrintDocument();
 			pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
 			pd.DefaultPageSettings.Landscape = true;
-			// Selects the second paper source; a printer with fewer than two sources throws, and
-			// the message box below reports it.
-			pd.DefaultPageSettings.PaperSource = pd.PrinterSettings.PaperSources[1];  // 用紙カセットのみ
+			// Selects the second paper source where the printer has one; a one-tray printer keeps
+			// its default source.
+			if(pd.PrinterSettings.PaperSources.Count > 1)
+				pd.DefaultPageSettings.PaperSource = pd.PrinterSettings.PaperSources[1];  // 用紙カセットのみ
 			System.Windows.Forms.PageSetupDialog setup = new PageSetupDialog();
 			setup.Document = pd;
 			// Printing continues even when the dialog is cancelled, because its result is not

@@ -24,6 +24,7 @@ namespace Ralviza
 		private System.Windows.Forms.MenuItem _newMI;
 		private System.Windows.Forms.MenuItem _openMI;
 		private System.Windows.Forms.MenuItem _saveMI;
+		private System.Windows.Forms.MenuItem _printMI;
 		private System.Windows.Forms.MenuItem _exitMI;
 		private System.Windows.Forms.MenuItem _editMI;
 		private System.Windows.Forms.MenuItem _selectMI;
@@ -125,6 +126,7 @@ namespace Ralviza
 			this._newMI = new System.Windows.Forms.MenuItem();
 			this._openMI = new System.Windows.Forms.MenuItem();
 			this._saveMI = new System.Windows.Forms.MenuItem();
+			this._printMI = new System.Windows.Forms.MenuItem();
 			this._exitMI = new System.Windows.Forms.MenuItem();
 			this._editMI = new System.Windows.Forms.MenuItem();
 			this._selectMI = new System.Windows.Forms.MenuItem();
@@ -173,6 +175,7 @@ namespace Ralviza
 																					this._newMI,
 																					this._openMI,
 																					this._saveMI,
+																					this._printMI,
 																					this._exitMI});
 			this._fileMI.Text = "ファイル(&F)";
 			this._newMI.Index = 0;
@@ -184,7 +187,17 @@ namespace Ralviza
 			this._saveMI.Index = 2;
 			this._saveMI.Text = "保存(&S)...";
 			this._saveMI.Click += new System.EventHandler(this._saveMI_Click);
-			this._exitMI.Index = 3;
+			this._printMI.Index = 3;
+			this._printMI.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																					 new System.Windows.Forms.MenuItem("一般診断表(&G)...", new System.EventHandler(this._printMI_Click)),
+																					 new System.Windows.Forms.MenuItem("精密診断表(&D)...", new System.EventHandler(this._printMI_Click)),
+																					 new System.Windows.Forms.MenuItem("平面図(&P)...", new System.EventHandler(this._printMI_Click)),
+																					 new System.Windows.Forms.MenuItem("耐力要素配置図(&B)...", new System.EventHandler(this._printMI_Click)),
+																					 new System.Windows.Forms.MenuItem("柱配置図（一般）(&C)...", new System.EventHandler(this._printMI_Click)),
+																					 new System.Windows.Forms.MenuItem("柱配置図（精密）(&R)...", new System.EventHandler(this._printMI_Click)),
+																					 new System.Windows.Forms.MenuItem("画面(&S)...", new System.EventHandler(this._printMI_Click))});
+			this._printMI.Text = "印刷(&P)";
+			this._exitMI.Index = 4;
 			this._exitMI.Text = "終了(&X)";
 			this._exitMI.Click += new System.EventHandler(this._exitMI_Click);
 			// 
@@ -891,6 +904,25 @@ namespace Ralviza
 				_sensitiveSheet.putValue(_house);
 			using(FileStream stream = File.Create(fileName))
 				_house.saveBinary(stream);
+		}
+
+		/// <summary>
+		/// 印刷: each report sheet is printed from the recalculated house; 画面 prints the canvas.
+		/// </summary>
+		private void _printMI_Click(object sender, EventArgs e)
+		{
+			recalc();
+			SheetPrinter printer = new SheetPrinter(_house);
+			switch(((MenuItem)sender).Index)
+			{
+				case 0: printer.print_gen(); break;
+				case 1: printer.print_sen(); break;
+				case 2: printer.print_plans(); break;
+				case 3: printer.print_bearingElements(); break;
+				case 4: printer.print_pillarPlans_gen(); break;
+				case 5: printer.print_pillarPlans_sen(); break;
+				default: _cadPanel.print(); break;
+			}
 		}
 
 		private void _exitMI_Click(object sender, EventArgs e)

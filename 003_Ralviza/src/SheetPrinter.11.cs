@@ -168,11 +168,11 @@ namespace Ralviza
                 table1[table1.RowSize-i-1, 1].Text = _house.Area[i].ToString("0.00");
                 double tmpArea;
                 tmpArea = 0;
-                // The balcony column also adds this storey's porch at 0.4, and the porch column
-                // below applies 0.4 to this storey's porch as well. The total column, by contrast,
-                // counts porch area at full weight, so the columns do not sum to the total.
-                if (i == 0) tmpArea = _house.balconyOutOfOutlineArea[i+1] * 0.4 + _house.balconyOutOfOutlineArea[i+2] * 0.4 + _house.porchOutOfOutlineArea1[i] * 0.4;
-                else if(i == 1) tmpArea = _house.balconyOutOfOutlineArea[i + 1] * 0.4 + _house.porchOutOfOutlineArea1[i] * 0.4;
+                // The balcony column holds the balconies only. The porch column below applies 0.4
+                // to this storey's porch, as House's load area does. The total column, by
+                // contrast, counts porch area at full weight, so the columns do not sum to the total.
+                if (i == 0) tmpArea = _house.balconyOutOfOutlineArea[i+1] * 0.4 + _house.balconyOutOfOutlineArea[i+2] * 0.4;
+                else if(i == 1) tmpArea = _house.balconyOutOfOutlineArea[i + 1] * 0.4;
                 table1[table1.RowSize - i-1, 2].Text = tmpArea.ToString("0.00");
                 tmpArea = 0;
                 if (i == 0) tmpArea = _house.storageAreaGen[i] + _house.storageAreaGen[i+1] + _house.storageAreaGen[i+2];

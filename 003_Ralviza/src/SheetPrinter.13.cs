@@ -330,7 +330,6 @@ namespace Ralviza
             bool isEmptyBraceJoint = false;
             int nFloor = _house.FloorList.Count;
             int nBraceJoint = _house.BraceJointList.Count;
-            int nPillarJoint = _house.PillarJointList.Count;
 
             int foundationCount, pillarJointCount;
             ArrayList pillarList = new ArrayList();
@@ -372,11 +371,6 @@ namespace Ralviza
                 nBraceJoint = 1;
                 isEmptyBraceJoint = true;
             }
-            if (nPillarJoint == 0)
-            {
-                nPillarJoint = 0;
-                isEmptyBraceJoint = true;
-            }
             // The same applies to floor specs: one blank row with the heading, and no list access.
             if (nFloor == 0)
             {
@@ -388,8 +382,8 @@ namespace Ralviza
             // eaves, and foundation types start at row 13. Brace joints start at i_1, pillar
             // joints at i_2 and floor specs at i_3, and i_4 is the row after the last floor spec.
             // For example, 2 foundation types, 1 brace joint, 2 joint types and 1 floor spec give
-            // i_1=15, i_2=16, i_3=18 and i_4=19.
-            Table child = new Table(12 + nBraceJoint + nPillarJoint + nFloor + foundationCount + pillarJointCount, 7);
+            // i_1=15, i_2=16, i_3=18 and i_4=19, the table's row count.
+            Table child = new Table(13 + nBraceJoint + nFloor + foundationCount + pillarJointCount, 7);
             child.setFont(new System.Drawing.Font("MS ゴシック", 9));
             child.setAlignment(StringAlignment.Center);
             child.setLineAlignment(StringAlignment.Center);

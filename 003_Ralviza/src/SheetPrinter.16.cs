@@ -123,7 +123,8 @@ namespace Ralviza
 					}
 					else//最後ぴったりに収まるとき
 					{
-						print1 = false; print2 = print3 = true;
+						// As for the first story above: the third story and table 12 go on the next page.
+						print1 = print3 = false; print2 = true;
 						sheet3 = true; sheet6 = false;
 						fit1 = false;
 					}
@@ -572,7 +573,7 @@ namespace Ralviza
 				// Keeps the third-story index in step with the rows drawn, the same way as the
 				// other stories.
 				if(sheet6)_printedFloor3 += restFloor3;
-				else _printedFloor3 += 20 - restFloor2;
+				else _printedFloor3 += floorLength3;
         
 				//次の表の位置を調節
 				space += 50f + 32f * floorLength3 + 70f;

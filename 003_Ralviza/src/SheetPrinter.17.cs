@@ -119,11 +119,11 @@ namespace Ralviza {
       // must stay in 0..2 for the ellipse to land on the table.
       int j0 = _house.GroundCondition_sen;
       int k = -1;
-      // Foundation values 0..1 map to the reinforced column, 2..3 to the unreinforced one, and
-      // anything higher to the stone/block column.
+      // Foundation values 0..1 map to the reinforced column, 2..3 and 6 (plain concrete) to the
+      // unreinforced one, and the others to the stone/block column.
       if (_house.Foundation <= 1) {
         k = 0;
-      } else if (_house.Foundation <= 3) {
+      } else if (_house.Foundation <= 3 || _house.Foundation == 6) {
         k = 1;
       } else {
         k = 2;
@@ -421,15 +421,13 @@ namespace Ralviza {
       table.DefaultPen = Pens.Black;
 
       bool[] b = new bool[6];
-      // b[0] and b[2] both come from IsDangerGround, so the ground and floor/roof-plane rows are
-      // always marked together.
       b[0] = _house.IsDangerGround();
       // The foundation row is marked by any non-empty comment; a null comment also counts as
       // non-empty here.
       if (_house._foundationComment != "") {
         b[1] = true;
       }
-      b[2] = _house.IsDangerGround();
+      b[2] = _house.IsDangerSlab();
       b[3] = _house.IsDangerPillar();
       b[4] = _house.IsDangerBeam();
       b[5] = _house.IsDangerRoof();

@@ -310,14 +310,13 @@ namespace Ralviza
                         ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
-                        // Advances when the printed counts for floors 1 to 3 add up to the plan
-                        // counts of _floors[1] to _floors[3], or when those plan counts add up to
-                        // fewer than 20. Index 0 of _floors is not counted. Example: counts 8, 7
-                        // and 0 sum to 15, which is below 20, so one page is printed and the
-                        // section ends. Counts 12, 10 and 3 sum to 25, so pages repeat until the
-                        // printed counts also sum to 25. The _printedFloor counters are not
-                        // changed in this handler.
-                        if (_printedFloor1 + _printedFloor2 + _printedFloor3 == _house._floors[1].Count + _house._floors[2].Count + _house._floors[3].Count || _house._floors[1].Count + _house._floors[2].Count + _house._floors[3].Count < 20)///すべて印刷したか、印刷するプランが20未満だった場合
+                        // Advances when the third story's table (and with it table 12) has been
+                        // printed and the printed counts for floors 1 to 3 add up to the plan
+                        // counts of _floors[1] to _floors[3]; a story never printed (-1) counts 0.
+                        // Index 0 of _floors is not counted. Example: counts 8, 7 and 0 print
+                        // floors 1 and 2 on one page and floor 3 with table 12 on the next. The
+                        // _printedFloor counters are not changed in this handler.
+                        if (_printedFloor3 != -1 && Math.Max(_printedFloor1, 0) + Math.Max(_printedFloor2, 0) + _printedFloor3 == _house._floors[1].Count + _house._floors[2].Count + _house._floors[3].Count)///すべて印刷した場合
                         {
                             _pageNumber_sen++;
                         }
@@ -660,10 +659,10 @@ namespace Ralviza
                         ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
-                        // Same end condition as in method 0. The section ends when the printed
-                        // counts for floors 1 to 3 match the plan counts, or when those plan
-                        // counts add up to fewer than 20.
-                        if (_printedFloor1 + _printedFloor2 + _printedFloor3 == _house._floors[1].Count + _house._floors[2].Count + _house._floors[3].Count || _house._floors[1].Count + _house._floors[2].Count + _house._floors[3].Count < 20)///すべて印刷したか、印刷するプランが20未満だった場合
+                        // Same end condition as in method 0. The section ends when the third
+                        // story's table has been printed and the printed counts for floors 1 to 3
+                        // match the plan counts.
+                        if (_printedFloor3 != -1 && Math.Max(_printedFloor1, 0) + Math.Max(_printedFloor2, 0) + _printedFloor3 == _house._floors[1].Count + _house._floors[2].Count + _house._floors[3].Count)///すべて印刷した場合
                         {
                             _pageNumber_sen++;
                         }

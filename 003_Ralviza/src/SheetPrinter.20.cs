@@ -24,7 +24,7 @@ namespace Ralviza
 		public void pd_PrintPage_gen(object sender, System.Drawing.Printing.PrintPageEventArgs ev)
 		{
 			// JudgeMethod 0 selects the first layout and any other value the second. The layouts
-			// differ in cases 4, 5, 6, 8, 10 and 11.
+			// differ in cases 5, 6, 10 and 11.
 			if(_house.JudgeMethod == 0)
 			{
 				switch(_pageNumber_gen)
@@ -467,9 +467,7 @@ namespace Ralviza
 						_pageNumber_gen++;
 						break;
 					case 4:
-						// This layout prints print_gen3 again in state 4, where the first layout
-						// uses print_gen31.
-						print_gen3(sender,ev);
+						print_gen31(sender,ev);
 						ev.Graphics.DrawString(_contPage.ToString(),new System.Drawing.Font("ＭＳ 明朝",10),System.Drawing.Brushes.Black,ev.PageBounds.Width/2,ev.PageBounds.Height - 40);
 						ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 						_contPage++;
@@ -533,12 +531,10 @@ namespace Ralviza
 						ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 						_contPage++;
 						ev.HasMorePages = true;
-						_pageNumber_gen++;
+						_pageNumber_gen += _house.Qr_genOption == House.TypeOfQr_gen.Simple ? 1 : 2;
 						break;
 					case 9:
-						// In this layout case 8 always advances by one, so this state is entered
-						// with either option. Without Simple it draws nothing and leaves _contPage
-						// unchanged.
+						// As in the first layout, case 8 comes here only with Simple.
 						if(_house.Qr_genOption == House.TypeOfQr_gen.Simple)
 						{
 							print_gen41(sender,ev);

@@ -171,6 +171,7 @@ namespace Ralviza
 
                 if (result == DialogResult.OK)
                 {
+                    dt = DateTime.Now;
                     pd.Print();
                 }
             }
@@ -206,6 +207,7 @@ namespace Ralviza
 
                 if (result == DialogResult.OK)
                 {
+                    dt = DateTime.Now;
                     pd.Print();
                 }
             }
@@ -240,6 +242,7 @@ namespace Ralviza
 
                 if (result == DialogResult.OK)
                 {
+                    dt = DateTime.Now;
                     pd.Print();
                 }
             }
@@ -279,6 +282,7 @@ namespace Ralviza
 
                 if (result == DialogResult.OK)
                 {
+                    dt = DateTime.Now;
                     pd.Print();
                 }
             }

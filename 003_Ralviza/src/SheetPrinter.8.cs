@@ -792,7 +792,7 @@ namespace Ralviza
                     Table[j, 8].Text = xNull.f_gen().ToString("0.00");
                     // DX is divided by 1000 for display in metres. Unlike the Y table, the length
                     // is not capped.
-                    Table[j, 10].Text = (xNull.DX / 1000).ToString("0.00");
+                    Table[j, 10].Text = (Math.Abs(xNull.DX) / 1000).ToString("0.00");
                     Table[j, 12].Text = (xNull.Pw().x).ToString("0.00");
                 }
                 // The region subtotal is written only on the page where the region starts.
@@ -821,7 +821,7 @@ namespace Ralviza
                     Table[j, 5].Text = xwNull.SpecCString();
                     Table[j, 6].Text = xwNull.C().ToString("0.00");
                     Table[j, 8].Text = xwNull.f_gen().ToString("0.00");
-                    Table[j, 10].Text = (xwNull.DX / 1000).ToString("0.00");
+                    Table[j, 10].Text = (Math.Abs(xwNull.DX) / 1000).ToString("0.00");
                     Table[j, 12].Text = (xwNull.Pw().x).ToString("0.00");
                 }
                 if (xWallCurrentNumber_genCenter == 0)//初回の書き出しのみ
@@ -849,7 +849,7 @@ namespace Ralviza
                     Table[j, 5].Text = xsNull.SpecCString();
                     Table[j, 6].Text = xsNull.C().ToString("0.00");
                     Table[j, 8].Text = xsNull.f_gen().ToString("0.00");
-                    Table[j, 10].Text = (xsNull.DX / 1000).ToString("0.00");
+                    Table[j, 10].Text = (Math.Abs(xsNull.DX) / 1000).ToString("0.00");
                     Table[j, 12].Text = (xsNull.Pw().x).ToString("0.00");
                 }
                 if (xWallCurrentNumber_genSouth == 0)//初回の書き出しのみ

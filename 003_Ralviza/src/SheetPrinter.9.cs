@@ -328,7 +328,7 @@ namespace Ralviza
                     walls_table[row, 8].Text = westWall.f_gen().ToString("0.00");
                     // DY is divided by 1000 to show the wall length in metres, since the column is
                     // headed [m].
-                    walls_table[row, 10].Text = ((double)westWall.DY / 1000).ToString("0.00");
+                    walls_table[row, 10].Text = (Math.Abs(westWall.DY) / 1000).ToString("0.00");
                     walls_table[row, 12].Text = westWall.Pw().y.ToString("0.00");
                 }
 
@@ -361,7 +361,7 @@ namespace Ralviza
                     walls_table[row, 5].Text = centerWall.SpecCString(); //仕様による壁基準耐力
                     walls_table[row, 6].Text = centerWall.C().ToString("0.00"); //壁基準耐力の合計
                     walls_table[row, 8].Text = centerWall.f_gen().ToString("0.00");
-                    walls_table[row, 10].Text = ((double)centerWall.DY / 1000).ToString("0.00");
+                    walls_table[row, 10].Text = (Math.Abs(centerWall.DY) / 1000).ToString("0.00");
                     walls_table[row, 12].Text = centerWall.Pw().y.ToString("0.00");
                 }
                 if (0 == westCurrentNumber)
@@ -391,7 +391,7 @@ namespace Ralviza
                     walls_table[row, 5].Text = eastWall.SpecCString(); //仕様による壁基準耐力
                     walls_table[row, 6].Text = eastWall.C().ToString("0.00"); //壁基準耐力の合計
                     walls_table[row, 8].Text = eastWall.f_gen().ToString("0.00");
-                    walls_table[row, 10].Text = ((double)eastWall.DY / 1000).ToString("0.00");
+                    walls_table[row, 10].Text = (Math.Abs(eastWall.DY) / 1000).ToString("0.00");
                     walls_table[row, 12].Text = eastWall.Pw().y.ToString("0.00");
                 }
                 if (0 == centerCurrentNumber)

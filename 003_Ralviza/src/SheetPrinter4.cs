@@ -208,7 +208,7 @@ namespace Ralviza
                 //位置
                 mark.Anchor = new PointF(370, 165);
                 mark.draw(ev.Graphics, sc, 0, 0);
-                ev.Graphics.DrawString("診断者が変更した心要耐力算定用荷重を用いています", new Font("MS ゴシック", 8), Brushes.Black, 410, 170);//left, top
+                ev.Graphics.DrawString("診断者が変更した必要耐力算定用荷重を用いています", new Font("MS ゴシック", 8), Brushes.Black, 410, 170);//left, top
 
             }
             #endregion
