@@ -187,7 +187,9 @@ namespace TextFormater {
                 g.DrawLine(_rightPen, r, t, r, b);
             }
 
-            StringFormat sf = new StringFormat();
+            // NoClip: Mono's printer Graphics places text outside its own clip, so clipped text
+            // would not print at all there.
+            StringFormat sf = new StringFormat(StringFormatFlags.NoClip);
             sf.Alignment = _alignment;
             sf.LineAlignment = _lineAlignment;
             // Text is laid out inside the merged rectangle using the alignment settings; the font
