@@ -45,7 +45,7 @@ namespace Ralviza
 					break;
 				case "内壁":
 					// An inner face is taken only from an entry whose name matches and whose mode
-					// is "一般精密".
+					// is "一般精密"; with none, the slot is kept with null.
 					for (i=0; i<WallInSpec._specList.Count; i++)
 						{
 						WallInSpec ws=new WallInSpec(i);
@@ -55,6 +55,8 @@ namespace Ralviza
 							break;
 						}
 					}
+					if (i==WallInSpec._specList.Count)
+						wallList.Add(null);
 					break;
 				default:
 					wallList.Add(null);
@@ -94,6 +96,8 @@ namespace Ralviza
 							break;
 						}
 					}
+					if (i==WallInSpec._specList.Count)
+						wallList.Add(null);
 					break;
 				default:
 					wallList.Add(null);

@@ -606,13 +606,13 @@ namespace Ralviza
 				// Only floor i's own zone area is loaded here, even though the column reflects the
 				// floors above.
 				northQr_gen[i]=(northFloorLoad_gen[i]+snowLoad_gen)*_factorZ*northArea[i,i];
-				northQr_gen[i]*=shortFactor_gen[i]*softGroundFactor;
+				northQr_gen[i]*=shortFactor_gen[i]*softGroundFactor*hybridFactor;
 				southQr_gen[i]=(southFloorLoad_gen[i]+snowLoad_gen)*_factorZ*southArea[i,i];
-				southQr_gen[i]*=shortFactor_gen[i]*softGroundFactor;
+				southQr_gen[i]*=shortFactor_gen[i]*softGroundFactor*hybridFactor;
 				westQr_gen[i]=(westFloorLoad_gen[i]+snowLoad_gen)*_factorZ*westArea[i,i];
-				westQr_gen[i]*=shortFactor_gen[i]*softGroundFactor;
+				westQr_gen[i]*=shortFactor_gen[i]*softGroundFactor*hybridFactor;
 				eastQr_gen[i]=(eastFloorLoad_gen[i]+snowLoad_gen)*_factorZ*eastArea[i,i];
-				eastQr_gen[i]*=shortFactor_gen[i]*softGroundFactor;
+				eastQr_gen[i]*=shortFactor_gen[i]*softGroundFactor*hybridFactor;
 			}
 		}
 
@@ -734,11 +734,11 @@ namespace Ralviza
 			if (num3==0 || num3==1)
 			{
 				num5=0.4+0.6*num;
-				num7=1.2+0.11/num;
+				num7=1.30+0.07/num;
 				num9=(0.25+0.75*num)*(0.65+0.35*num2);
 				num11=0.4+0.6*num2;
-				num8=1.0+0.1/num+0.08/num2;
-				num10=1.2+0.1/num+0.23/num2;
+				num8=1.03+0.1/num+0.08/num2;
+				num10=1.23+0.1/num+0.23/num2;
 			}
 			else if (num3==2)
 			{
@@ -763,15 +763,13 @@ namespace Ralviza
 				num11*num8,
 				num9
 			};
-			// The middle row differs only in its fifth entry, which uses num10 where the others
-			// use num8.
 			array[1]=new double[]
 			{
 				1.0,
 				num7,
 				num5,
 				num10,
-				num11*num10,
+				num11*num8,
 				num9
 			};
 			array[2]=new double[]

@@ -498,9 +498,9 @@ namespace Ralviza {
                 else {
                   double tempmax = Math.Max(wxy2.startPoint.Y, wxy2.endPoint.Y);
                   double tempmin = Math.Min(wxy2.startPoint.Y, wxy2.endPoint.Y);
-                  // Splits at the north line whichever boundary is crossed. The order of the
-                  // pieces follows the start point.
-                  ArrayList wxy3 = wxy2.split(_north[k], true);
+                  // Splits at the line that is crossed (north if the top end lies past it,
+                  // else south). The order of the pieces follows the start point.
+                  ArrayList wxy3 = wxy2.split(tempmax > _north[k] ? _north[k] : _south[k], true);
                   // Example with _north 10 and _south 2, for a wall from y 6 to y 14: it crosses
                   // north, its start lies south of 10, so piece [0] goes to center and [1] to
                   // north.
@@ -588,12 +588,13 @@ namespace Ralviza {
                 else {
                   double tempmax = Math.Max(wxy2.startPoint.X, wxy2.endPoint.X);
                   double tempmin = Math.Min(wxy2.startPoint.X, wxy2.endPoint.X);
-                  // The split is made at the west line for both crossing cases below.
-                  ArrayList wxy3 = wxy2.split(_west[k], false);
+                  // Splits at the line that is crossed (west if the east end stays short of
+                  // the east line, else east).
+                  ArrayList wxy3 = wxy2.split(tempmax < _east[k] ? _west[k] : _east[k], false);
                   // Crosses only the west line. The start point decides which piece is west and
                   // which is center.
                   if (tempmax > _west[k] && tempmin < _west[k] && tempmax < _east[k]) {
-                    if (wxy2.startPoint.X < _west[k]) {
+                    if (wxy2.startPoint.X > _west[k]) {
                       _yxCenterNullWalls[k].Add(wxy3[0]);
                       _yxWestNullWalls[k].Add(wxy3[1]);
                     }

@@ -519,10 +519,10 @@ namespace Ralviza
                 if (_judgeMode == JudgeModes.GeneralMode)
                 {
                     // Only the generic mode writes the display circles. The stiffness centre shown
-                    // is S_gen, not the SC_gen used for Re_gen above.
+                    // is the SC_gen used for Re_gen above.
                     cg[i].center = new Point2D(G_gen[i]);
                     cg[i].radius = new Point2D(re_gen[i]);
-                    cr[i].center = new Point2D(S_gen[i]);
+                    cr[i].center = new Point2D(SC_gen[i]);
                 }
             }
         }
@@ -1241,13 +1241,12 @@ namespace Ralviza
                             bool isConnected = false;
                             int l;
                             // A run grows only while the next wall in list order is solid and
-                            // connects to the run's first wall nwTemp, not to the previous one;
-                            // the first wall that fails either test ends the run and l stops
-                            // there.
+                            // connects to the previous wall of the run; the first wall that
+                            // fails either test ends the run and l stops there.
                             for (l = j + 1; l < end.Count; ++l)
                             {
                                 nwTemp2 = (NullWall)end[l];
-                                isConnected = nwTemp.IsConnect(nwTemp2);
+                                isConnected = ((NullWall)end[l - 1]).IsConnect(nwTemp2);
                                 if (!nwTemp2.IsSolidWall || !isConnected)
                                 {
                                     break;

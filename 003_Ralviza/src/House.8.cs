@@ -233,7 +233,7 @@ namespace Ralviza
                                         // Passing false splits at an X value. Here piece 0 is the
                                         // start side, as with the north split.
                                         ArrayList tempN = nullWall.split(_west[st], false);
-                                        if (nullWall.startPoint.X < _west[st])
+                                        if (nullWall.startPoint.X > _west[st])
                                         {
                                             this._yxCenterNullWalls_Pe[st].Add(tempN[0]);
                                             this._yxWestNullWalls_Pe[st].Add(tempN[1]);

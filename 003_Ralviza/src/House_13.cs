@@ -551,10 +551,12 @@ private void setBearingWallsValid() {
                     break;
                   }
               }
-          else
+          else if ((p.Position.x == q.StartPoint.x && p.Position.y == q.StartPoint.y)
+                   || (p.Position.x == q.EndPoint.x && p.Position.y == q.EndPoint.y))
               { // 45°
                 p._validWallx = q.IsValid;
                 p._validWally = q.IsValid;
+                break;
                }
           }
         }
@@ -818,7 +820,7 @@ private void makeSpecList()
         }
       }
       joint = pillar.CapitalJoint;
-      if (joint.Name != "" && joint.Name != "") {
+      if (joint.Name != "不明" && joint.Name != "なし") {
         isNew = true;
         foreach (PillarJoint registered in _pillarJointList) {
           if (joint.Number == registered.Number) {

@@ -207,8 +207,9 @@ namespace Ralviza
         }
 
         /// <summary>
-        /// Draws the column footprint with arrow-like axis lines and a label of Strength x for the
-        /// active mode. The transform is reset at the end, so later drawing is unaffected.
+        /// Draws the column footprint with arrow-like axis lines, labelled with Strength x on the
+        /// right and Strength y below for the active mode. The transform is reset at the end, so
+        /// later drawing is unaffected.
         /// </summary>
         public void draw2(Graphics g, double scale, int ox, int oy)
         {
@@ -226,28 +227,29 @@ namespace Ralviza
                 Pen pen = new Pen(Color.Green, 3.0f);
                 g.DrawRectangle(pen, -w, -w, 2.0f * w, 2.0f * w);
                 g.DrawLine(pen, w, 0.0f, 3.0f * w, 0.0f);
-                g.DrawLine(pen, -4.0f * w, 0.0f, 3.0f * w, 0.0f);
-                g.DrawLine(pen, 4.0f * w, 0.0f, -2.0f, -2.0f);
-                g.DrawLine(pen, 4.0f * w, 0.0f, -2.0f, 2.0f);
-                g.DrawLine(pen, -4.0f * w, 0.0f, 2.0f, -2.0f);
-                g.DrawLine(pen, -4.0f * w, 0.0f, 2.0f, 2.0f);
+                g.DrawLine(pen, -w, 0.0f, -3.0f * w, 0.0f);
+                g.DrawLine(pen, 4.0f * w, 0.0f, 4.0f * w - 2.0f, -2.0f);
+                g.DrawLine(pen, 4.0f * w, 0.0f, 4.0f * w - 2.0f, 2.0f);
+                g.DrawLine(pen, -4.0f * w, 0.0f, -4.0f * w + 2.0f, -2.0f);
+                g.DrawLine(pen, -4.0f * w, 0.0f, -4.0f * w + 2.0f, 2.0f);
                 g.DrawLine(pen, 0.0f, w, 0.0f, 3.0f * w);
                 g.DrawLine(pen, 0.0f, -w, 0.0f, -3.0f * w);
-                g.DrawLine(pen, 0.0f, -4.0f * w, 2.0f, 2.0f);
-                g.DrawLine(pen, 0.0f, -4.0f * w, -2.0f, 2.0f);
-                g.DrawLine(pen, 0.0f, 4.0f * w, -2.0f, -2.0f);
-                g.DrawLine(pen, 0.0f, 4.0f * w, 2.0f, -2.0f);
+                g.DrawLine(pen, 0.0f, -4.0f * w, 2.0f, -4.0f * w + 2.0f);
+                g.DrawLine(pen, 0.0f, -4.0f * w, -2.0f, -4.0f * w + 2.0f);
+                g.DrawLine(pen, 0.0f, 4.0f * w, -2.0f, 4.0f * w - 2.0f);
+                g.DrawLine(pen, 0.0f, 4.0f * w, 2.0f, 4.0f * w - 2.0f);
 
                 string value = "";
+                string value2 = "";
                 if (this._judgeMode == JudgeModes.GeneralMode)
                 {
                     value = this.Strength_gen.x.ToString("0.00");
-                    string value2 = this.Strength_gen.y.ToString("0.00");
+                    value2 = this.Strength_gen.y.ToString("0.00");
                 }
                 else
                 {
                     value = this.Strength_sen.x.ToString("0.00");
-                    string value2 = this.Strength_sen.y.ToString("0.00");
+                    value2 = this.Strength_sen.y.ToString("0.00");
                 }
 
                 StringFormat strFormat = new StringFormat();
@@ -258,7 +260,7 @@ namespace Ralviza
                 g.FillRectangle(Brushes.Green, 4.0f * w, -5.0f, 15.0f, 10.0f);
                 g.DrawString(value, new Font("Times", 6.0f), Brushes.Black, new RectangleF(4.0f * w, -5.0f, 15.0f, 10.0f), strFormat);
                 g.FillRectangle(Brushes.Green, -7.5f, 4.0f * w, 15.0f, 10.0f);
-                g.DrawString(value, new Font("Times", 6.0f), Brushes.Black, new RectangleF(-7.5f, 4.0f * w, 15.0f, 10.0f), strFormat);
+                g.DrawString(value2, new Font("Times", 6.0f), Brushes.Black, new RectangleF(-7.5f, 4.0f * w, 15.0f, 10.0f), strFormat);
                 g.ResetTransform();
             }
         }
@@ -449,6 +451,9 @@ namespace Ralviza
         {
             if (this._selected)
             {
+                // Drawn around the pillar, as draw() does.
+                PointF p = (scale * this._pillar.Position).pointF();
+                g.TranslateTransform(p.X + ox, -p.Y + oy);
                 float w = (float)(scale * 150);
                 Pen pen1 = new Pen(Color.Black, 3.0f);
                 Pen pen2 = new Pen(Color.Black, 2.0f);
@@ -503,6 +508,7 @@ namespace Ralviza
                         g.DrawLine(pen2, 0.0f, y2, 5.0f, y2 - 3.0f);
                     }
                 }
+                g.ResetTransform();
             }
         }
 
@@ -1490,7 +1496,7 @@ namespace Ralviza
                 }
                 else
                 {
-                    s = this.subStrength_gen(this.Le_gen.y, this.Se_gen.y, this.WallType_gen[3]);
+                    s = this.subStrength_gen(this.Le_gen.y, this.Se_gen.y, this.WallType_gen[2]);
                 }
             }
             else if (this.Se_gen1.y != -1 && this.Se_gen.y == -1 && this.Se_gen2.y == -1)

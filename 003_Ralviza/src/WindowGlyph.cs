@@ -576,8 +576,8 @@ namespace Ralviza
         }
 
         /// <summary>
-        /// Same rule as for NullWall, but a diagonal match needs Angle to be equal, so a wall drawn
-        /// the opposite direction is not matched.
+        /// Same rule as for NullWall: a diagonal match compares Degree, so a wall drawn the opposite
+        /// direction still matches.
         /// </summary>
         public bool laped(WallOutGlyph nw)
         {
@@ -606,7 +606,7 @@ namespace Ralviza
                             ed2 = Math.Max(nw.StartPoint.y, nw.EndPoint.y);
                             break;
                         case SlopeType.Diagonal:
-                            if (this.Angle == nw.Angle)
+                            if ((this.Degree == nw.Degree) || (this.Degree == Math.Abs(nw.Degree)))
                             {
                                 double dis = Math.Abs((this.EndPoint.x - this.StartPoint.x) * (this.StartPoint.y - nw.StartPoint.y) - (this.StartPoint.x - nw.StartPoint.x) * (this.EndPoint.y - this.StartPoint.y)) / this.Length;
                                 if (dis > 0)
@@ -681,7 +681,7 @@ namespace Ralviza
                             ed2 = Math.Max(nw.StartPoint.y, nw.EndPoint.y);
                             break;
                         case SlopeType.Diagonal:
-                            if (this.Angle == nw.Angle)
+                            if ((this.Degree == nw.Degree) || (this.Degree == Math.Abs(nw.Degree)))
                             {
                                 double dis = Math.Abs((this.EndPoint.x - this.StartPoint.x) * (this.StartPoint.y - nw.StartPoint.y) - (this.StartPoint.x - nw.StartPoint.x) * (this.EndPoint.y - this.StartPoint.y)) / this.Length;
                                 if (dis > 0)
@@ -756,7 +756,7 @@ namespace Ralviza
                             ed2 = Math.Max(nw.StartPoint.y, nw.EndPoint.y);
                             break;
                         case SlopeType.Diagonal:
-                            if (this.Angle == nw.Angle)
+                            if ((this.Degree == nw.Degree) || (this.Degree == Math.Abs(nw.Degree)))
                             {
                                 double dis = Math.Abs((this.EndPoint.x - this.StartPoint.x) * (this.StartPoint.y - nw.StartPoint.y) - (this.StartPoint.x - nw.StartPoint.x) * (this.EndPoint.y - this.StartPoint.y)) / this.Length;
                                 if (dis > 0)

@@ -249,14 +249,16 @@ namespace Ralviza
 									this.storageWeight[i] += ((AccessoryGlyph)_storages[i][j]).Area/1e+6*_storageLoad;
 								}
 								else{
+									// The outside pieces from the difference (FloorGlyph.Area,
+									// already m²) are summed, then subtracted once from the
+									// full storage area.
+									double outside = 0;
 									for(int pp = 0;pp < aDif.Count;pp++){
-										// Each outside piece from the difference is subtracted
-										// from the full storage area. This piece area is used as
-										// it comes, without dividing by 1e+6.
-										this.storageAreaInsideOutline[i] += ((AccessoryGlyph)_storages[i][j]).Area/1e+6 - new FloorGlyph((Polygon2D)aDif[pp]).Area;										
-										this.storageAreaGen[i] += (((AccessoryGlyph)_storages[i][j]).Area/1e+6 - new FloorGlyph((Polygon2D)aDif[pp]).Area)*(((AccessoryGlyph)_storages[i][j]).StorageHeight/2.1);
-										this.storageWeight[i] += (((AccessoryGlyph)_storages[i][j]).Area/1e+6 - new FloorGlyph((Polygon2D)aDif[pp]).Area)*_storageLoad;
+										outside += new FloorGlyph((Polygon2D)aDif[pp]).Area;
 									}
+									this.storageAreaInsideOutline[i] += ((AccessoryGlyph)_storages[i][j]).Area/1e+6 - outside;										
+									this.storageAreaGen[i] += (((AccessoryGlyph)_storages[i][j]).Area/1e+6 - outside)*(((AccessoryGlyph)_storages[i][j]).StorageHeight/2.1);
+									this.storageWeight[i] += (((AccessoryGlyph)_storages[i][j]).Area/1e+6 - outside)*_storageLoad;
 								}
 						}
 					}
@@ -313,7 +315,7 @@ namespace Ralviza
 						else{
 							// With no lower outline, the whole balcony is taken as lying outside
 							// it.
-							tmpLower += ((AccessoryGlyph)_balconies[i][j]).Area;
+							tmpLower += ((AccessoryGlyph)_balconies[i][j]).Area/1e+6;
 						}
 						aDif = new ArrayList();
 						if(_outlines[i].Count >0){	
@@ -321,18 +323,18 @@ namespace Ralviza
 							// A result of 1 from the difference against the current outline adds
 							// the whole balcony area to the inside-current-outline total.
 							if(j3 == 1){
-								tmpCurInOut += ((AccessoryGlyph)_balconies[i][j]).Area;
+								tmpCurInOut += ((AccessoryGlyph)_balconies[i][j]).Area/1e+6;
 							}
 							else if(aDif.Count == 1){
 								// When the single outside piece equals the whole balcony, nothing
 								// lies inside the current outline. The part resting on the roof
 								// below is then the whole balcony less the part overhanging the
 								// lower storey.
-								if(((AccessoryGlyph)_balconies[i][j]).Area == new FloorGlyph((Polygon2D)aDif[0]).Area){									
-									tmpRoofBase = ((AccessoryGlyph)_balconies[i][j]).Area - tmpLower;
+								if(((AccessoryGlyph)_balconies[i][j]).Area/1e+6 == new FloorGlyph((Polygon2D)aDif[0]).Area){									
+									tmpRoofBase = ((AccessoryGlyph)_balconies[i][j]).Area/1e+6 - tmpLower;
 								}else{
 									tmpRoofBase = new FloorGlyph((Polygon2D)aDif[0]).Area - tmpLower;
-									tmpCurInOut = ((AccessoryGlyph)_balconies[i][j]).Area - new FloorGlyph((Polygon2D)aDif[0]).Area;
+									tmpCurInOut = ((AccessoryGlyph)_balconies[i][j]).Area/1e+6 - new FloorGlyph((Polygon2D)aDif[0]).Area;
 								}
 							}
 							else{
@@ -342,13 +344,13 @@ namespace Ralviza
 								// With several outside pieces, whatever is not outside counts as
 								// inside the current outline. The outside pieces, less the
 								// overhang, count as resting on the roof.
-								tmpCurInOut = ((AccessoryGlyph)_balconies[i][j]).Area - tmpRoofBase;
+								tmpCurInOut = ((AccessoryGlyph)_balconies[i][j]).Area/1e+6 - tmpRoofBase;
 								tmpRoofBase = tmpRoofBase - tmpLower;							
 							}
 							
 						}
 						else{
-							tmpCurInOut += ((AccessoryGlyph)_balconies[i][j]).Area;
+							tmpCurInOut += ((AccessoryGlyph)_balconies[i][j]).Area/1e+6;
 							tmpRoofBase = tmpCurInOut - tmpLower;
 						}
 
@@ -805,7 +807,7 @@ namespace Ralviza
 					if(ii == _stories){
 						roofAreaPerStory[ii] = tmpArea;
 					}else if(Math.Round(tmpArea,2) == Math.Round(((OutLineGlyph)_outlines[ii-1][0]).Area/1e+6,2)){
-						roofAreaPerStory[ii] = tmpArea - ((OutLineGlyph)_outlines[ii][0]).Area;
+						roofAreaPerStory[ii] = tmpArea - ((OutLineGlyph)_outlines[ii][0]).Area/1e+6;
 					}else{
 						roofAreaPerStory[ii] = tmpArea;
 					}
