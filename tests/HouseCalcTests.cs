@@ -56,9 +56,7 @@ namespace Ralviza.Tests
 		/// outer walls, drawn pillar to pillar on the south side, where a 1820 window lies over the
 		/// wall from 1820 to 3640; on the 1F line x = 3640 a gypsum wall and a brace. F1 floors, a
 		/// 4-sun roof over the uncovered part of each storey. Site and building data as the house data
-		/// dialog gives them (heavy house, Z 0.9, soil class 2). It has been calculated once already,
-		/// as the main window recalculates after every drawn glyph (makeRoof weighs the roofs with the
-		/// roof load that the previous calculation set).
+		/// dialog gives them (heavy house, Z 0.9, soil class 2).
 		/// </summary>
 		internal static House TwoStoreyHouse()
 		{
@@ -117,7 +115,6 @@ namespace Ralviza.Tests
 			brace.Spec = new BraceSpec(Brace30);
 			brace.Joint = new BraceJoint(0);
 			h.Entity(0, House.GlyphType.BRACE).Add(brace);
-			h.calc();
 			return h;
 		}
 

@@ -148,6 +148,39 @@ namespace Ralviza.Tests
 		}
 
 		[Fact]
+		public void RoofsAreWeighedWithTheRoofLoadOfTheSameCalculation()
+		{
+			// 4寸勾配: 2階の屋根 5.46 × 5.46、1階の下屋 1.82 × 5.46; 重い建物 1.3、非常に重い建物 2.4 kN/m2
+			House h = HouseCalcTests.TwoStoreyHouse();
+			for (int rank = 1; rank <= 2; rank++)
+			{
+				double load = rank == 1 ? 1.3 : 2.4;
+				h.WeightRank = rank;
+				h.calc();
+				Assert.Equal(5.46 * 5.46 * load * Math.Sqrt(1.16), h.roofWeight[2], 6);
+				Assert.Equal(1.82 * 5.46 * load * Math.Sqrt(1.16), h.roofWeight[1], 6);
+			}
+		}
+
+		[Fact]
+		public void EachStoreyCarriesTheUpperHalfOfItsWallsAndTheWallsAbove()
+		{
+			House h = HouseCalcTests.TwoStoreyHouse();
+			h.calc();
+			// 重い建物: 外壁 1.0、内壁 0.35 kN/m2。2階の外周 21.84 m、階高 2.8 m; 1階の外周 25.48 m、階高 2.9 m、
+			// 内壁は床の周長 36.4 m から外周を引いた半分の 5.46 m
+			double half2 = 21.84 * 2.8 / 2;
+			double half1 = 25.48 * 2.9 / 2 + 0.35 * 5.46 * 2.9 / 2;
+			// 床の高さごとの外壁重量 (1階床・2階床・R): 1階床には何も載らない
+			double[] ext = { 0, 25.48 * 2.9 / 2 + half2, half2 };
+			for (int i = 0; i < 3; i++)
+				Assert.Equal(ext[i], h.extWallWeight[i], 6);
+			double wi1 = 5.46 * 5.46 * 1.3 * Math.Sqrt(1.16) + half2;
+			Assert.Equal(wi1, h.Wi_sen[1], 6);
+			Assert.Equal(wi1 + 1.82 * 5.46 * 1.3 * Math.Sqrt(1.16) + 29.81 * 1.2 + half2 + half1, h.Wi_sen[0], 6);
+		}
+
+		[Fact]
 		public void StorageAndBalconyAreasAreSquareMetresCountedOnce()
 		{
 			House h = Box(10000);

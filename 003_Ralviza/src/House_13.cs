@@ -861,7 +861,6 @@ private void calcSensitive()
       return;
     }
   }
-  setLoad_sen();
   setWi_sen();
   setAi_sen();
   setCi_sen();
@@ -888,6 +887,7 @@ public void calc()
 {
   hybridFactor = isHybrid ? 1.2 : 1.0;
 
+  setLoad_sen();
   makeRoof();
   calBalcony();
   calStorage();

@@ -906,8 +906,8 @@ namespace Ralviza
 
 			for(int i = 0;i<this._stories;i++)
 			{
-				// The top story counts only the wall height above level i. Other stories add half
-				// of the story below and half of the story above.
+				// Walls weigh on the level at the top of story i (index i+1): the upper half of story
+				// i, and below any story but the top also the lower half of the story above.
 				if(i == this._stories-1)
 				{
 					if(_outlines[i].Count > 0)
@@ -928,8 +928,8 @@ namespace Ralviza
 								inW += ((FloorGlyph)_floors[i][j]).floorLength;
 							}
 						}
-						extWallWeight[i] = upperWallWeightPerArea[i]*storyHeight[i]/2*((OutLineGlyph)_outlines[i][0]).outlineLength/1000;
-						intWallWeight[i] = upperintWallWeightPerArea[i]*storyHeight[i]/2*(inW-((OutLineGlyph)_outlines[i][0]).outlineLength)/2/1000;
+						extWallWeight[i+1] = upperWallWeightPerArea[i]*storyHeight[i]/2*((OutLineGlyph)_outlines[i][0]).outlineLength/1000;
+						intWallWeight[i+1] = upperintWallWeightPerArea[i]*storyHeight[i]/2*(inW-((OutLineGlyph)_outlines[i][0]).outlineLength)/2/1000;
 					} 
 
 				}
@@ -966,12 +966,12 @@ namespace Ralviza
 						}
 
 						//外壁は1/2高さを求める。
-						extWallWeight[i] = belowWallWeightPerArea[i+1]*storyHeight[i+1]/2*((OutLineGlyph)_outlines[i+1][0]).outlineLength/1000 +
+						extWallWeight[i+1] = belowWallWeightPerArea[i+1]*storyHeight[i+1]/2*((OutLineGlyph)_outlines[i+1][0]).outlineLength/1000 +
 							upperWallWeightPerArea[i]*storyHeight[i]/2*((OutLineGlyph)_outlines[i][0]).outlineLength/1000;
 						
 						
 						//内壁も1/2高さを求める
-						intWallWeight[i] = belowintWallWeightPerArea[i+1]*storyHeight[i+1]/2*(belowW-((OutLineGlyph)_outlines[i+1][0]).outlineLength)/2/1000 +
+						intWallWeight[i+1] = belowintWallWeightPerArea[i+1]*storyHeight[i+1]/2*(belowW-((OutLineGlyph)_outlines[i+1][0]).outlineLength)/2/1000 +
 							upperintWallWeightPerArea[i]*storyHeight[i]/2*(upperW-((OutLineGlyph)_outlines[i][0]).outlineLength)/2/1000;
 					}
 
