@@ -120,6 +120,12 @@ namespace Ralviza
 		}
 		#endregion
 
+		protected override void OnLoad(EventArgs e)
+		{
+			_deleteBtn.Visible = Delete != null;
+			base.OnLoad(e);
+		}
+
 		private void handleRow(object sender, EventArgs e)
 		{
 			foreach(Control row in _listPanel.Controls)

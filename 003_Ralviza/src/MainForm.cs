@@ -432,6 +432,7 @@ namespace Ralviza
 				maker.House = _house;
 			for(int i = 0; i < _layers.Length; i++)
 				_layers[i].ViewMode = _house.ViewMode[i];
+			_nullWallMI.Checked = _house.ShowNullWall;
 			if(_sensitiveSheet != null)
 				_sensitiveSheet.setValue(_house);
 			if(_houseDataDialog != null)
