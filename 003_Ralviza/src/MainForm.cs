@@ -464,13 +464,15 @@ namespace Ralviza
 		}
 
 		/// <summary>
-		/// Recalculates the house and shows the general-method result. An incomplete plan can
-		/// stop the calculation; its message is shown in place of the result.
+		/// Recalculates the house and shows the general-method result; the braces' values follow
+		/// the judge mode (House.isGeneral). An incomplete plan can stop the calculation; its
+		/// message is shown in place of the result.
 		/// </summary>
 		private void recalc()
 		{
 			try
 			{
+				House.isGeneral = _house.JudgeMode != JudgeModes.SensitiveMode;
 				_house.calc();
 				Control result = _house.Qr_genOption == House.TypeOfQr_gen.Simple ? (Control)_simpleResult : _notSimpleResult;
 				if(result == _simpleResult) _simpleResult.setValue(_house);
