@@ -174,7 +174,7 @@ namespace Ralviza.Tests
 
 				int last = WallOutSpec.ListNumber - 1;
 				WallOutSpec w = new WallOutSpec("利用者外壁");
-				Assert.Equal(last, w.Number);
+				Assert.Equal("利用者外壁", ((WallOutSpec)WallOutSpec._specList[last]).Name);
 				Assert.False(w.IsDefault);
 				Assert.True(((WallOutSpec)WallOutSpec._specList[0]).IsDefault);
 				Assert.Same(WallOutSpec._specList[last], WallOutSpec._specListSensitive[WallOutSpec._specListSensitive.Count - 1]);

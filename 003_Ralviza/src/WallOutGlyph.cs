@@ -55,20 +55,6 @@ namespace Ralviza
         /// コンストラクタ
         /// </summary>
         /// <param name="vertexCount">壁の始点と終点のXとYを格納する配列の数</param>
-        public WallOutGlyph(int vertexCount)
-        {
-            // Points are left null here; callers must fill both before draw, bounds or
-            // intersects run.
-            mPoints = new Point2D[vertexCount];
-            mStandardMagnification = new Point2D();
-            mStandardStrength = new Point2D();
-            mStandardRigidity = new Point2D();
-        }
-
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        /// <param name="vertexCount">壁の始点と終点のXとYを格納する配列の数</param>
         /// <param name="pnts">ポイント２次元配列</param>
         public WallOutGlyph(int vertexCount,Point2D[] pnts)
         {

@@ -262,25 +262,6 @@ namespace Ralviza
 		}
 
 		/// <summary>
-		/// 名称が最初に一致する一覧の番号。無ければこの仕様を 0 番目で上書きして 0 を返す。
-		/// </summary>
-		public int Number
-		{
-			get
-			{
-				for(int i = 0 ; i < WallOutSpec._specList.Count ; i++ )
-				{
-					if( this.Name == ((WallOutSpec)WallOutSpec._specList[i]).Name )
-					{
-						return i;
-					}
-				}
-				copy((WallOutSpec)WallOutSpec._specList[0]);
-				return 0;
-			}
-		}
-
-		/// <summary>
 		/// 記号・名称・耐力・剛性・倍率を比べる。色・診断専用・モードは比べない。
 		/// </summary>
 		public bool match(WallOutSpec another)
