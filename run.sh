@@ -17,6 +17,6 @@ fi
 cd 003_Ralviza/bin/Debug/net48
 export MONO_IOMAP=all
 if [ -z "$DISPLAY" ]; then
-	exec xvfb-run -a -s "-screen 0 1280x1024x24" mono Ralviza.exe
+	exec xvfb-run -a -s "-screen 0 1920x1080x24" mono Ralviza.exe
 fi
 exec mono Ralviza.exe

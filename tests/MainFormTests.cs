@@ -80,6 +80,24 @@ namespace Ralviza.Tests
 		}
 
 		[Fact]
+		public void StatusPanelsAndEveryToolsOptionsShowWholeAtTheDefaultSize()
+		{
+			StatusBar status = CadTests.Field<StatusBar>(Form.CadPanel, "statusBar1");
+			Assert.Equal(5, status.Panels.Count);
+			int width = 0;
+			foreach (StatusBarPanel p in status.Panels)
+				width += p.Width;
+			Assert.True(width <= status.ClientSize.Width, width + " > " + status.ClientSize.Width);
+			Panel strip = CadTests.Field<Panel>(Form, "_optionPanel");
+			foreach (string tool in new[] { "付属架構", "外壁", "複合耐力壁", "開口" })
+			{
+				t.Tool(tool);
+				Control option = strip.Controls[0];
+				Assert.True(option.Right <= strip.ClientSize.Width && option.Bottom <= strip.ClientSize.Height, tool);
+			}
+		}
+
+		[Fact]
 		public void PerspectiveViewIsSetUp()
 		{
 			DrawStorey();

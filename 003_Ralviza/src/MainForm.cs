@@ -295,12 +295,11 @@ namespace Ralviza
 			// _leftPanel
 			// 
 			this._leftPanel.Controls.Add(this._palette);
-			this._leftPanel.Controls.Add(this._optionPanel);
 			this._leftPanel.Controls.Add(this._layerPanel);
 			this._leftPanel.Dock = System.Windows.Forms.DockStyle.Left;
 			this._leftPanel.Location = new System.Drawing.Point(0, 0);
 			this._leftPanel.Name = "_leftPanel";
-			this._leftPanel.Size = new System.Drawing.Size(264, 701);
+			this._leftPanel.Size = new System.Drawing.Size(264, 900);
 			this._leftPanel.TabIndex = 1;
 			// 
 			// _layerPanel
@@ -311,21 +310,21 @@ namespace Ralviza
 			this._layerPanel.Size = new System.Drawing.Size(264, 187);
 			this._layerPanel.TabIndex = 0;
 			// 
-			// _optionPanel
+			// _optionPanel: a strip above the canvas, as wide as the canvas, for the tools' option panels
 			// 
 			this._optionPanel.Dock = System.Windows.Forms.DockStyle.Top;
-			this._optionPanel.Location = new System.Drawing.Point(0, 187);
+			this._optionPanel.Location = new System.Drawing.Point(264, 0);
 			this._optionPanel.Name = "_optionPanel";
-			this._optionPanel.Size = new System.Drawing.Size(264, 48);
+			this._optionPanel.Size = new System.Drawing.Size(856, 48);
 			this._optionPanel.TabIndex = 1;
 			// 
 			// _palette
 			// 
 			this._palette.AutoScroll = true;
 			this._palette.Dock = System.Windows.Forms.DockStyle.Fill;
-			this._palette.Location = new System.Drawing.Point(0, 235);
+			this._palette.Location = new System.Drawing.Point(0, 187);
 			this._palette.Name = "_palette";
-			this._palette.Size = new System.Drawing.Size(264, 466);
+			this._palette.Size = new System.Drawing.Size(264, 713);
 			this._palette.TabIndex = 2;
 			// 
 			// _resultPanel
@@ -333,9 +332,9 @@ namespace Ralviza
 			this._resultPanel.AutoScroll = true;
 			this._resultPanel.Controls.Add(this._judgeL);
 			this._resultPanel.Dock = System.Windows.Forms.DockStyle.Right;
-			this._resultPanel.Location = new System.Drawing.Point(696, 0);
+			this._resultPanel.Location = new System.Drawing.Point(1120, 0);
 			this._resultPanel.Name = "_resultPanel";
-			this._resultPanel.Size = new System.Drawing.Size(480, 701);
+			this._resultPanel.Size = new System.Drawing.Size(480, 900);
 			this._resultPanel.TabIndex = 2;
 			// 
 			// _judgeL
@@ -351,15 +350,16 @@ namespace Ralviza
 			// _cadPanel
 			// 
 			this._cadPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-			this._cadPanel.Location = new System.Drawing.Point(264, 0);
+			this._cadPanel.Location = new System.Drawing.Point(264, 48);
 			this._cadPanel.Name = "_cadPanel";
-			this._cadPanel.Size = new System.Drawing.Size(432, 701);
+			this._cadPanel.Size = new System.Drawing.Size(856, 852);
 			this._cadPanel.TabIndex = 0;
 			// 
 			// MainForm
 			// 
-			this.ClientSize = new System.Drawing.Size(1176, 701);
+			this.ClientSize = new System.Drawing.Size(1600, 900);
 			this.Controls.Add(this._cadPanel);
+			this.Controls.Add(this._optionPanel);
 			this.Controls.Add(this._resultPanel);
 			this.Controls.Add(this._leftPanel);
 			this.Menu = this._mainMenu;
