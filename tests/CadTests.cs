@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Cad;
@@ -134,6 +135,74 @@ namespace Ralviza.Tests
 			Assert.Same(first, c.deleteGlyph());
 			Assert.Equal(new object[] { second }, layer.ToArray());
 		}
+
+		[Fact]
+		public void PerspectiveProjectsAndDraws3DGlyphsAndView2DDrawsThemFlatAgain()
+		{
+			using (Form f = new Form())
+			{
+				CadPanel c = new CadPanel();
+				c.Dock = DockStyle.Fill;
+				f.ClientSize = new Size(616, 520);
+				f.Controls.Add(c);
+				f.Show();
+				InputPanel p = Field<InputPanel>(c, "_inputPanel");
+				TestBox box = new TestBox();
+				c.setVisibleGlyphs(new ArrayList { new ArrayList { box } });
+				c.ViewMode = ViewModes.Parspective;
+				c.drawAll();
+				Assert.Same(Field<SquareMatrix>(p, "_projector3Dper"), box.Projector);
+				Assert.Equal(0, box.Draws2D);
+				Rectangle far = box.Faces[0], near = box.Faces[1];
+				Assert.True(far.Width > 0 && far.Width < near.Width && near.Top < far.Top, far + " " + near);
+				Rectangle view = new Rectangle(Point.Empty, p.Size);
+				Assert.True(view.Contains(far) && view.Contains(near), far + " " + near + " in " + view);
+
+				int draws3D = box.Draws3D;
+				c.ViewMode = ViewModes.View2D;
+				c.drawAll();
+				Assert.Equal(draws3D, box.Draws3D);
+				Assert.True(box.Draws2D > 0);
+			}
+		}
+	}
+
+	/// <summary>
+	/// A 1000 mm cube on the ground, as a library caller's Glyph3D: it projects its corners with the
+	/// matrix the canvas hands it, and draw3D records each face's drawn bounds (bottom, then top,
+	/// which is nearer the centre of projection above it).
+	/// </summary>
+	class TestBox : TestGlyph, Glyph3D
+	{
+		public SquareMatrix Projector;
+		public Point3D[] Projected;
+		public Rectangle[] Faces = new Rectangle[2];
+		public int Draws2D, Draws3D;
+
+		public new void draw(Graphics g, double scale, int ox, int oy) { Draws2D++; }
+		public void makeProjection(SquareMatrix m)
+		{
+			Projector = m;
+			Projected = new Point3D[8];
+			for (int i = 0; i < 8; i++)
+				Projected[i] = m % new Point3D(i % 2 * 1000 - 500, i / 2 % 2 * 1000 - 500, i / 4 * 1000);
+		}
+		public void draw3D(Graphics g, double scale, int ox, int oy)
+		{
+			Draws3D++;
+			for (int face = 0; face < 2; face++)
+			{
+				Point[] pts = new Point[4];
+				for (int i = 0; i < 4; i++)
+					pts[i] = new Point((int)(Projected[face * 4 + i].x * scale) + ox, (int)(-Projected[face * 4 + i].y * scale) + oy);
+				g.DrawPolygon(Pens.Black, pts);
+				int l = pts.Min(q => q.X), t = pts.Min(q => q.Y);
+				Faces[face] = new Rectangle(l, t, pts.Max(q => q.X) - l, pts.Max(q => q.Y) - t);
+			}
+		}
+		public void draw3D(Graphics g, double scale, int ox, int oy, SquareMatrix m, Point2D t) { }
+		public void draw3D(Graphics g, SquareMatrix n, SquareMatrix m) { }
+		public bool Visible { get; set; }
 	}
 
 	/// <summary>A glyph with nothing but selection, for the canvas's own list handling.</summary>

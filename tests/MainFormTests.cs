@@ -98,17 +98,6 @@ namespace Ralviza.Tests
 		}
 
 		[Fact]
-		public void PerspectiveViewIsSetUp()
-		{
-			DrawStorey();
-			Menu("パース(&P)");
-			Assert.Equal(ViewModes.Parspective, Form.CadPanel.ViewMode);
-			Assert.NotNull(CadTests.Field<InputPanel>(Form.CadPanel, "_inputPanel").worldWindow3Dper);
-			Menu("平面(&2)");
-			Assert.Equal(ViewModes.View2D, Form.CadPanel.ViewMode);
-		}
-
-		[Fact]
 		public void SelectedGlyphsShowTheirPanelAndEditTogether()
 		{
 			DrawStorey();

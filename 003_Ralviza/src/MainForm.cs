@@ -32,8 +32,6 @@ namespace Ralviza
 		private System.Windows.Forms.MenuItem _inputMI;
 		private System.Windows.Forms.MenuItem _roofMI;
 		private System.Windows.Forms.MenuItem _viewMI;
-		private System.Windows.Forms.MenuItem _view2DMI;
-		private System.Windows.Forms.MenuItem _perspectiveMI;
 		private System.Windows.Forms.MenuItem _nullWallMI;
 		private System.Windows.Forms.MenuItem _nullWallListMI;
 		private System.Windows.Forms.MenuItem _storyMI;
@@ -134,8 +132,6 @@ namespace Ralviza
 			this._inputMI = new System.Windows.Forms.MenuItem();
 			this._roofMI = new System.Windows.Forms.MenuItem();
 			this._viewMI = new System.Windows.Forms.MenuItem();
-			this._view2DMI = new System.Windows.Forms.MenuItem();
-			this._perspectiveMI = new System.Windows.Forms.MenuItem();
 			this._nullWallMI = new System.Windows.Forms.MenuItem();
 			this._nullWallListMI = new System.Windows.Forms.MenuItem();
 			this._storyMI = new System.Windows.Forms.MenuItem();
@@ -230,24 +226,13 @@ namespace Ralviza
 			// 
 			this._viewMI.Index = 3;
 			this._viewMI.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					this._view2DMI,
-																					this._perspectiveMI,
 																					this._nullWallMI,
 																					this._nullWallListMI});
 			this._viewMI.Text = "表示(&V)";
-			this._view2DMI.Checked = true;
-			this._view2DMI.Index = 0;
-			this._view2DMI.RadioCheck = true;
-			this._view2DMI.Text = "平面(&2)";
-			this._view2DMI.Click += new System.EventHandler(this._viewModeMI_Click);
-			this._perspectiveMI.Index = 1;
-			this._perspectiveMI.RadioCheck = true;
-			this._perspectiveMI.Text = "パース(&P)";
-			this._perspectiveMI.Click += new System.EventHandler(this._viewModeMI_Click);
-			this._nullWallMI.Index = 2;
+			this._nullWallMI.Index = 0;
 			this._nullWallMI.Text = "必要壁の表示(&W)";
 			this._nullWallMI.Click += new System.EventHandler(this._nullWallMI_Click);
-			this._nullWallListMI.Index = 3;
+			this._nullWallListMI.Index = 1;
 			this._nullWallListMI.Text = "必要壁の一覧(&L)...";
 			this._nullWallListMI.Click += new System.EventHandler(this._nullWallListMI_Click);
 			// 
@@ -736,14 +721,6 @@ namespace Ralviza
 		#endregion
 
 		#region 表示
-
-		private void _viewModeMI_Click(object sender, EventArgs e)
-		{
-			_view2DMI.Checked = sender == _view2DMI;
-			_perspectiveMI.Checked = sender == _perspectiveMI;
-			_cadPanel.ViewMode = sender == _view2DMI ? ViewModes.View2D : ViewModes.Parspective;
-			_cadPanel.drawAll();
-		}
 
 		private void _nullWallMI_Click(object sender, EventArgs e)
 		{
