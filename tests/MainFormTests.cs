@@ -107,6 +107,11 @@ namespace Ralviza.Tests
 			Assert.Same(first.InfoPalette, Palette.Controls[0]);
 			Assert.True(((PillarGlyph)House._pillars[0][2]).Selected);
 			Assert.False(((PillarGlyph)House._pillars[0][3]).Selected);
+			string joint = ((PillarJoint)PillarJoint._specList[1]).Name;
+			Assert.NotEqual(joint, first.BaseJoint.Name);
+			CadTests.Field<ComboBox>(first.InfoPalette, "_baseJointCB").SelectedIndex = 1;
+			Assert.Equal(new[] { joint, joint, joint }, House._pillars[0].Cast<PillarGlyph>().Take(3).Select(p => p.BaseJoint.Name));
+			Assert.NotEqual(joint, ((PillarGlyph)House._pillars[0][3]).BaseJoint.Name);
 		}
 
 		[Fact]
@@ -215,6 +220,80 @@ namespace Ralviza.Tests
 		}
 
 		[Fact]
+		public void RegionSetsFactorZAndTheGridShowsTheRecalculatedHouse()
+		{
+			DrawStorey();
+			Menu("建物データ(&B)...");
+			HouseDataDialog dialog = CadTests.Field<HouseDataDialog>(Form, "_houseDataDialog");
+			ComboBox regions = CadTests.Field<ComboBox>(dialog, "_regionCB");
+			Assert.Equal(House._z.Count - 1, regions.Items.Count);
+			PropertyGrid grid = CadTests.Field<PropertyGrid>(dialog, "_propertyGrid");
+			string before = ShowJudgeValue(grid);
+			regions.SelectedIndex = House._z.Cast<string>().ToList().FindIndex(l => l.EndsWith(",0.7")) - 1;
+			Assert.Equal(0.7, House.FactorZ);
+			Assert.True(House.TotalJudgeValue_gen > double.Parse(before));
+			Assert.DoesNotContain(before, Texts(grid));
+
+			before = ShowJudgeValue(grid);
+			House.WeightRank = 1;
+			CadTests.Call(dialog, "_propertyGrid_PropertyValueChanged", dialog, new PropertyValueChangedEventArgs(null, 0));
+			Assert.NotEqual(double.Parse(before), House.TotalJudgeValue_gen);
+			Assert.DoesNotContain(before, Texts(grid));
+		}
+
+		/// <summary>Selects the judge value in the grid, so that its text box shows it, and gives that text.</summary>
+		static string ShowJudgeValue(PropertyGrid grid)
+		{
+			GridItem root = grid.SelectedGridItem;
+			while (root.Parent != null) root = root.Parent;
+			grid.SelectedGridItem = Find(root, "TotalJudgeValue_gen");
+			string text = grid.SelectedGridItem.PropertyDescriptor.Converter.ConvertToString(grid.SelectedGridItem.Value);
+			Assert.Contains(text, Texts(grid));
+			return text;
+		}
+
+		static System.Collections.Generic.IEnumerable<string> Texts(Control c)
+		{
+			foreach (Control child in c.Controls)
+			{
+				yield return child.Text;
+				foreach (string t in Texts(child)) yield return t;
+			}
+		}
+
+		static GridItem Find(GridItem item, string label)
+		{
+			if (item.Label == label) return item;
+			foreach (GridItem child in item.GridItems)
+			{
+				GridItem found = Find(child, label);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void AFileThatHoldsNoHouseLeavesTheCurrentHouseOpen()
+		{
+			DrawStorey();
+			House before = House;
+			string file = Path.GetTempFileName();
+			try
+			{
+				File.WriteAllText(file, "not a house");
+				bool told = false;
+				Modal(delegate (Form f) { told = true; });
+				Form.openFile(file);
+				Assert.True(told);
+				Assert.Same(before, House);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		[Fact]
 		public void SavedHouseOpensWithTheSameResults()
 		{
 			DrawStorey();
@@ -270,6 +349,21 @@ namespace Ralviza.Tests
 			{
 				File.Delete(file);
 			}
+		}
+
+		[Fact]
+		public void PreciseSheetKeepsTypedInputThroughARecalculation()
+		{
+			DrawStorey();
+			Menu("精密診断法(&D)...");
+			SensitiveSheet sheet = CadTests.Field<SensitiveSheet>(Form, "_sensitiveSheet");
+			CadTests.Field<TextBox>(sheet, "_otherComment").Text = "土台に腐朽あり";
+			CheckBox ground = CadTests.Field<CheckBox>(sheet, "_gr1CB");
+			bool ticked = !ground.Checked;
+			ground.Checked = ticked;
+			Menu("1階");
+			Assert.Equal("土台に腐朽あり", CadTests.Field<TextBox>(sheet, "_otherComment").Text);
+			Assert.Equal(ticked, ground.Checked);
 		}
 
 		/// <summary>Runs act on the next modal window once it is shown, then closes it; Menu rethrows what act threw.</summary>

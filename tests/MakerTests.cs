@@ -106,22 +106,18 @@ namespace Ralviza.Tests
 		[Fact]
 		public void CompoundWallGivesItsFacesAndFrameOnBothSides()
 		{
+			form.House.JudgeMode = JudgeModes.SensitiveMode;
+			CadTests.Call(form, "resetSpecs");
 			Tool("複合耐力壁");
 			CompoundWallSpec spec = ((CompoundWallOption)form.CadPanel.Parent.Controls.Find("_optionPanel", true)[0].Controls[0]).Spec;
+			Assert.Equal("筋かい90×90＋両面石膏ボード", spec.Name);
 			Click(0, 0, 0, 2730);
-			int glyphs = 0;
-			foreach (int kind in new int[] { 3, 4, 6, 7 })
-				glyphs += form.House.Entity(0, (House.GlyphType)kind).Count;
-			int parts = 0;
-			foreach (object part in spec._wallList)
-				if (part != null) parts++;
-			Assert.Equal(parts, glyphs);
 			House h = form.House;
-			if (spec._wallList[0] != null && spec._wallList[2] != null && spec._wallList[0].GetType() == spec._wallList[2].GetType())
-			{
-				System.Collections.ArrayList faces = spec._wallList[0] is WallOutSpec ? h._extWalls[0] : h._intWalls[0];
-				Assert.NotEqual(((BearingWall)faces[0]).isNormalDirection(), ((BearingWall)faces[1]).isNormalDirection());
-			}
+			Assert.Empty(h._extWalls[0]);
+			Assert.Single(h._braces[0]);
+			System.Collections.ArrayList faces = h._intWalls[0];
+			Assert.Equal(2, faces.Count);
+			Assert.NotEqual(((BearingWall)faces[0]).isNormalDirection(), ((BearingWall)faces[1]).isNormalDirection());
 		}
 
 		[Fact]

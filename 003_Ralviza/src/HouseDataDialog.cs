@@ -7,8 +7,9 @@ namespace Ralviza
 {
 	/// <summary>
 	/// 建物データの入力フォーム: the house's properties in a property grid, and below it the
-	/// settings House keeps in fields (structure, before/after reinforcement, storey heights, soil class).
-	/// Every change is reported through OptionModified.
+	/// settings House keeps in fields (structure, before/after reinforcement, storey heights, soil class),
+	/// and the regions of factorZ.csv, which set FactorZ. Every change is reported through OptionModified,
+	/// and the grid then shows the recalculated house.
 	/// </summary>
 	public class HouseDataDialog : System.Windows.Forms.Form
 	{
@@ -24,6 +25,8 @@ namespace Ralviza
 		private System.Windows.Forms.TextBox _height3TB;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.ComboBox _soilCB;
+		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.ComboBox _regionCB;
 		private House _house;
 		private bool _setting;
 
@@ -60,6 +63,8 @@ namespace Ralviza
 			this._height3TB = new System.Windows.Forms.TextBox();
 			this.label3 = new System.Windows.Forms.Label();
 			this._soilCB = new System.Windows.Forms.ComboBox();
+			this.label4 = new System.Windows.Forms.Label();
+			this._regionCB = new System.Windows.Forms.ComboBox();
 			this._fieldPanel.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -74,6 +79,8 @@ namespace Ralviza
 			// 
 			// _fieldPanel
 			// 
+			this._fieldPanel.Controls.Add(this._regionCB);
+			this._fieldPanel.Controls.Add(this.label4);
 			this._fieldPanel.Controls.Add(this._soilCB);
 			this._fieldPanel.Controls.Add(this.label3);
 			this._fieldPanel.Controls.Add(this._height3TB);
@@ -86,7 +93,7 @@ namespace Ralviza
 			this._fieldPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this._fieldPanel.Location = new System.Drawing.Point(0, 430);
 			this._fieldPanel.Name = "_fieldPanel";
-			this._fieldPanel.Size = new System.Drawing.Size(392, 92);
+			this._fieldPanel.Size = new System.Drawing.Size(392, 120);
 			this._fieldPanel.TabIndex = 1;
 			// 
 			// label1
@@ -176,10 +183,29 @@ namespace Ralviza
 			this._soilCB.TabIndex = 8;
 			this._soilCB.SelectedIndexChanged += new System.EventHandler(this.handleField);
 			// 
+			// label4
+			// 
+			this.label4.Location = new System.Drawing.Point(8, 92);
+			this.label4.Name = "label4";
+			this.label4.Size = new System.Drawing.Size(48, 19);
+			this.label4.TabIndex = 9;
+			this.label4.Text = "地域";
+			this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// _regionCB
+			// 
+			this._regionCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this._regionCB.DropDownWidth = 720;
+			this._regionCB.Location = new System.Drawing.Point(56, 92);
+			this._regionCB.Name = "_regionCB";
+			this._regionCB.Size = new System.Drawing.Size(320, 19);
+			this._regionCB.TabIndex = 10;
+			this._regionCB.SelectedIndexChanged += new System.EventHandler(this.handleRegion);
+			// 
 			// HouseDataDialog
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 12);
-			this.ClientSize = new System.Drawing.Size(392, 522);
+			this.ClientSize = new System.Drawing.Size(392, 550);
 			this.Controls.Add(this._propertyGrid);
 			this.Controls.Add(this._fieldPanel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
@@ -203,12 +229,16 @@ namespace Ralviza
 			_height1TB.Text = h.storyHeight[0].ToString();
 			_height2TB.Text = h.storyHeight[1].ToString();
 			_height3TB.Text = h.storyHeight[2].ToString();
+			_regionCB.Items.Clear();
+			for(int i = 1; i < h._z.Count; i++)
+				_regionCB.Items.Add(((string)h._z[i]).Replace(",", "　"));
 			_setting = false;
 		}
 
 		private void _propertyGrid_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
 		{
 			if(OptionModified != null) OptionModified(this, e);
+			_propertyGrid.Refresh();
 		}
 
 		/// <summary>
@@ -228,8 +258,19 @@ namespace Ralviza
 				if(double.TryParse(heights[i].Text, out h)) _house.storyHeight[i] = h;
 				else heights[i].Text = _house.storyHeight[i].ToString();
 			}
-			_propertyGrid.Refresh();
 			if(OptionModified != null) OptionModified(this, new PropertyValueChangedEventArgs(null, null));
+			_propertyGrid.Refresh();
+		}
+
+		/// <summary>
+		/// 地域: the chosen line of House._z (都道府県, 地域, Z) sets the house's FactorZ.
+		/// </summary>
+		private void handleRegion(object sender, EventArgs e)
+		{
+			if(_setting || _regionCB.SelectedIndex < 0) return;
+			_house.FactorZ = double.Parse(((string)_house._z[_regionCB.SelectedIndex + 1]).Split(',')[2]);
+			if(OptionModified != null) OptionModified(this, new PropertyValueChangedEventArgs(null, null));
+			_propertyGrid.Refresh();
 		}
 
 		private void handleClosing(object sender, CancelEventArgs e)

@@ -228,7 +228,7 @@ public void addListener(HouseListener listener)
 }
 
 /// <summary>
-/// ストリームから建物を読み込む
+/// ストリームから建物を読み込む（建物が読めなければ null）
 /// </summary>
 public static House FromFile(Stream stream)
 {
@@ -239,6 +239,7 @@ public static House FromFile(Stream stream)
   }
   catch (Exception) {
   }
+  if (house == null) return null;
   house.initializeViewMode();
   house.makeEntityList();
   return house;

@@ -471,7 +471,10 @@ namespace Ralviza
 				}
 				_judgeL.Text = "総合評価　" + _house.TotalJudgeValue_gen.ToString("0.00") + "　" + _house.TotalJudgeString_gen;
 				if(_sensitiveSheet != null && _sensitiveSheet.Visible)
+				{
+					_sensitiveSheet.putValue(_house);
 					_sensitiveSheet.setValue(_house);
+				}
 			}
 			catch(Exception e)
 			{
@@ -862,10 +865,20 @@ namespace Ralviza
 			openFile(dialog.FileName);
 		}
 
+		/// <summary>
+		/// Opens a saved house; a file that holds none leaves the current house in the window.
+		/// </summary>
 		public void openFile(string fileName)
 		{
+			House h;
 			using(FileStream stream = File.OpenRead(fileName))
-				setHouse(House.FromFile(stream));
+				h = House.FromFile(stream);
+			if(h == null)
+			{
+				MessageBox.Show("家のファイルではありません");
+				return;
+			}
+			setHouse(h);
 		}
 
 		private void _saveMI_Click(object sender, EventArgs e)
