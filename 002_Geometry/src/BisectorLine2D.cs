@@ -3,8 +3,8 @@ using Geometry;
 namespace Geometry
 {
     /// <summary>
-    /// Line1 and Line2 start null and stay so until assigned; the copy constructor and clone both
-    /// read them.
+    /// Line1 and Line2 start null and stay so until assigned; the copy constructor and clone copy
+    /// them when set.
     /// </summary>
     public class BisectorLine2D : Line2D
     {
@@ -27,8 +27,8 @@ namespace Geometry
 
         public BisectorLine2D(BisectorLine2D l) : base(l)
         {
-            this.line1 = new Line2D(l.Line1);
-            this.line2 = new Line2D(l.Line2);
+            this.line1 = l.Line1 == null ? null : new Line2D(l.Line1);
+            this.line2 = l.Line2 == null ? null : new Line2D(l.Line2);
         }
 
 
@@ -39,8 +39,8 @@ namespace Geometry
         public BisectorLine2D clone()
         {
             BisectorLine2D newl = new BisectorLine2D(this.StartPoint, this.EndPoint);
-            newl.Line1 = new Line2D(this.Line1);
-            newl.Line2 = new Line2D(this.Line2);
+            newl.Line1 = this.Line1 == null ? null : new Line2D(this.Line1);
+            newl.Line2 = this.Line2 == null ? null : new Line2D(this.Line2);
 
             return newl;
         }
