@@ -1208,7 +1208,7 @@ namespace Geometry
                 // discard irrelavent intersections
                 for ( int j = 0; j < original.n(); j++ )
                 {
-                    if ( gammaArray[ j, i ] == -2.0 )
+                    if ( gammaArray[ j, i ] == -3.0 )
                     {
                         intersectEdge = true;
                     }
@@ -1377,6 +1377,11 @@ namespace Geometry
                             }
                         }
                     }
+
+                    if ( !isConnected )
+                    {
+                        break;
+                    }
                 }
 
                 Polygon2D newPolygon2D = new Polygon2D( connect.Count );
@@ -1430,6 +1435,11 @@ namespace Geometry
                                 break;
                             }
                         }
+                    }
+
+                    if ( !isConnected )
+                    {
+                        break;
                     }
                 }
 
