@@ -89,9 +89,8 @@ namespace Ralviza
         }
 
         /// <summary>
-        /// Overlap test against a NullWall. Both must have the same slope type. Unlike the other
-        /// overloads, the horizontal and vertical cases never compare the fixed coordinate, so
-        /// parallel walls on different lines can still report an overlap.
+        /// Overlap test against a NullWall. Both must have the same slope type. As in the other
+        /// overloads, axis-aligned walls must also lie on exactly the same line.
         /// </summary>
         public bool laped(NullWall nw)
         {
@@ -107,6 +106,7 @@ namespace Ralviza
             switch (this.slopeType())
             {
                 case SlopeType.Horizontal:
+                    if (mPoints[0].y != nw.startPoint.y) return false;
                     start = Math.Min(mPoints[0].x, mPoints[1].x);
                     end = Math.Max(mPoints[0].x, mPoints[1].x);
                     
@@ -114,6 +114,7 @@ namespace Ralviza
                     end2 = Math.Max(nw.startPoint.x, nw.endPoint.x);
                     break;
                 case SlopeType.Vertical:
+                    if (mPoints[0].x != nw.startPoint.x) return false;
                     start = Math.Min(mPoints[0].y, mPoints[1].y);
                     end = Math.Max(mPoints[0].y, mPoints[1].y);
 
@@ -412,16 +413,16 @@ namespace Ralviza
         {
             get
             {
-                // Folds the direction into the range [-90, 90] so that opposite directions compare
-                // equal. For example, 135° becomes -45°, 45° stays 45°, and -45° becomes 45°.
+                // Folds the direction into the range (-90, 90] so that opposite directions compare
+                // equal. For example, 135° becomes -45°, 45° stays 45°, and -45° stays -45°.
                 double deg = Math.Round((180 * Angle / Math.PI), 2);
-                if (Math.Abs(deg) <= 90)
+                if (deg <= -90)
                 {
-                    deg = Math.Abs(deg);
+                    deg = deg + 180;
                 }
-                else
+                else if (deg > 90)
                 {
-                    deg = Math.Abs(deg) - 180;
+                    deg = deg - 180;
                 }
 
                 return (float)Math.Round(deg,2);

@@ -174,20 +174,20 @@ namespace Ralviza
         }
 
         /// <summary>
-        /// 向きを[-90,90]に畳んだ角度(度、小数2桁)。BearingWall.Degreeと同じ
+        /// 向きを(-90,90]に畳んだ角度(度、小数2桁)。BearingWall.Degreeと同じ
         /// </summary>
         public float Degree
         {
             get
             {
                 double deg = Math.Round((180 * angle() / Math.PI), 2);
-                if (Math.Abs(deg) <= 90)
+                if (deg <= -90)
                 {
-                    deg = Math.Abs(deg);
+                    deg = deg + 180;
                 }
-                else
+                else if (deg > 90)
                 {
-                    deg = Math.Abs(deg) - 180;
+                    deg = deg - 180;
                 }
                 return (float)Math.Round(deg, 2);
             }
