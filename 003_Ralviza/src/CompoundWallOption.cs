@@ -10,7 +10,7 @@ namespace Ralviza
         private ComboBox cboCompoundWallSpec;
 
         /// <summary>
-        /// Only ResetSpec(int) sets this. It is 0 until then and is what Spec passes on.
+        /// Only ResetSpec(int) sets this. It is 0 until then; Spec prefers a spec of this mode when names match.
         /// </summary>
         private int mode;
         public CompoundWallOption()
@@ -78,7 +78,18 @@ namespace Ralviza
                 // Look up by name: after filtering, the combo index no longer matches the
                 // _specList position.
                 string name = cboCompoundWallSpec.Items[index].ToString();
-                return new CompoundWallSpec(name, mode);
+                int specMode = mode;
+                bool matched = false;
+                for (int i = 0; i < CompoundWallSpec.ListNumber; i++)
+                {
+                    if (CompoundWallSpec.SpecName(i).ToString() == name)
+                    {
+                        int m = ((CompoundWallSpec)CompoundWallSpec._specList[i]).Mode;
+                        if (m == mode) { specMode = m; break; }
+                        if (!matched) { specMode = m; matched = true; }
+                    }
+                }
+                return new CompoundWallSpec(name, specMode);
             }
         }
 
