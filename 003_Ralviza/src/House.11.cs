@@ -84,11 +84,11 @@ namespace Ralviza
 							{
 								if ( j % 2 == 0 )
 								{
-									beRoof.Add( roofGlyph );
+									beRoof.Add( baseRoofGlyph );
 								}
 								else
 								{
-									roof.Add( roofGlyph );
+									roof.Add( baseRoofGlyph );
 								}
 							}
 						}
