@@ -49,6 +49,7 @@ namespace Ralviza
 			if (_outlines[this._stories - 1].Count > 0)
 			{
 				outLineGlyph=(OutLineGlyph)_outlines[this._stories - 1][0];
+				this._leastDiameters[this._stories - 1]=0.001*outLineGlyph.Area/Math.Max(outLineGlyph.bounds().width(),outLineGlyph.bounds().height());
 				Area[this._stories - 1]=System.Math.Round(outLineGlyph.Area/1000000.0,2);
 			}
 			for (int j=0;j<this._stories;j++)
