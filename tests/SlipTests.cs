@@ -247,6 +247,25 @@ namespace Ralviza.Tests
 		}
 
 		[Fact]
+		public void AnOpeningWhosePostsHaveNoValidWallAddsNothingStraightOrSlanted()
+		{
+			// The 500 walls beside the opening are too short to be valid, so neither post is.
+			foreach (double[] e in new double[][] { new double[] { 500, 0, 2000, 0, 2500, 0 }, new double[] { 400, 300, 1600, 1200, 2000, 1500 } })
+			{
+				House h = Box(10000);
+				Wall(h, 0, 0, e[0], e[1]);
+				Wall(h, e[0], e[1], e[2], e[3]);
+				Wall(h, e[2], e[3], e[4], e[5]);
+				WindowGlyph window = new WindowGlyph(2, Pts(e[0], e[1], e[2], e[3]));
+				window.WindowType = WindowGlyph.WindowTypes.WINDOW;
+				h._windows[0].Add(window);
+				Pillars(h, 0, 0, e[0], e[1], e[2], e[3], e[4], e[5]);
+				h.calc();
+				Assert.Equal(0.0, h.Pe[0].norm());
+			}
+		}
+
+		[Fact]
 		public void ARunOfShortSolidPiecesKeepsItsBoardsWhenItReaches455()
 		{
 			House h = Box(10000);

@@ -1112,13 +1112,18 @@ namespace Ralviza
 					for (int j = 0; j < _xyNullWalls_Pe_gen[i].Count; j++)
 					{
 						nullWall = (NullWall)_xyNullWalls_Pe_gen[i][j];
-						// This loop has no end-post validity check, unlike the x and y loops, so a
-						// slanted opening is counted even when both end posts are invalid.
+						// As in the x and y loops, a slanted wall contributes nothing when neither
+						// end post is valid.
 						PillarGlyph sPillar = nullWall.SPillar;
 						PillarGlyph ePillar = nullWall.EPillar;
 
 						double pwx1;
-						if (nullWall.opening != null)
+						if (!sPillar._validWallx && !ePillar._validWallx)
+						{
+							pwx1 = 0;
+							nullWall.strengthCriteria = 0;
+						}
+						else if (nullWall.opening != null)
 						{
 							opening = nullWall.opening;
 							if (opening.WindowType == WindowGlyph.WindowTypes.FULL)
