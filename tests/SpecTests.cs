@@ -237,6 +237,11 @@ namespace Ralviza.Tests
 				Assert.Equal(new[] { "WallOutSpec:ラスシート", "-", "WallInSpec:利用者内壁" }, Names(new CompoundWallSpec("利用者複合壁", 2)._wallList));
 				Assert.Equal(FloorSpec.ListNumber - 1, new FloorSpec("利用者床").Number);
 				Assert.False(new FloorSpec("利用者床").IsDefault);
+
+				// The mud-wall list's delete takes the spec out of the lists the panels choose from.
+				MudWallSpec mud = (MudWallSpec)MudWallSpec._specList[MudWallSpec._specList.Count - 1];
+				MudWallSpec.removeSpec(mud);
+				Assert.False(MudWallSpec._specListGeneral.Contains(mud) || MudWallSpec._specListSensitive.Contains(mud));
 			});
 		}
 	}

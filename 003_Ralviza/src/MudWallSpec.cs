@@ -576,9 +576,10 @@ namespace Ralviza
                 MudWallSpec spec = (MudWallSpec)_specList[i];
                 if (specName == spec.Name)
                 {
-                    // Only _specList loses the entry; the general, precise, retrofit and viewer
-                    // lists keep it, and only the first spec with this name is removed.
+                    // The entry leaves _specList and every sub-list, only the first spec with
+                    // this name is removed, and nothing is saved.
                     _specList.Remove(spec);
+                    removeFromSubLists(spec);
                     break;
                 }
             }
@@ -589,10 +590,21 @@ namespace Ralviza
         /// </summary>
         public static void removeSpec(MudWallSpec spec)
         {
-            // As with the name overload, the sub-lists still hold the removed spec, and the files
-            // are rewritten from _specList alone, so it stays only until the next load.
+            // As with the name overload, the spec leaves _specList and every sub-list, and the
+            // files are rewritten from _specList.
             _specList.Remove(spec);
+            removeFromSubLists(spec);
             MudWallSpec.saveList();
+        }
+
+        private static void removeFromSubLists(MudWallSpec spec)
+        {
+            _specListGeneral.Remove(spec);
+            _specListGeneralReinformance.Remove(spec);
+            _specListSensitive.Remove(spec);
+            _specListSensitiveReinformance.Remove(spec);
+            _specListGeneralViewer.Remove(spec);
+            _specListSensitiveViewer.Remove(spec);
         }
 
         /// <summary>
