@@ -143,6 +143,7 @@ namespace Ralviza {
 	    pg.sign=sign;
 	    pg._house=_house;
 	    pg.VT = VT;
+	    pg.RankIMethod=RankIMethod;
 		// Set after construction because the constructor overwrites JoinGrade with the house
 		// default.
 		pg.JoinGrade = JoinGrade;
