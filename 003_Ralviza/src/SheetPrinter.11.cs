@@ -74,9 +74,9 @@ namespace Ralviza
                     // balcony of 5 on storey 2, and storage of 3 on storey 2 give 60 + 2 + 3 = 65.
                     Area_ = _house.Area[i] + _house.balconyOutOfOutlineArea[i + 1] * 0.4 + _house.balconyOutOfOutlineArea[i + 2] * 0.4 + _house.porchOutOfOutlineArea1[i] + _house.porchOutOfOutlineArea1[i+1] + _house.porchOutOfOutlineArea1[i + 2] + _house.storageAreaGen[i] + _house.storageAreaGen[i + 1] + _house.storageAreaGen[i + 2];
                 }
-                else if (i == 1 || i == 2)
+                else if (i == 1)
                 {
-                    // Storeys 2 and 3 take in only what sits on themselves and on the storey
+                    // Storey 2 takes in only what sits on itself and on the storey
                     // directly above.
                     Area_ = _house.Area[i] + _house.balconyOutOfOutlineArea[i + 1] * 0.4 + _house.porchOutOfOutlineArea1[i] + _house.porchOutOfOutlineArea1[i + 1] + _house.storageAreaGen[i] + _house.storageAreaGen[i + 1];
                 }
