@@ -212,7 +212,7 @@ namespace Ralviza
 
 			// The row count for this table comes from l_y. Rows are filled from the
 			// _yNullWalls_sen lists, as in the counting pass.
-			xss = _house._yNullWalls[story];
+			xss = _house._yNullWalls_sen[story];
 			int c_y = 0;
 
 			double sum_l_xy2 = 0;
