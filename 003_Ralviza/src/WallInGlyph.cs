@@ -627,6 +627,7 @@ namespace Ralviza
             wall._selected = this._selected;
             wall.ad = this.ad;
             wall.IsTarekabe = this.IsTarekabe;
+            wall._deteriorationGrade = this._deteriorationGrade;
             return wall;
         }
 
