@@ -15,7 +15,7 @@ namespace Ralviza
 	{
 		/// <summary>
 		/// Master list in file order: system entries first, then user entries. It is the only list
-		/// saveList writes and the only one removeSpec shrinks.
+		/// saveList writes.
 		/// </summary>
 		public static ArrayList _specList = new ArrayList();
 		public static ArrayList _specListGeneral = new ArrayList();
@@ -583,8 +583,8 @@ namespace Ralviza
 		}
 
 		/// <summary>
-		/// Removes the first spec with that name from _specList only; the filtered lists keep it,
-		/// and nothing is saved.
+		/// Removes the first spec with that name from _specList and the filtered lists; nothing is
+		/// saved.
 		/// </summary>
 		public static void removeSpec(string specName)
 		{
@@ -594,6 +594,7 @@ namespace Ralviza
 				if( specName == spec.Name )
 				{
 					WallInSpec._specList.Remove(spec);
+					removeFromFilteredLists(spec);
 					break;
 				}
 			}
@@ -716,14 +717,24 @@ namespace Ralviza
 		}
 
 		/// <summary>
-		/// Drops the spec from _specList and saves; the filtered lists still reference it until the
-		/// next start.
+		/// Drops the spec from _specList and the filtered lists, and saves.
 		/// </summary>
 		public static void removeSpec(WallInSpec spec)
 		{
 			WallInSpec._specList.Remove(spec);
+			removeFromFilteredLists(spec);
 
 			WallInSpec.saveList();
+		}
+
+		private static void removeFromFilteredLists(WallInSpec spec)
+		{
+			_specListGeneral.Remove(spec);
+			_specListGeneralReinformance.Remove(spec);
+			_specListSensitive.Remove(spec);
+			_specListSensitiveReinformance.Remove(spec);
+			_specListGeneralViewer.Remove(spec);
+			_specListSensitiveViewer.Remove(spec);
 		}
 
 		/// <summary>
