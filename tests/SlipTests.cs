@@ -380,25 +380,28 @@ namespace Ralviza.Tests
 		[Fact]
 		public void WindowDrawnAgainstTheWayOfADiagonalWallStillHasTheWallUnderIt()
 		{
-			for (int kind = 0; kind < 3; kind++)
+			for (int kind = 0; kind < 6; kind++)
 			{
 				House h = Box(10000);
-				Point2D[] p = Pts(0, 0, 2000, 1000);
-				if (kind == 0)
+				// The last three lie on the other slope, where the wall and the opening fold to
+				// negative degrees.
+				double m = kind < 3 ? 0 : 1000;
+				Point2D[] p = Pts(0, m, 2000, 1000 - m);
+				if (kind % 3 == 0)
 				{
 					WallOutGlyph w = new WallOutGlyph(2, p);
 					w.Spec = new WallOutSpec(Plywood);
 					h._extWalls[0].Add(w);
 				}
-				else if (kind == 1)
-					Wall(h, 0, 0, 2000, 1000);
+				else if (kind % 3 == 1)
+					Wall(h, 0, m, 2000, 1000 - m);
 				else
 				{
 					MudWall w = new MudWall(2, p);
 					w.Spec = new MudWallSpec("土塗り壁(塗厚40mm以上50mm未満)");
 					h._mudWalls[0].Add(w);
 				}
-				WindowGlyph window = new WindowGlyph(2, Pts(1500, 750, 500, 250));
+				WindowGlyph window = new WindowGlyph(2, Pts(1500, Math.Abs(m - 750), 500, Math.Abs(m - 250)));
 				h._windows[0].Add(window);
 				h.calc();
 				Assert.True(window.isHaveWallUnder);

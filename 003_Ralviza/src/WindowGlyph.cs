@@ -431,7 +431,7 @@ namespace Ralviza
 
         /// <summary>
         /// Folds the direction into -90..90 so opposite directions on one line compare equal.
-        /// Example: 135 becomes -45, -45 becomes 45.
+        /// Example: 135 becomes -45, -45 stays -45.
         /// </summary>
         public float Degree
         {
@@ -439,13 +439,9 @@ namespace Ralviza
             {
                 double th = (180 * this.Angle / Math.PI);
                 th = Math.Round(th, 2);
-                if (Math.Abs(th) <= 90)
+                if (th > 90)
                 {
-                    th = Math.Abs(th);
-                }
-                else
-                {
-                    th = Math.Abs(th) - 180;
+                    th = th - 180;
                 }
                 return (float)Math.Round(th, 2);
             }
