@@ -527,8 +527,7 @@ namespace Ralviza
         }
 
         /// <summary>
-        /// Removes the entry by name from the master list only, without saving. The filtered lists
-        /// still hold it.
+        /// Removes the entry by name from the master list and the filtered lists, without saving.
         /// </summary>
         public static void removeSpec(string specName)
         {
@@ -538,19 +537,30 @@ namespace Ralviza
                 if (specName == bs.Name)
                 {
                     _specList.Remove(bs);
+                    removeFromFilteredLists(bs);
                     break;
                 }
             }
         }
 
         /// <summary>
-        /// Removes from the master list only, then rewrites both files, so the removal persists
-        /// while the filtered lists keep the entry until the next load.
+        /// Removes from the master list and the filtered lists, then rewrites both files.
         /// </summary>
         public static void removeSpec(BraceSpec spec)
         {
             _specList.Remove(spec);
+            removeFromFilteredLists(spec);
             saveList();
+        }
+
+        private static void removeFromFilteredLists(BraceSpec spec)
+        {
+            _specListGeneral.Remove(spec);
+            _specListGeneralReinformance.Remove(spec);
+            _specListSensitive.Remove(spec);
+            _specListSensitiveReinformance.Remove(spec);
+            _specListGeneralViewer.Remove(spec);
+            _specListSensitiveViewer.Remove(spec);
         }
 
         /// <summary>
