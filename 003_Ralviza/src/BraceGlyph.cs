@@ -635,6 +635,7 @@ namespace Ralviza
 			newone._listener = this._listener;
 			newone._selected = this._selected;
 			newone._valueChanged = this._valueChanged;
+			newone._deteriorationGrade = this._deteriorationGrade;
 			return newone;
 		}
 		/// <summary>

@@ -522,8 +522,8 @@ namespace Ralviza
 
         /// <summary>
         /// Points are copied so the pieces can be edited independently, but _spec, _listener, and
-        /// the event handlers are shared with the original. _isValid and _deteriorationGrade are
-        /// not copied and start at their defaults.
+        /// the event handlers are shared with the original. _isValid is not copied and starts at
+        /// its default.
         /// </summary>
         public MudWall copy()
         {
@@ -536,6 +536,7 @@ namespace Ralviza
             copyed._selected = this._selected;
             copyed.ValueChanged = this.ValueChanged;
             copyed.IsTarekabe = this.IsTarekabe;
+            copyed._deteriorationGrade = this._deteriorationGrade;
             return copyed;
         }
 
