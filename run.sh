@@ -4,17 +4,17 @@
 # queue as the default printer, when run as root), and runs the program in its output folder.
 set -e
 cd "$(dirname "$0")"
-dotnet build 003_Ralviza
+dotnet build Ralviza
 lists="$HOME/サンプル団体/仕様リスト_システム"
 mkdir -p "$lists"
-cp -n 003_Ralviza/仕様リスト_システム/*.csv "$lists"/ || true
+cp -n Ralviza/仕様リスト_システム/*.csv "$lists"/ || true
 if [ "$(id -u)" = 0 ] && command -v cupsd >/dev/null; then
 	lpstat -r 2>/dev/null | grep -q "is running" || cupsd
 	for i in $(seq 50); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.2; done
 	lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 	lpadmin -d PDF
 fi
-cd 003_Ralviza/bin/Debug/net48
+cd Ralviza/bin/Debug/net48
 export MONO_IOMAP=all
 if [ -z "$DISPLAY" ]; then
 	exec xvfb-run -a -s "-screen 0 1920x1080x24" mono Ralviza.exe
