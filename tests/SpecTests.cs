@@ -140,7 +140,7 @@ namespace Ralviza.Tests
 				Assert.Equal((float)spec.Mag, CadTests.Field<float>(g, "mModifiedMagnification"));
 				Assert.Equal((float)(spec.Mag * 1.96), CadTests.Field<float>(g, "mModifiedStrength"));
 			}
-			// Spec number 0 is the cut-out that house.10.cs subtracts; its sign starts with H so it adds no floor length.
+			// Spec number 0 is the cut-out that House.RoofQuantities.cs subtracts; its sign starts with H so it adds no floor length.
 			Assert.StartsWith("H", new FloorSpec(0).Sign);
 		}
 
