@@ -379,10 +379,11 @@ namespace Ralviza
             }
 
             // The rows are stacked in fixed order. Rows 0–12 hold roof material, shape, slope and
-            // eaves, and foundation types start at row 13. Brace joints start at i_1, pillar
-            // joints at i_2 and floor specs at i_3, and i_4 is the row after the last floor spec.
-            // For example, 2 foundation types, 1 brace joint, 2 joint types and 1 floor spec give
-            // i_1=15, i_2=16, i_3=18 and i_4=19, the table's row count.
+            // eaves, and foundation types start at row 13. Brace joints start at braceJointRow,
+            // pillar joints at pillarJointRow and floor specs at floorSpecRow, and tableRowCount is
+            // the row after the last floor spec. For example, 2 foundation types, 1 brace joint, 2
+            // joint types and 1 floor spec give braceJointRow=15, pillarJointRow=16, floorSpecRow=18
+            // and tableRowCount=19, the table's row count.
             Table child = new Table(13 + nBraceJoint + nFloor + foundationCount + pillarJointCount, 7);
             child.setFont(new System.Drawing.Font("MS ゴシック", 9));
             child.setAlignment(StringAlignment.Center);
@@ -513,44 +514,44 @@ namespace Ralviza
                 child[13 + i, 4].Text = foundationTypes[i].ToString();
             }
             // The brace-joint section begins directly after the foundation rows.
-            int i_1  = 13 + foundationCount;
+            int braceJointRow  = 13 + foundationCount;
 
-            child[i_1, 0].Text = "(6)筋かい接合部の仕様";
+            child[braceJointRow, 0].Text = "(6)筋かい接合部の仕様";
             ArrayList bJointList = _house.BraceJointList;
             for (int i = 0; i < nBraceJoint; i++)
             {
-                child[i_1 + i, 3].Text = "仕様" + (i + 1).ToString();
-                child[i_1 + i, 5].Text = "許容値";
+                child[braceJointRow + i, 3].Text = "仕様" + (i + 1).ToString();
+                child[braceJointRow + i, 5].Text = "許容値";
                 if (!isEmptyBraceJoint)
                 {
                     BraceJoint bj = (BraceJoint)bJointList[i];
-                    child[i_1 + i, 4].Text = bj.Name;
-                    child[i_1 + i, 6].Text = bj.N.ToString("0.0") + "倍";
+                    child[braceJointRow + i, 4].Text = bj.Name;
+                    child[braceJointRow + i, 6].Text = bj.N.ToString("0.0") + "倍";
                 }
             }
-            int i_2 = i_1 + nBraceJoint;
+            int pillarJointRow = braceJointRow + nBraceJoint;
             
-            child[i_2, 0].Text = "(7)柱接合部仕様「接合部I~IV」";
+            child[pillarJointRow, 0].Text = "(7)柱接合部仕様「接合部I~IV」";
             for (int i = 0; i < pillarJointCount; i++)
             {
-                child[i_2 + i, 3].Text = "仕様" + (i + 1).ToString();
-                child[i_2 + i, 4].Text = jointTypes[i].ToString();
+                child[pillarJointRow + i, 3].Text = "仕様" + (i + 1).ToString();
+                child[pillarJointRow + i, 4].Text = jointTypes[i].ToString();
             }
-            int i_3 = i_2 + pillarJointCount;
+            int floorSpecRow = pillarJointRow + pillarJointCount;
             ArrayList floorList = _house.FloorList;
-            child[i_3, 0].Text = "(8)床下地の仕様";
+            child[floorSpecRow, 0].Text = "(8)床下地の仕様";
             for (int i = 0; i < nFloor; i++)
             {
-                child[i_3 + i, 3].Text = "仕様" + (i + 1).ToString();
-                child[i_3 + i, 5].Text = "床倍率";
+                child[floorSpecRow + i, 3].Text = "仕様" + (i + 1).ToString();
+                child[floorSpecRow + i, 5].Text = "床倍率";
                 if (!isEmptyFloorSpec)
                 {
                     FloorSpec fSpec = (FloorSpec)floorList[i];
-                    child[i_3 + i, 4].Text = fSpec.Name;
-                    child[i_3 + i, 6].Text = fSpec.Mag.ToString("0.00");
+                    child[floorSpecRow + i, 4].Text = fSpec.Name;
+                    child[floorSpecRow + i, 6].Text = fSpec.Mag.ToString("0.00");
                 }
             }
-            int i_4 = i_3 + nFloor;
+            int tableRowCount = floorSpecRow + nFloor;
 
             // Row 0 has one label and one value, each spanning half the width.
             child.unionCells(0, 0, 0, 3);
@@ -576,29 +577,29 @@ namespace Ralviza
                 child.unionCells(i, 2, i, 3);
                 child.unionCells(i, 4, i, 6);
             }
-            child.unionCells(13, 0, i_1 - 1, 1);
-            for (int i = 13; i < i_1; i++)
+            child.unionCells(13, 0, braceJointRow - 1, 1);
+            for (int i = 13; i < braceJointRow; i++)
             {
                 child.unionCells(i, 0, i, 3);
                 child.unionCells(i, 4, i, 6);
             }
-            for (int i = i_1; i < i_2; i++)
+            for (int i = braceJointRow; i < pillarJointRow; i++)
             {
                 child.unionCells(i, 0, i, 2);
             }
-            for (int i = i_2; i < i_3; i++)
+            for (int i = pillarJointRow; i < floorSpecRow; i++)
             {
                 child.unionCells(i, 0, i, 2);
                 child.unionCells(i, 4, i, 6);
             }
-            for (int i = i_3; i < i_4; i++)
+            for (int i = floorSpecRow; i < tableRowCount; i++)
             {
                 child.unionCells(i, 0, i, 2);
             }
             // Each section heading is merged down across all of its rows, so the heading text
             // appears once.
-            child.unionCells(i_2, 0, i_3 - 1, 2);
-            child.unionCells(i_3, 0, i_4 - 1, 2);
+            child.unionCells(pillarJointRow, 0, floorSpecRow - 1, 2);
+            child.unionCells(floorSpecRow, 0, tableRowCount - 1, 2);
             // The table is anchored just below the section heading at y=27.
             child.Anchor = new PointF(50, 54);
             // The halved widths add up to 602 units: 100+52+50+50+150+50+150.
@@ -672,10 +673,11 @@ namespace Ralviza
             grandchild[6, 1].Text = _house._roofMaterial;
             
             // Later sections are placed below the variable-height table, assuming 30-unit rows
-            // starting at y=54. With i_4=19 this heading lands at 635 and the table at 655.
-            ev.Graphics.DrawString("3.地盤・構造計画", new Font("ＭＳ ゴシック", 10), Brushes.Black, 50, 80 + 30 * i_4 - 15);
+            // starting at y=54. With tableRowCount=19 this heading lands at 635 and the table at
+            // 655.
+            ev.Graphics.DrawString("3.地盤・構造計画", new Font("ＭＳ ゴシック", 10), Brushes.Black, 50, 80 + 30 * tableRowCount - 15);
             // The gap of 20 units below the heading matches the other sections.
-            grandchild.Anchor = new PointF(50, 100 + 30 * i_4 - 15);
+            grandchild.Anchor = new PointF(50, 100 + 30 * tableRowCount - 15);
             grandchild.setColWidth(0, 250);
             grandchild.setColWidth(1, 390);
             for (int i = 0; i < grandchild.RowSize; i++)
@@ -716,9 +718,9 @@ namespace Ralviza
             grandchild2.unionCells(0, 2, 0, 3);
             grandchild2.unionCells(1, 2, 1, 3);
             // The seven 26-unit rows above take up 182 units, so this heading follows them. With
-            // i_4=19 it sits at 850.
-            ev.Graphics.DrawString("4.各種の係数", new Font("ＭＳ ゴシック", 10), Brushes.Black, 50, 280 + 30 * i_4);
-            grandchild2.Anchor = new PointF(50, 300 + 30 * i_4);
+            // tableRowCount=19 it sits at 850.
+            ev.Graphics.DrawString("4.各種の係数", new Font("ＭＳ ゴシック", 10), Brushes.Black, 50, 280 + 30 * tableRowCount);
+            grandchild2.Anchor = new PointF(50, 300 + 30 * tableRowCount);
             // The fifths add up to 640 units: 198+80+200+162.
             grandchild2.setColWidth(0, 990 / 5);
             grandchild2.setColWidth(1, 400 / 5);

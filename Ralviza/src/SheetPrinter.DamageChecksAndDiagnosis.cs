@@ -13,7 +13,7 @@ namespace Ralviza {
     /// table or changing a row height means moving its ellipse too.
     /// </summary>
     private void print_sen11(object sender, PrintPageEventArgs ev) {
-      float margin = 1.0f;
+      float scale = 1.0f;
 
       ev.Graphics.DrawString("15.地盤", new Font("MS ゴシック", 10), Brushes.Black, 50, 30);
       ev.Graphics.DrawString("地形・地盤について，下表のいずれかに該当するものは，「問題あり」とし，報告する．", new Font("ＭＳ 明朝", 9), Brushes.Black, 50, 50);
@@ -63,7 +63,7 @@ namespace Ralviza {
       table.setRowHeight(7, 40);
       table.setColWidth(0, 60);
       table.setColWidth(1, 640);
-      table.draw(ev.Graphics, margin, 0, 0);
+      table.draw(ev.Graphics, scale, 0, 0);
 
 
       ev.Graphics.DrawString("16.基礎", new Font("MS ゴシック", 10), Brushes.Black, 50, 270);
@@ -114,7 +114,7 @@ namespace Ralviza {
       table.setColWidth(1, 150);
       table.setColWidth(2, 150);
       table.setColWidth(3, 150);
-      table.draw(ev.Graphics, margin, 0, 0);
+      table.draw(ev.Graphics, scale, 0, 0);
       // GroundCondition_sen picks the ground row (0 good/normal, 1 slightly poor, 2 very poor) and
       // must stay in 0..2 for the ellipse to land on the table.
       int j0 = _house.GroundCondition_sen;
@@ -183,7 +183,7 @@ namespace Ralviza {
       table.setRowHeight(6, 38);
       table.setColWidth(0, 60);
       table.setColWidth(1, 640);
-      table.draw(ev.Graphics, margin, 0, 0);
+      table.draw(ev.Graphics, scale, 0, 0);
 
       ev.Graphics.DrawString("18.横架材接合部の外れ", new Font("MS ゴシック", 10), Brushes.Black, 50, 693);
       ev.Graphics.DrawString("下表に該当するものがある場合には，「問題あり」とし，報告する．", new Font("ＭＳ 明朝", 9), Brushes.Black, 50, 716);
@@ -225,7 +225,7 @@ namespace Ralviza {
       table.setRowHeight(4, 38);
       table.setColWidth(0, 60);
       table.setColWidth(1, 640);
-      table.draw(ev.Graphics, margin, 0, 0);
+      table.draw(ev.Graphics, scale, 0, 0);
 
       ev.Graphics.DrawString("19.屋根葺き材の落下の可能性", new Font("MS ゴシック", 10), Brushes.Black, 50, 860);
       ev.Graphics.DrawString("下表で該当するものに○をつけ，「安全です」以外に該当するものは「問題あり」とし，該当する評価を報告する．", new Font("ＭＳ 明朝", 9), Brushes.Black, 50, 879);
@@ -276,7 +276,7 @@ namespace Ralviza {
       table.setColWidth(1, 60);
       table.setColWidth(2, 150);
       table.setColWidth(3, 150);
-      table.draw(ev.Graphics, margin, 0, 0);
+      table.draw(ev.Graphics, scale, 0, 0);
 
       // x = 320 is the anchor 50 plus column widths 60 + 60 + 150, which places the ellipse over
       // the damage column.
@@ -310,7 +310,7 @@ namespace Ralviza {
     /// details, and other remarks.
     /// </summary>
     private void print_sen12(object sender, PrintPageEventArgs ev) {
-      float margin = 1.0f;
+      float scale = 1.0f;
 
       ev.Graphics.DrawString("20.診断表", new Font("MS ゴシック", 10), Brushes.Black, 50, 27);
       ev.Graphics.DrawString("この住宅は，建築基準法の想定する大地震で，", new Font("ＭＳ 明朝", 9), Brushes.Black, 50, 50);
@@ -411,7 +411,7 @@ namespace Ralviza {
           table[3, i].BackBrush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.BackwardDiagonal, Color.Black, Color.Empty);
         }
       }
-      table.draw(ev.Graphics, margin, 0, 0);
+      table.draw(ev.Graphics, scale, 0, 0);
 
       ev.Graphics.DrawString("その他に，以下の部位が大きく壊れる可能性があります．", new Font("MS ゴシック", 9), Brushes.Black, 50, 230);
       table = new Table(7, 3);
@@ -466,7 +466,7 @@ namespace Ralviza {
       table.setColWidth(0, 60);
       table.setColWidth(1, 150);
       table.setColWidth(2, 360);
-      table.draw(ev.Graphics, margin, 0, 0);
+      table.draw(ev.Graphics, scale, 0, 0);
 
 
       table = new Table(3, 5);
@@ -506,7 +506,7 @@ namespace Ralviza {
       table.unionCells(2, 1, 2, 3);
       table[2, 1].RightPen = null;
       table[2, 2].LeftPen = null;
-      table.draw(ev.Graphics, margin, 0, 0);
+      table.draw(ev.Graphics, scale, 0, 0);
 
       ev.Graphics.DrawString("その他の注意事項．", new Font("MS ゴシック", 9), Brushes.Black, 50, 535);
       table = new Table(1, 1);
@@ -518,7 +518,7 @@ namespace Ralviza {
       table.Anchor = new PointF(50, 550);
       table.setRowHeight(0, 320);
       table.setColWidth(0, 649);
-      table.draw(ev.Graphics, margin, 0, 0);
+      table.draw(ev.Graphics, scale, 0, 0);
     }
   }
 }

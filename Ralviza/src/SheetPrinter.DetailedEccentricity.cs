@@ -215,8 +215,8 @@ namespace Ralviza
 			xss = _house._yNullWalls_sen[story];
 			int c_y = 0;
 
-			double sum_l_xy2 = 0;
-			double sum_l_y2 = 0;
+			double sum_l_yx = 0;
+			double sum_l_y = 0;
 			double sum_l_y_x_2 = 0;
 
 			for(int i=0;i<xss.Count;i++){
@@ -233,8 +233,8 @@ namespace Ralviza
 
 					// 剛心計算
 					double jsx = _house.SC_sen[story].x;
-					sum_l_xy2 += wall_l * wall_x;
-					sum_l_y2 += wall_l;
+					sum_l_yx += wall_l * wall_x;
+					sum_l_y += wall_l;
 					// Same as the X side with the axes swapped: Ky is weighted by the x midpoint,
 					// about SC_sen.x.
 					sum_l_y_x_2 += wall_l * (wall_x - jsx) * (wall_x - jsx);
@@ -269,8 +269,8 @@ namespace Ralviza
 
 						// 剛心計算
 						double jsx = _house.SC_sen[story].x;
-						sum_l_xy2 += wall_l * wall_x;
-						sum_l_y2 += wall_l;
+						sum_l_yx += wall_l * wall_x;
+						sum_l_y += wall_l;
 						sum_l_y_x_2 += wall_l * (wall_x - jsx) * (wall_x - jsx);
 
 						// 値の書き込み
@@ -286,8 +286,8 @@ namespace Ralviza
 
 			}
 			tableY[l_y + 1,0].Text = "合計";
-			tableY[l_y + 1,2].Text = sum_l_y2.ToString("0");
-			tableY[l_y + 1,3].Text = (sum_l_xy2 / 1000).ToString("0");
+			tableY[l_y + 1,2].Text = sum_l_y.ToString("0");
+			tableY[l_y + 1,3].Text = (sum_l_yx / 1000).ToString("0");
 			tableY[l_y + 1,4].Text = (sum_l_y_x_2 / 1000000).ToString("0");
 
 			// 長さ記入のセルフォントはtimesへ
@@ -519,8 +519,8 @@ namespace Ralviza
 			xss = _house._ySolidWalls[story];
 			int c_y = 0;
 
-			double sum_l_xy2 = 0;
-			double sum_l_y2 = 0;
+			double sum_l_yx = 0;
+			double sum_l_y = 0;
 			double sum_l_y_x_2 = 0;
 
 			for(int i=0;i<xss.Count;i++){
@@ -534,8 +534,8 @@ namespace Ralviza
 
 				// 剛心計算
 				double jsx = _house.SC_sen[story].x;
-				sum_l_xy2 += wall_l * wall_x;
-				sum_l_y2 += wall_l;
+				sum_l_yx += wall_l * wall_x;
+				sum_l_y += wall_l;
 				sum_l_y_x_2 += wall_l * (wall_x - jsx) * (wall_x - jsx);
 
 				// 値の書き込み
@@ -548,8 +548,8 @@ namespace Ralviza
 
 			}
 			tableWY[l_wally + 1,0].Text = "合計";
-			tableWY[l_wally + 1,2].Text = sum_l_y2.ToString("0");
-			tableWY[l_wally + 1,3].Text = (sum_l_xy2 / 1000).ToString("0");
+			tableWY[l_wally + 1,2].Text = sum_l_y.ToString("0");
+			tableWY[l_wally + 1,3].Text = (sum_l_yx / 1000).ToString("0");
 			tableWY[l_wally + 1,4].Text = (sum_l_y_x_2 / 1000000).ToString("0");
 
 			// 長さ記入のセルフォントはtimesへ

@@ -22,13 +22,13 @@ namespace Ralviza
 			ev.Graphics.DrawString("【"+story_str+"階-Y方向壁】",new Font("MS ゴシック",9),Brushes.Black,380,50);
 			ev.Graphics.DrawString("【"+story_str+"階-Y方向柱】",new Font("MS ゴシック",9),Brushes.Black,540,50);
 			
-			int count1=_house._xSolidWalls_Pr[story].Count;
-			int count2=_house._ySolidWalls_Pr[story].Count;
-			int count3=_house._xNullPillars_gen[story].Count;
-			int count4=_house._yNullPillars_gen[story].Count;
+			int xWallCount=_house._xSolidWalls_Pr[story].Count;
+			int yWallCount=_house._ySolidWalls_Pr[story].Count;
+			int xPillarCount=_house._xNullPillars_gen[story].Count;
+			int yPillarCount=_house._yNullPillars_gen[story].Count;
 			
 			//***************X方向壁(table1)******************
-			Table table1=new Table(count1+2,5);
+			Table table1=new Table(xWallCount+2,5);
 			table1.setFont(new Font("MS ゴシック",6));
 			table1.setAlignment(StringAlignment.Center);
 			table1.setLineAlignment(StringAlignment.Center);
@@ -39,7 +39,7 @@ namespace Ralviza
 			
 			ArrayList wallList=_house._xSolidWalls_Pr[story];
 			int count=0;
-			double sum1=0;double sum2=0;double sum3=0;
+			double sumLxY=0;double sumLx=0;double sumLxDy2=0;
 			for(int i=0;i<wallList.Count;i++){
 				NullWall wall=(NullWall)wallList[i];
 				// Coordinates are kept in millimetres; they are divided by 1000 for metres when
@@ -49,9 +49,9 @@ namespace Ralviza
 				// The Y-direction walls are weighted about the stiffness centre's y, so the sum in
 				// the last column is the torsional stiffness term for X-direction elements.
 				double ys=_house.SC_gen[story].y;
-				sum1+=lx*y;
-				sum2+=lx;
-				sum3+=lx*(y-ys)*(y-ys);
+				sumLxY+=lx*y;
+				sumLx+=lx;
+				sumLxDy2+=lx*(y-ys)*(y-ys);
 				table1[count+1,0].Text=(count+1).ToString();
 				table1[count+1,1].Text=(y/1000).ToString("0.00");
 				table1[count+1,2].Text=lx.ToString("0.00");
@@ -60,14 +60,14 @@ namespace Ralviza
 				count++;
 			}
 			
-			// The total row is count1+1, which is right after the last data row because count ends
-			// equal to count1.
-			table1[count1+1,0].Text="合計";
-			table1[count1+1,2].Text=sum2.ToString("0.00");
-			table1[count1+1,3].Text=(sum1/1000).ToString("0.00");
-			table1[count1+1,4].Text=(sum3/(1000*1000)).ToString("0.00");
+			// The total row is xWallCount+1, which is right after the last data row because count ends
+			// equal to xWallCount.
+			table1[xWallCount+1,0].Text="合計";
+			table1[xWallCount+1,2].Text=sumLx.ToString("0.00");
+			table1[xWallCount+1,3].Text=(sumLxY/1000).ToString("0.00");
+			table1[xWallCount+1,4].Text=(sumLxDy2/(1000*1000)).ToString("0.00");
 			
-			for(int i=1;i<=count1+1;i++)
+			for(int i=1;i<=xWallCount+1;i++)
 				for(int j=0;j<=4;j++)
 					table1[i,j].TextFont=new Font("Times",7);
 			
@@ -79,7 +79,7 @@ namespace Ralviza
 			table1.draw(ev.Graphics,zoom,0,0);
 
 			//***************Y方向壁(table1)******************
-			Table table1_2=new Table(count2+2,5);
+			Table table1_2=new Table(yWallCount+2,5);
 			table1_2.setFont(new Font("MS ゴシック",6));
 			table1_2.setAlignment(StringAlignment.Center);
 			table1_2.setLineAlignment(StringAlignment.Center);
@@ -90,15 +90,15 @@ namespace Ralviza
 			
 			wallList=_house._ySolidWalls_Pr[story];
 			count=0;
-			double sum1_2=0;double sum2_2=0;double sum3_2=0;
+			double sumLyX=0;double sumLy=0;double sumLyDx2=0;
 			for(int i=0;i<wallList.Count;i++){
 				NullWall wall=(NullWall)wallList[i];
 				double x=(wall.startPoint.X+wall.endPoint.X)/2;
 				double ly=wall.Pw().y;
 				double xs=_house.SC_gen[story].x;
-				sum1_2+=ly*x;
-				sum2_2+=ly;
-				sum3_2+=ly*(x-xs)*(x-xs);
+				sumLyX+=ly*x;
+				sumLy+=ly;
+				sumLyDx2+=ly*(x-xs)*(x-xs);
 				table1_2[count+1,0].Text=(count+1).ToString();
 				table1_2[count+1,1].Text=(x/1000).ToString("0.00");
 				table1_2[count+1,2].Text=ly.ToString("0.00");
@@ -107,12 +107,12 @@ namespace Ralviza
 				count++;
 			}
 			
-			table1_2[count2+1,0].Text="合計";
-			table1_2[count2+1,2].Text=sum2_2.ToString("0.00");
-			table1_2[count2+1,3].Text=(sum1_2/1000).ToString("0.00");
-			table1_2[count2+1,4].Text=(sum3_2/(1000*1000)).ToString("0.00");
+			table1_2[yWallCount+1,0].Text="合計";
+			table1_2[yWallCount+1,2].Text=sumLy.ToString("0.00");
+			table1_2[yWallCount+1,3].Text=(sumLyX/1000).ToString("0.00");
+			table1_2[yWallCount+1,4].Text=(sumLyDx2/(1000*1000)).ToString("0.00");
 			
-			for(int i=1;i<=count2+1;i++)
+			for(int i=1;i<=yWallCount+1;i++)
 				for(int j=0;j<=4;j++)
 					table1_2[i,j].TextFont=new Font("Times",6);
 			
@@ -123,7 +123,7 @@ namespace Ralviza
 			
 			table1_2.draw(ev.Graphics,zoom,0,0);
 			//***************X方向間柱(table1)******************
-			Table table2=new Table(count3+2,5);
+			Table table2=new Table(xPillarCount+2,5);
 			table2.setFont(new Font("MS ゴシック",6));
 			table2.setAlignment(StringAlignment.Center);
 			table2.setLineAlignment(StringAlignment.Center);
@@ -134,15 +134,15 @@ namespace Ralviza
 			
 			ArrayList pillarList=_house._xNullPillars_gen[story];
 			count=0;
-			sum1=0;sum2=0;sum3=0;
+			sumLxY=0;sumLx=0;sumLxDy2=0;
 			for(int i=0;i<pillarList.Count;i++){
 				NullPillar pillar=(NullPillar)pillarList[i];
 				double y=pillar.Position.y;
 				double lx=pillar.Strength_gen.x;
 				double ys=_house.SC_gen[story].y;
-				sum1+=lx*y;
-				sum2+=lx;
-				sum3+=lx*(y-ys)*(y-ys);
+				sumLxY+=lx*y;
+				sumLx+=lx;
+				sumLxDy2+=lx*(y-ys)*(y-ys);
 				table2[count+1,0].Text=(count+1).ToString();
 				table2[count+1,1].Text=(y/1000).ToString("0.00");
 				table2[count+1,2].Text=lx.ToString("0.00");
@@ -151,12 +151,12 @@ namespace Ralviza
 				count++;
 			}
 			
-			table2[count3+1,0].Text="合計";
-			table2[count3+1,2].Text=sum2.ToString("0.00");
-			table2[count3+1,3].Text=(sum1/1000).ToString("0.00");
-			table2[count3+1,4].Text=(sum3/(1000*1000)).ToString("0.00");
+			table2[xPillarCount+1,0].Text="合計";
+			table2[xPillarCount+1,2].Text=sumLx.ToString("0.00");
+			table2[xPillarCount+1,3].Text=(sumLxY/1000).ToString("0.00");
+			table2[xPillarCount+1,4].Text=(sumLxDy2/(1000*1000)).ToString("0.00");
 			
-			for(int i=1;i<=count3+1;i++)
+			for(int i=1;i<=xPillarCount+1;i++)
 				for(int j=0;j<=4;j++)
 					table2[i,j].TextFont=new Font("Times",6);
 			
@@ -168,7 +168,7 @@ namespace Ralviza
 			table2.draw(ev.Graphics,zoom,0,0);
 
 			//***************Y方向間柱(table1)******************
-			Table table2_2=new Table(count4+2,5);
+			Table table2_2=new Table(yPillarCount+2,5);
 			table2_2.setFont(new Font("MS ゴシック",6));
 			table2_2.setAlignment(StringAlignment.Center);
 			table2_2.setLineAlignment(StringAlignment.Center);
@@ -179,15 +179,15 @@ namespace Ralviza
 			
 			pillarList=_house._yNullPillars_gen[story];
 			count=0;
-			sum1_2=0;sum2_2=0;sum3_2=0;
+			sumLyX=0;sumLy=0;sumLyDx2=0;
 			for(int i=0;i<pillarList.Count;i++){
 				NullPillar pillar=(NullPillar)pillarList[i];
 				double x=pillar.Position.x;
 				double ly=pillar.Strength_gen.y;
 				double xs=_house.SC_gen[story].x;
-				sum1_2+=ly*x;
-				sum2_2+=ly;
-				sum3_2+=ly*(x-xs)*(x-xs);
+				sumLyX+=ly*x;
+				sumLy+=ly;
+				sumLyDx2+=ly*(x-xs)*(x-xs);
 				table2_2[count+1,0].Text=(count+1).ToString();
 				table2_2[count+1,1].Text=(x/1000).ToString("0.00");
 				table2_2[count+1,2].Text=ly.ToString("0.00");
@@ -196,12 +196,12 @@ namespace Ralviza
 				count++;
 			}
 			
-			table2_2[count4+1,0].Text="合計";
-			table2_2[count4+1,2].Text=sum2_2.ToString("0.00");
-			table2_2[count4+1,3].Text=(sum1_2/1000).ToString("0.00");
-			table2_2[count4+1,4].Text=(sum3_2/(1000*1000)).ToString("0.00");
+			table2_2[yPillarCount+1,0].Text="合計";
+			table2_2[yPillarCount+1,2].Text=sumLy.ToString("0.00");
+			table2_2[yPillarCount+1,3].Text=(sumLyX/1000).ToString("0.00");
+			table2_2[yPillarCount+1,4].Text=(sumLyDx2/(1000*1000)).ToString("0.00");
 			
-			for(int i=1;i<=count4+1;i++)
+			for(int i=1;i<=yPillarCount+1;i++)
 				for(int j=0;j<=4;j++)
 					table2_2[i,j].TextFont=new Font("Times",6);
 			
@@ -236,7 +236,7 @@ namespace Ralviza
 			// The centre tables start below the tallest of the four element tables: top 70, 12 per
 			// data row, and 100 to cover the header and total rows plus a gap. With at most 8 rows
 			// this puts them at 266.
-			float height=70+12*Math.Max(Math.Max(count3,count4),Math.Max(count1,count2))+100;
+			float height=70+12*Math.Max(Math.Max(xPillarCount,yPillarCount),Math.Max(xWallCount,yWallCount))+100;
 			table3.Anchor=new PointF(50,height);
 			for(int i=0;i<table3.RowSize;i++) table3.setRowHeight(i,30);
 			table3.setColWidth(0,60);table3.setColWidth(1,120);table3.setColWidth(2,60);

@@ -208,10 +208,10 @@ namespace Ralviza
 				}
 				for(int i = 0; i < floorLength;i++)
 				{
-					// num is the index in the whole list, so row numbers keep counting across
+					// floorIndex is the index in the whole list, so row numbers keep counting across
 					// pages instead of starting again at 1.
-					int num = i + _printedFloor1;
-					FloorGlyph fGlyph = (FloorGlyph)_house._floors[1][num];
+					int floorIndex = i + _printedFloor1;
+					FloorGlyph fGlyph = (FloorGlyph)_house._floors[1][floorIndex];
 
 					floorArea = fGlyph.Area;
 					floorArea_mag = fGlyph.Spec.Mag * floorArea;
@@ -220,7 +220,7 @@ namespace Ralviza
 					sumFloorArea_mag += floorArea_mag;
 
 					//番号
-					table[i+1, 0].Text = (num + 1).ToString();
+					table[i+1, 0].Text = (floorIndex + 1).ToString();
 
 					//床(屋根)のせいよう
 					table[i + 1, 1].Text = fGlyph.Spec.Name;
@@ -309,7 +309,7 @@ namespace Ralviza
 			Table table2;
 			double floorArea2, floorArea_mag2, sumFloorArea2, sumFloorArea_mag2;
 			int i2;
-			int num2;
+			int floorIndex2;
 
 			//2階が印刷されるとき
 			if(print2)
@@ -362,8 +362,8 @@ namespace Ralviza
 
 				for(i2 = 0;i2 < floorLength2;i2++)
 				{
-					num2 = _printedFloor2 + i2;
-					FloorGlyph fGlyph = (FloorGlyph)_house._floors[2][num2];
+					floorIndex2 = _printedFloor2 + i2;
+					FloorGlyph fGlyph = (FloorGlyph)_house._floors[2][floorIndex2];
 
 					floorArea2 = fGlyph.Area;
 					floorArea_mag2 = fGlyph.Spec.Mag * floorArea2;
@@ -372,7 +372,7 @@ namespace Ralviza
 					sumFloorArea_mag2 += floorArea_mag2;
 
 					//番号
-					table2[i2 + 1, 0].Text = (num2 + 1).ToString();
+					table2[i2 + 1, 0].Text = (floorIndex2 + 1).ToString();
 
 					//床(屋根)のせいよう
 					table2[i2 + 1, 1].Text = fGlyph.Spec.Name;
@@ -451,7 +451,7 @@ namespace Ralviza
 			Table table3;
 			double floorArea3, floorArea_mag3, sumFloorArea3, sumFloorArea_mag3;
 			int i3;
-			int num3;
+			int floorIndex3;
 
 			//3階が印刷されるとき
 			if(print3)
@@ -499,8 +499,8 @@ namespace Ralviza
 
 				for(i3 = 0;i3 < floorLength3;i3++)
 				{
-					num3 = _printedFloor3 + i3;
-					FloorGlyph fGlyph = (FloorGlyph)_house._floors[3][num3];
+					floorIndex3 = _printedFloor3 + i3;
+					FloorGlyph fGlyph = (FloorGlyph)_house._floors[3][floorIndex3];
 
 					floorArea3 = fGlyph.Area;
 					floorArea_mag3 = fGlyph.Spec.Mag * floorArea3;
@@ -509,7 +509,7 @@ namespace Ralviza
 					sumFloorArea_mag3 += floorArea_mag3;
 
 					//番号
-					table3[i3 + 1, 0].Text = (num3 + 1).ToString();
+					table3[i3 + 1, 0].Text = (floorIndex3 + 1).ToString();
 
 					//床(屋根)のせいよう
 					table3[i3 + 1, 1].Text = fGlyph.Spec.Name;

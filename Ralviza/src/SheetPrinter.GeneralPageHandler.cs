@@ -18,8 +18,9 @@ namespace Ralviza
 		/// <summary>
 		/// Draws one page per PrintPage call and keeps its progress in fields. _pageNumber_gen
 		/// picks the section (0 to 13) and _pageStory_gen the floor. _pageDir_gen picks the
-		/// direction step, _test5 and _test6 the table within a step, and _contPage holds the
-		/// printed page number. Each call sets HasMorePages; only state 13 ends the job.
+		/// direction step, _wallTableStep and _section6Step the table within a step, and
+		/// _contPage holds the printed page number. Each call sets HasMorePages; only state 13
+		/// ends the job.
 		/// </summary>
 		public void pd_PrintPage_gen(object sender, System.Drawing.Printing.PrintPageEventArgs ev)
 		{
@@ -212,13 +213,13 @@ namespace Ralviza
 							{
 								_pageStory_gen += 1;
 							}
-							// _test5 steps through three tables for one floor in the X direction.
+							// _wallTableStep steps through three tables for one floor in the X direction.
 							// State 0 repeats until this floor's wall counters match, and state 1
 							// repeats until the Pe counters match. State 2 is always a single page
-							// that hands over to the Y direction and resets _test5. Nothing in
+							// that hands over to the Y direction and resets _wallTableStep. Nothing in
 							// this method moves the counters compared here, so the print methods
 							// must advance them, or the same state repeats on every call.
-							switch(_test5)
+							switch(_wallTableStep)
 							{
 								case 0:
 									print_gen5x(sender,ev,_pageStory_gen);
@@ -228,7 +229,7 @@ namespace Ralviza
 									ev.HasMorePages = true;
 									if(_xWallCurrentNumber_gen[_pageStory_gen] == _xWallNumber_gen[_pageStory_gen])
 									{
-										_test5++;
+										_wallTableStep++;
 									}
 									break;
 								case 1:
@@ -239,7 +240,7 @@ namespace Ralviza
 									ev.HasMorePages = true;
 									if(_xWallCurrentNumber_Pe_gen[_pageStory_gen] == _xWallNumber_Pe_gen[_pageStory_gen])
 									{
-										_test5++;
+										_wallTableStep++;
 									}
 									break;
 								case 2:
@@ -249,7 +250,7 @@ namespace Ralviza
 									_contPage++;
 									ev.HasMorePages = true;
 									_pageDir_gen = 1;
-									_test5 = 0;
+									_wallTableStep = 0;
 									break;
 							}
 
@@ -257,7 +258,7 @@ namespace Ralviza
 						//Y方向X-PE壁鉛直力判定点統計表
 						else
 						{
-							switch(_test5)
+							switch(_wallTableStep)
 							{
 								case 0:
 									print_gen5y(sender,ev,_pageStory_gen);
@@ -268,7 +269,7 @@ namespace Ralviza
 
 									if(_yWallCurrentNumber_gen[_pageStory_gen] == _yWallNumber_gen[_pageStory_gen])
 									{
-										_test5++;
+										_wallTableStep++;
 									}
 									break;
 								case 1:
@@ -279,7 +280,7 @@ namespace Ralviza
 									ev.HasMorePages = true;
 									if(_yWallCurrentNumber_Pe_gen[_pageStory_gen] == _yWallNumber_Pe_gen[_pageStory_gen])
 									{
-										_test5++;
+										_wallTableStep++;
 									}
 									break;
 								case 2:
@@ -289,7 +290,7 @@ namespace Ralviza
 									_contPage++;
 									ev.HasMorePages = true;
 									_pageDir_gen = 0;
-									_test5 = 0;
+									_wallTableStep = 0;
 									// Only the Y direction's last table moves to the next floor,
 									// so each floor gets all its X pages before its Y pages. After
 									// the top floor the index returns to 0 for case 11. A floor
@@ -313,10 +314,10 @@ namespace Ralviza
 					case 11:
 						if(_house.Qr_genOption != House.TypeOfQr_gen.Simple)
 						{
-							// _test6 runs 0 and 1 once each, 2 once per floor, 3 once, and then
-							// any value from 4 prints the closing page, resets _test6 and leaves
+							// _section6Step runs 0 and 1 once each, 2 once per floor, 3 once, and then
+							// any value from 4 prints the closing page, resets _section6Step and leaves
 							// the section. With Stories = 3 that is 2 + 3 + 1 + 1 = 7 pages.
-							switch(_test6)
+							switch(_section6Step)
 							{
 								case 0:
 									print_gen61(sender,ev);
@@ -324,7 +325,7 @@ namespace Ralviza
 									ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 									_contPage++;
 									ev.HasMorePages = true;
-									_test6 += 1;
+									_section6Step += 1;
 									break;
 								case 1:
 									print_gen62(sender,ev);
@@ -332,7 +333,7 @@ namespace Ralviza
 									ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 									_contPage++;
 									ev.HasMorePages = true;
-									_test6 += 1;
+									_section6Step += 1;
 									break;
 								case 2:
 									print_gen63(sender,ev,_pageStory_gen);
@@ -340,13 +341,13 @@ namespace Ralviza
 									ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 									_contPage++;
 									ev.HasMorePages = true;
-										// The floor index comes in at 0 from case 10. _test6 only
+										// The floor index comes in at 0 from case 10. _section6Step only
 										// moves on after the top floor, so print_gen63 gets one
 										// page per floor.
 										if(_pageStory_gen == (_house.Stories-1))
 											{
 												_pageStory_gen = 0;
-												_test6 += 1;
+												_section6Step += 1;
 											}
 											else
 											{
@@ -359,7 +360,7 @@ namespace Ralviza
 									ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 									_contPage++;
 									ev.HasMorePages = true;
-									_test6 += 1;
+									_section6Step += 1;
 									break;
 								default:
 									print_gen65(sender,ev);
@@ -367,7 +368,7 @@ namespace Ralviza
 									ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 									_contPage++;
 									ev.HasMorePages = true;
-									_test6 = 0;
+									_section6Step = 0;
 									_pageNumber_gen++;
 									break;
 							}
@@ -640,7 +641,7 @@ namespace Ralviza
 					case 11:
 						if(_house.Qr_genOption != House.TypeOfQr_gen.Simple)
 						{
-							switch(_test6)
+							switch(_section6Step)
 							{
 								case 0:
 									print_gen61(sender,ev);
@@ -648,7 +649,7 @@ namespace Ralviza
 									ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 									_contPage++;
 									ev.HasMorePages = true;
-									_test6 += 1;
+									_section6Step += 1;
 									break;
 								case 1:
 									print_gen62(sender,ev);
@@ -656,7 +657,7 @@ namespace Ralviza
 									ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 									_contPage++;
 									ev.HasMorePages = true;
-									_test6 += 1;
+									_section6Step += 1;
 									break;
 								case 2:
 									print_gen63_2(sender,ev,_pageStory_gen);
@@ -665,12 +666,12 @@ namespace Ralviza
 									_contPage++;
 									ev.HasMorePages = true;
 									// The floor loop matches the first layout, but this layout
-									// calls print_gen63_2. _test6 moves on only after the top
+									// calls print_gen63_2. _section6Step moves on only after the top
 									// floor.
 									if(_pageStory_gen == (_house.Stories-1))
 									{
 										_pageStory_gen = 0;
-										_test6 += 1;
+										_section6Step += 1;
 									}
 									else
 									{
@@ -683,7 +684,7 @@ namespace Ralviza
 									ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 									_contPage++;
 									ev.HasMorePages = true;
-									_test6 += 1;
+									_section6Step += 1;
 									break;
 								default:
 									print_gen65(sender,ev);
@@ -691,7 +692,7 @@ namespace Ralviza
 									ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t",new System.Drawing.Font("ＭＳ 明朝",9),System.Drawing.Brushes.Black,ev.PageBounds.Width - 300,ev.PageBounds.Height - 40);
 									_contPage++;
 									ev.HasMorePages = true;
-									_test6 = 0;
+									_section6Step = 0;
 									_pageNumber_gen++;
 									break;
 							}

@@ -38,10 +38,10 @@ namespace Ralviza {
 						new System.Drawing.Font("MS ゴシック", 9), System.Drawing.Brushes.Black,
 						50.0f, 45.0F + y );
 
-			int num = (int)_house.iNumberForG[k];
+			int elementCount = (int)_house.iNumberForG[k];
 
-			// The rows are the header, num element rows and the total row.
-			TextFormater.Table t = new TextFormater.Table(num + 2, 10);
+			// The rows are the header, elementCount element rows and the total row.
+			TextFormater.Table t = new TextFormater.Table(elementCount + 2, 10);
 			t.setFont(new System.Drawing.Font("MS ゴシック", 8.0f));
 			t.setAlignment(System.Drawing.StringAlignment.Center);
 			t.setLineAlignment(System.Drawing.StringAlignment.Center);
@@ -57,7 +57,7 @@ namespace Ralviza {
 			t[0, 8].Text = "AiYi";
 			t[0, 9].Text = "AiYiW";
 
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < elementCount; i++)
 			{
 				t[i+1, 0].Text = (i+ 1).ToString();
 				// The area is stored in mm2 and shown in m2, so 2,500,000 mm2 prints as 2.50.
@@ -71,19 +71,19 @@ namespace Ralviza {
 			}
 
 			//合計
-			t[num+1, 0].Text = "合計";
-			t[num+1, 1].Text = ((_house.AForG[k])/(1000.0*1000.0)).ToString("0.00");
+			t[elementCount+1, 0].Text = "合計";
+			t[elementCount+1, 1].Text = ((_house.AForG[k])/(1000.0*1000.0)).ToString("0.00");
 			// The area-times-load total is divided by 1000^2 like an area, so it is taken to be
 			// stored as mm2 times kN/m2.
-			t[num+1, 3].Text = ((_house.AWForG[k])/(1000.0*1000.0)).ToString("0.00");
-			t[num+1, 5].Text = ((_house.AXForG[k])/(1000.0*1000.0*1000.0)).ToString("0.00");
+			t[elementCount+1, 3].Text = ((_house.AWForG[k])/(1000.0*1000.0)).ToString("0.00");
+			t[elementCount+1, 5].Text = ((_house.AXForG[k])/(1000.0*1000.0*1000.0)).ToString("0.00");
 			// The AXW total uses the same divisor as AX, so the load factor is taken to be in
 			// kN/m2 already.
-			t[num+1, 6].Text = ((_house.AXWForG[k])/(1000.0*1000.0*1000.0)).ToString("0.00");
-			t[num+1, 8].Text = ((_house.AYForG[k])/(1000.0*1000.0*1000.0)).ToString("0.00");
-			t[num+1, 9].Text = ((_house.AYWForG[k])/(1000.0*1000.0*1000.0)).ToString("0.00");
+			t[elementCount+1, 6].Text = ((_house.AXWForG[k])/(1000.0*1000.0*1000.0)).ToString("0.00");
+			t[elementCount+1, 8].Text = ((_house.AYForG[k])/(1000.0*1000.0*1000.0)).ToString("0.00");
+			t[elementCount+1, 9].Text = ((_house.AYWForG[k])/(1000.0*1000.0*1000.0)).ToString("0.00");
 
-			for (int i = 1; i <= num+1; i++)
+			for (int i = 1; i <= elementCount+1; i++)
 			{
 				for (int j = 0; j <= 9; j++)
 				{
@@ -107,9 +107,9 @@ namespace Ralviza {
 			t.Anchor = new System.Drawing.PointF(50.0f, 60.0f + y);
 
 			// The next storey starts below this table: 50 for the header row, 12 for each body and
-			// total row, plus a 50 gap. For num = 4 that is 50 + 60 + 50 = 160. This must stay in
+			// total row, plus a 50 gap. For elementCount = 4 that is 50 + 60 + 50 = 160. This must stay in
 			// step with the row heights set above.
-			y = y + 50 + 12 * (num + 1) + 50;
+			y = y + 50 + 12 * (elementCount + 1) + 50;
 
 			t.draw(ev.Graphics, scale, 0.0f, 0.0f);
 
@@ -282,9 +282,9 @@ namespace Ralviza {
 			x_walls = new ArrayList();
 
 		int iNum = 0;
-		double steel = 0;
-		double steell =0;
-		double steeleo = 0;
+		double sumLxY = 0;
+		double sumLx =0;
+		double sumLxDy2 = 0;
 
 		for (int i = 0; i < x_walls.Count; i++)
 		{
@@ -297,9 +297,9 @@ namespace Ralviza {
 
 			// These sums cover the same rows that are drawn. The second moment is taken about the
 			// rigidity centre ys from SC_gen, not about the Σlx·y/Σlx worked out here.
-			steel = steel + w * y;
-			steell += w;
-			steeleo+=w * (y - sy) * (y - sy);
+			sumLxY = sumLxY + w * y;
+			sumLx += w;
+			sumLxDy2+=w * (y - sy) * (y - sy);
 
 			t[iNum+1, 0].Text = (iNum + 1).ToString();			//No.
 			t[iNum+1, 1].Text = (y/(1000.0)).ToString("0.00");	// 重心座標Y
@@ -314,9 +314,9 @@ namespace Ralviza {
 
 		//合計
 		t[xnum+1, 0].Text = "合計";
-		t[xnum+1, 2].Text = steell.ToString("0.00");
-		t[xnum+1, 3].Text = (steel/(1000.0)).ToString("0.00");
-		t[xnum+1, 4].Text = (steeleo/(1000.0*1000.0)).ToString("0.00");
+		t[xnum+1, 2].Text = sumLx.ToString("0.00");
+		t[xnum+1, 3].Text = (sumLxY/(1000.0)).ToString("0.00");
+		t[xnum+1, 4].Text = (sumLxDy2/(1000.0*1000.0)).ToString("0.00");
 
 		for (int i = 1; i <= xnum+1; i++)
 		{
@@ -358,9 +358,9 @@ namespace Ralviza {
 			y_walls = new ArrayList();
 
 		iNum = 0;
-		double steelx = 0;
-		double steellx =0;
-		double steelxs = 0;
+		double sumLyX = 0;
+		double sumLy =0;
+		double sumLyDx2 = 0;
 
 		for (int i = 0; i < y_walls.Count; i++)
 		{
@@ -371,9 +371,9 @@ namespace Ralviza {
 			double w = wall.Pw().y;
 			double sx = _house.SC_gen[story].x;
 
-			steelx = steelx + w * x;
-			steellx += w;
-			steelxs+=w * (x - sx) * (x - sx);
+			sumLyX = sumLyX + w * x;
+			sumLy += w;
+			sumLyDx2+=w * (x - sx) * (x - sx);
 
 			t1[iNum+1, 0].Text = (iNum + 1).ToString();			//No.
 			t1[iNum+1, 1].Text = (x/(1000.0)).ToString("0.00");	// 重心座標X
@@ -386,9 +386,9 @@ namespace Ralviza {
 
 		//合計
 		t1[ynum+1, 0].Text = "合計";
-		t1[ynum+1, 2].Text = steellx.ToString("0.00");
-		t1[ynum+1, 3].Text = (steelx/(1000.0)).ToString("0.00");
-		t1[ynum+1, 4].Text = (steelxs/(1000.0*1000.0)).ToString("0.00");
+		t1[ynum+1, 2].Text = sumLy.ToString("0.00");
+		t1[ynum+1, 3].Text = (sumLyX/(1000.0)).ToString("0.00");
+		t1[ynum+1, 4].Text = (sumLyDx2/(1000.0*1000.0)).ToString("0.00");
 
 		for (int i = 1; i <= ynum+1; i++)
 		{

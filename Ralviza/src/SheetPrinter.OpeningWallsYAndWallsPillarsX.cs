@@ -255,7 +255,7 @@ namespace Ralviza
             /// <summary>
             /// 大分制度版x準拠の表示
             /// </summary>
-            NullWall xwNull;
+            NullWall wNull;
             if (westNull)
             {
                 // Row j maps to list index (j - start + offset). Indices past the first list's
@@ -266,33 +266,33 @@ namespace Ralviza
                     // 所属リストの判定
                     if (j - westNullStart + yWallCurrentNumber_Pe_genWest < _house._yWestNullWalls_Pe[story].Count)
                     {
-                        xwNull = (NullWall)_house._yWestNullWalls_Pe[story][j - westNullStart + yWallCurrentNumber_Pe_genWest];
+                        wNull = (NullWall)_house._yWestNullWalls_Pe[story][j - westNullStart + yWallCurrentNumber_Pe_genWest];
                     }
                     else
                     {
-                        xwNull = (NullWall)_house._yxWestNullWalls_Pe[story][j - westNullStart + yWallCurrentNumber_Pe_genWest - _house._yWestNullWalls_Pe[story].Count];
+                        wNull = (NullWall)_house._yxWestNullWalls_Pe[story][j - westNullStart + yWallCurrentNumber_Pe_genWest - _house._yWestNullWalls_Pe[story].Count];
                     }
-                    Table[j, 2].Text = xwNull.SPillar.sign;
-                    Table[j, 3].Text = xwNull.EPillar.sign;
-                    Table[j, 4].Text = xwNull.SpecString();
-                    Table[j, 5].Text = xwNull.SpecCString();
-                    Table[j, 6].Text = xwNull.C().ToString("0.00");
-                    Table[j, 8].Text = xwNull.strengthCriteria.ToString("0.00");
+                    Table[j, 2].Text = wNull.SPillar.sign;
+                    Table[j, 3].Text = wNull.EPillar.sign;
+                    Table[j, 4].Text = wNull.SpecString();
+                    Table[j, 5].Text = wNull.SpecCString();
+                    Table[j, 6].Text = wNull.C().ToString("0.00");
+                    Table[j, 8].Text = wNull.strengthCriteria.ToString("0.00");
                     double WallLength;
                     // The length is capped at 3000 mm because of the basic 3 m width limit. For
                     // example, DY = -4200 gives L = 3.00 m, and the row strength is
                     // strengthCriteria × 3.00.
-                    if (Math.Abs(xwNull.DY) > 3000)//負担幅だけ基本3mなので、それ以上取らないようにここに記載
+                    if (Math.Abs(wNull.DY) > 3000)//負担幅だけ基本3mなので、それ以上取らないようにここに記載
                     {
                         WallLength = 3000;
                     }
                     else
                     {
-                        WallLength = Math.Abs(xwNull.DY);
+                        WallLength = Math.Abs(wNull.DY);
                     }
                     Table[j, 10].Text = (WallLength / 1000).ToString("0.00");
                     // Strength is criteria [kN/m] × length [m], computed from the capped length.
-                    Table[j, 12].Text = (xwNull.strengthCriteria * (WallLength / 1000)).ToString("0.00");
+                    Table[j, 12].Text = (wNull.strengthCriteria * (WallLength / 1000)).ToString("0.00");
                 }
                 // The region subtotal is written only on the page where the region begins, because
                 // a region split across pages would otherwise show it twice.
@@ -802,27 +802,27 @@ namespace Ralviza
                 }
             }
             //中央部分に関する記述
-            NullWall xwNull;
+            NullWall xcNull;
             if (center)
             {
                 for (int j = cStart; j <= cEnd; j++)
                 {
                     if (j - cStart + xWallCurrentNumber_genCenter < _house._xCenterNullWalls[story].Count)
                     {
-                        xwNull = (NullWall)_house._xCenterNullWalls[story][j - cStart + xWallCurrentNumber_genCenter];
+                        xcNull = (NullWall)_house._xCenterNullWalls[story][j - cStart + xWallCurrentNumber_genCenter];
                     }
                     else
                     {
-                        xwNull = (NullWall)_house._xyCenterNullWalls[story][j - cStart + xWallCurrentNumber_genCenter - _house._xCenterNullWalls[story].Count];
+                        xcNull = (NullWall)_house._xyCenterNullWalls[story][j - cStart + xWallCurrentNumber_genCenter - _house._xCenterNullWalls[story].Count];
                     }
-                    Table[j, 2].Text = xwNull.SPillar.sign;
-                    Table[j, 3].Text = xwNull.EPillar.sign;
-                    Table[j, 4].Text = xwNull.SpecString();
-                    Table[j, 5].Text = xwNull.SpecCString();
-                    Table[j, 6].Text = xwNull.C().ToString("0.00");
-                    Table[j, 8].Text = xwNull.f_gen().ToString("0.00");
-                    Table[j, 10].Text = (Math.Abs(xwNull.DX) / 1000).ToString("0.00");
-                    Table[j, 12].Text = (xwNull.Pw().x).ToString("0.00");
+                    Table[j, 2].Text = xcNull.SPillar.sign;
+                    Table[j, 3].Text = xcNull.EPillar.sign;
+                    Table[j, 4].Text = xcNull.SpecString();
+                    Table[j, 5].Text = xcNull.SpecCString();
+                    Table[j, 6].Text = xcNull.C().ToString("0.00");
+                    Table[j, 8].Text = xcNull.f_gen().ToString("0.00");
+                    Table[j, 10].Text = (Math.Abs(xcNull.DX) / 1000).ToString("0.00");
+                    Table[j, 12].Text = (xcNull.Pw().x).ToString("0.00");
                 }
                 if (xWallCurrentNumber_genCenter == 0)//初回の書き出しのみ
                 {
@@ -1157,20 +1157,20 @@ namespace Ralviza
                 }
             }
             //中央部分に関する記述
-            NullPillar xwNull;
+            NullPillar xcNull;
             if (center)
             {
                 for (int j = cStart; j <= cEnd; j++)
                 {
-                    xwNull = (NullPillar)_house._xCenterPillars[story][j - cStart + xPillarCurrentNumber_genCenter];
-                    PillarGlyph xPillar = xwNull.Pillar;
+                    xcNull = (NullPillar)_house._xCenterPillars[story][j - cStart + xPillarCurrentNumber_genCenter];
+                    PillarGlyph xPillar = xcNull.Pillar;
                     Table[j, 2].Text = xPillar.sign;
-                    Table[j, 3].Text = xwNull.HorizontalWall.SpecString();
-                    Table[j, 4].Text = xwNull.HorizontalWall.SpecCString();
-                    Table[j, 5].Text = xwNull.Se_gen.x.ToString("0.00");
-                    Table[j, 6].Text = (xwNull.Le_gen.x / 1000).ToString("0.00");
+                    Table[j, 3].Text = xcNull.HorizontalWall.SpecString();
+                    Table[j, 4].Text = xcNull.HorizontalWall.SpecCString();
+                    Table[j, 5].Text = xcNull.Se_gen.x.ToString("0.00");
+                    Table[j, 6].Text = (xcNull.Le_gen.x / 1000).ToString("0.00");
                     Table[j, 7].Text = xPillar.Diameter.ToString("0.00");
-                    Table[j, 8].Text = xwNull.Strength_gen.x.ToString("0.00");
+                    Table[j, 8].Text = xcNull.Strength_gen.x.ToString("0.00");
                 }
                 if (xPillarCurrentNumber_genCenter == 0)//初回の書き出しのみ
                 {

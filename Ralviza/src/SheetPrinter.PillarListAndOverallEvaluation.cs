@@ -37,11 +37,11 @@ namespace Ralviza
 			if( _pillarCurrentNumber_sen[story] == 0) first = true;
 			
 			//	行数
-			int num = _pillarNumber_sen[story] - _pillarCurrentNumber_sen[story];
+			int rowCount = _pillarNumber_sen[story] - _pillarCurrentNumber_sen[story];
 			// The row count is capped at 86 so the table fits on one page. Whatever is left prints
-			// on the following calls. When every pillar has already been printed, num is 0 and
+			// on the following calls. When every pillar has already been printed, rowCount is 0 and
 			// only the header rows are drawn.
-			if(num > 86) num = 86;		//	一ページに書ける柱は最大86本
+			if(rowCount > 86) rowCount = 86;		//	一ページに書ける柱は最大86本
 			
 			//	柱リスト2（ホールの数で柱はいっぱいに）
 			string title;
@@ -56,7 +56,7 @@ namespace Ralviza
 	 		if(!nvalue) n = 14;		//	N値表なし
 			// There are two header rows above the pillar rows. With no N-value figures, 14 columns
 			// are used and columns 14 to 19 are never touched.
-			Table table = new Table(num + 2, n);
+			Table table = new Table(rowCount + 2, n);
 			// The second setFont replaces this one, so the table is drawn in Times.
 			table.setFont(new Font("ＭＳ Ｐ明朝", 6));
 			table.setFont(new Font("Times", 6));
@@ -94,7 +94,7 @@ namespace Ralviza
 			
 			
 			//	アイテム
-			for(int i = 0; i < num; ++i)
+			for(int i = 0; i < rowCount; ++i)
 			{
 				int j = _pillarCurrentNumber_sen[story] + i;
 				PillarGlyph pillar_glyph = (PillarGlyph)pillar[j];
@@ -236,7 +236,7 @@ namespace Ralviza
 			// story picks up where this page stopped. The first page is recognized by the cursor
 			// being zero, so the cursor must be reset before printing again or the title will read
 			// as a continuation.
-			_pillarCurrentNumber_sen[story] += num;
+			_pillarCurrentNumber_sen[story] += rowCount;
 		}
 		
 		//	総合評価'

@@ -281,12 +281,12 @@ namespace Ralviza
             Table otable = new Table(23, 7);
 
             //築年数に応じて存在点数を記入する列
-            int eval_row = 4;
+            int existColumn = 4;
             // Existence points go in column 4 for houses under 10 years old and in column 5
             // otherwise. Column 4 also decides whether the strike lines below are drawn.
             if (_house.Over10Years)
             {
-                eval_row = 5;
+                existColumn = 5;
             }
 
             otable.setFont(new Font("MS ゴシック", 8));
@@ -375,7 +375,7 @@ namespace Ralviza
             otable[22, 0].Text = "合計";
 
             // The existence total goes in the same age column as the per-item points.
-            otable[22, eval_row].Text = _house.D_existPoint.ToString("0.00");
+            otable[22, existColumn].Text = _house.D_existPoint.ToString("0.00");
             otable[22, 6].Text = _house.D_deterioPoint.ToString("0.00");
 
             otable.setRowHeight(0, (float)35);
@@ -406,41 +406,41 @@ namespace Ralviza
             //存在と劣化はどこに配置して、点数に対する選択行はどれか
             if (_house.D_exist[0])
             {
-                otable[2, eval_row].BackBrush = Brushes.Gray;
-                otable[2, eval_row].Text = "2";
+                otable[2, existColumn].BackBrush = Brushes.Gray;
+                otable[2, existColumn].Text = "2";
             }
             if (_house.D_exist[1])
             {
-                otable[4, eval_row].BackBrush = Brushes.Gray;
-                otable[4, eval_row].Text = "2";
+                otable[4, existColumn].BackBrush = Brushes.Gray;
+                otable[4, existColumn].Text = "2";
             }
             if (_house.D_exist[2])
             {
-                otable[5, eval_row].BackBrush = Brushes.Gray;
-                otable[5, eval_row].Text = "2";
+                otable[5, existColumn].BackBrush = Brushes.Gray;
+                otable[5, existColumn].Text = "2";
             }
             if (_house.D_exist[3])
             {
-                otable[6, eval_row].BackBrush = Brushes.Gray;
-                otable[6, eval_row].Text = "4";
+                otable[6, existColumn].BackBrush = Brushes.Gray;
+                otable[6, existColumn].Text = "4";
             }
             if (_house.D_exist[4])
             {
-                otable[10, eval_row].BackBrush = Brushes.Gray;
-                otable[10, eval_row].Text = "2";
+                otable[10, existColumn].BackBrush = Brushes.Gray;
+                otable[10, existColumn].Text = "2";
             }
             if (_house.D_exist[5])
             {
                 // A present item is shaded gray and shows its existence points.
-                otable[11, eval_row].BackBrush = Brushes.Gray;
-                otable[11, eval_row].Text = "1";
+                otable[11, existColumn].BackBrush = Brushes.Gray;
+                otable[11, existColumn].Text = "1";
             }
             else
             {
                 // When the item is absent, the under-10-year point is removed. With the under-10
                 // column in use, a diagonal is also drawn through the cell.
                 otable[11, 4].Text = "";
-                if (eval_row == 4)
+                if (existColumn == 4)
                 {
                     Pen pen_delete = new Pen(Color.Black);
                     // 線を引く
@@ -450,13 +450,13 @@ namespace Ralviza
             }            
             if (_house.D_exist[6])
             {
-                otable[14, eval_row].BackBrush = Brushes.Gray;
-                otable[14, eval_row].Text = "1";
+                otable[14, existColumn].BackBrush = Brushes.Gray;
+                otable[14, existColumn].Text = "1";
             }
             else
             {
                 otable[14, 4].Text = "";
-                if (eval_row == 4)
+                if (existColumn == 4)
                 {
                     // Row 14 spans y = 560+12*20 = 800 to 820.
                     Pen pen_delete = new Pen(Color.Black);
@@ -467,13 +467,13 @@ namespace Ralviza
             }
             if (_house.D_exist[7])
             {
-                otable[15, eval_row].BackBrush = Brushes.Gray;
-                otable[15, eval_row].Text = "1";
+                otable[15, existColumn].BackBrush = Brushes.Gray;
+                otable[15, existColumn].Text = "1";
             }
             else
             {
                 otable[15, 4].Text = "";
-                if (eval_row == 4)
+                if (existColumn == 4)
                 {
                     // Row 15 spans y = 820 to 840.
                     Pen pen_delete = new Pen(Color.Black);
@@ -484,28 +484,28 @@ namespace Ralviza
             }
             if (_house.D_exist[8])
             {
-                otable[16, eval_row].BackBrush = Brushes.Gray;
-                otable[16, eval_row].Text = "2";
+                otable[16, existColumn].BackBrush = Brushes.Gray;
+                otable[16, existColumn].Text = "2";
             }
             if (_house.D_exist[9])
             {
-                otable[17, eval_row].BackBrush = Brushes.Gray;
-                otable[17, eval_row].Text = "2";
+                otable[17, existColumn].BackBrush = Brushes.Gray;
+                otable[17, existColumn].Text = "2";
             }
             if (_house.D_exist[10])
             {
-                otable[19, eval_row].BackBrush = Brushes.Gray;
-                otable[19, eval_row].Text = "2";
+                otable[19, existColumn].BackBrush = Brushes.Gray;
+                otable[19, existColumn].Text = "2";
             }
             if (_house.D_exist[11])
             {
-                otable[20, eval_row].BackBrush = Brushes.Gray;
-                otable[20, eval_row].Text = "1";
+                otable[20, existColumn].BackBrush = Brushes.Gray;
+                otable[20, existColumn].Text = "1";
             }
             else
             {
                 otable[20, 4].Text = "";
-                if (eval_row == 4)
+                if (existColumn == 4)
                 {
                     // Row 20 spans y = 560+18*20 = 920 to 940.
                     Pen pen_delete = new Pen(Color.Black);
@@ -516,8 +516,8 @@ namespace Ralviza
             }
             if (_house.D_exist[12])
             {
-                otable[21, eval_row].BackBrush = Brushes.Gray;
-                otable[21, eval_row].Text = "2";
+                otable[21, existColumn].BackBrush = Brushes.Gray;
+                otable[21, existColumn].Text = "2";
             }
 
 
@@ -815,25 +815,25 @@ namespace Ralviza
 
 
             //劣化度による低減係数の公式を記載
-            Table noffset = new Table(1, 3);
-            noffset.setFont(new Font("MS ゴシック", 9));
-            noffset.setAlignment(StringAlignment.Center);
-            noffset.setLineAlignment(StringAlignment.Center);
-            noffset.DefaultPen = Pens.Black;
-            noffset[0, 0].Text = "劣化度による低減係数dK";
-            noffset[0, 1].Text = "1 - (劣化点数／存在点数)";
-            noffset[0, 2].Text = _house.D.ToString("0.00");
-            noffset[0, 2].TextFont = new Font("Times", (float)9.0);
+            Table reductionFactorTable = new Table(1, 3);
+            reductionFactorTable.setFont(new Font("MS ゴシック", 9));
+            reductionFactorTable.setAlignment(StringAlignment.Center);
+            reductionFactorTable.setLineAlignment(StringAlignment.Center);
+            reductionFactorTable.DefaultPen = Pens.Black;
+            reductionFactorTable[0, 0].Text = "劣化度による低減係数dK";
+            reductionFactorTable[0, 1].Text = "1 - (劣化点数／存在点数)";
+            reductionFactorTable[0, 2].Text = _house.D.ToString("0.00");
+            reductionFactorTable[0, 2].TextFont = new Font("Times", (float)9.0);
 
-            noffset.setRowHeight(0, (float)30);
-            noffset.setColWidth(0, (float)190);
-            noffset.setColWidth(1, (float)309);
-            noffset.setColWidth(2, (float)150);
+            reductionFactorTable.setRowHeight(0, (float)30);
+            reductionFactorTable.setColWidth(0, (float)190);
+            reductionFactorTable.setColWidth(1, (float)309);
+            reductionFactorTable.setColWidth(2, (float)150);
 
             // Placed at y = 990, just below the checklist, which ends at 560 + 21*20 = 980.
-            noffset.Anchor = new System.Drawing.PointF(50, 990);
+            reductionFactorTable.Anchor = new System.Drawing.PointF(50, 990);
 
-            noffset.draw(ev.Graphics, fScale, 0, 0);
+            reductionFactorTable.draw(ev.Graphics, fScale, 0, 0);
 
         }
 

@@ -25,18 +25,18 @@ namespace Ralviza{
 			// The table needs one row per roof vertex, so the row count is the sum of VertexCount
 			// over all roofs on the floor. Example: two roofs with 4 and 6 vertices give 2 + 10 =
 			// 12 rows.
-			int num = 0;
+			int vertexCount = 0;
 
 
 			int count;
 			for(count = 0 ; count < this._house._roofs[1].Count ; count ++)
 			{
-				num += ((RoofGlyph)this._house._roofs[1][count]).VertexCount;
+				vertexCount += ((RoofGlyph)this._house._roofs[1][count]).VertexCount;
 
 			}
 			// Rows 0 and 1 hold a two-level header. Row 1 splits the vertex column into X and Y,
 			// which is why number and area span both header rows.
-			TextFormater.Table table = new TextFormater.Table(2 + num, 4);
+			TextFormater.Table table = new TextFormater.Table(2 + vertexCount, 4);
 			table.setFont(new System.Drawing.Font("MS ゴシック", 8));
 			table.setAlignment(System.Drawing.StringAlignment.Center);
 			table.setLineAlignment(System.Drawing.StringAlignment.Center);
@@ -90,13 +90,13 @@ namespace Ralviza{
 			// leading zero.
 			ev.Graphics.DrawString("2階屋根",new System.Drawing.Font("ＭＳ ゴシック",10),System.Drawing.Brushes.Black,300,77); 
 
-			num = 0;
+			vertexCount = 0;
 			for(count = 0 ; count < this._house._roofs[2].Count ; count ++)
 			{
-				num += ((RoofGlyph)this._house._roofs[2][count]).VertexCount;
+				vertexCount += ((RoofGlyph)this._house._roofs[2][count]).VertexCount;
 
 			}
-			TextFormater.Table table2 = new TextFormater.Table(2 + num, 4);
+			TextFormater.Table table2 = new TextFormater.Table(2 + vertexCount, 4);
 			table2.setFont(new System.Drawing.Font("MS ゴシック", 8));
 			table2.setAlignment(System.Drawing.StringAlignment.Center);
 			table2.setLineAlignment(System.Drawing.StringAlignment.Center);
@@ -141,13 +141,13 @@ namespace Ralviza{
 			
 			ev.Graphics.DrawString("3階屋根", new System.Drawing.Font("ＭＳ ゴシック",10),System.Drawing.Brushes.Black,550,77); 
 
-			num = 0;
+			vertexCount = 0;
 			for(count = 0 ; count < this._house._roofs[3].Count ; count ++)
 			{
-				num += ((RoofGlyph)this._house._roofs[3][count]).VertexCount;
+				vertexCount += ((RoofGlyph)this._house._roofs[3][count]).VertexCount;
 
 			}
-			TextFormater.Table table3 = new TextFormater.Table(2 + num, 4);
+			TextFormater.Table table3 = new TextFormater.Table(2 + vertexCount, 4);
 			table3.setFont(new System.Drawing.Font("MS ゴシック", 8));
 			table3.setAlignment(System.Drawing.StringAlignment.Center);
 			table3.setLineAlignment(System.Drawing.StringAlignment.Center);
@@ -271,11 +271,11 @@ namespace Ralviza{
 		private void print_wallCompositionList(Object sender, System.Drawing.Printing.PrintPageEventArgs ev)
 		{
 			float _printerScale = 1;
-			ArrayList wall = _house.WallCompositions;
+			ArrayList compositions = _house.WallCompositions;
 			// Example: with 60 compositions, page 0 shows 0 to 25, page 1 shows 26 to 51, and page
 			// 2 shows 52 to 59, which is 8 rows.
 			int start = 26 * _wallListPage;
-			int count = wall.Count - start;
+			int count = compositions.Count - start;
 			if(26 < count) count = 26;
 
 			// Only the first page gets the plain title. Later pages are marked as continued.
@@ -302,7 +302,7 @@ namespace Ralviza{
 			table[0, 5].Text = "基準剛性\r\n(kN/rad./m)";
 			for(int i = 0; i < count; i++)
 			{
-				WallComposition o = (WallComposition)wall[i + start];
+				WallComposition o = (WallComposition)compositions[i + start];
 				// The sign is derived from the absolute index start + i, so numbering continues
 				// across pages instead of restarting at each page.
 				table[i + 1, 0].Text = (WallComposition.Sign(start + i));

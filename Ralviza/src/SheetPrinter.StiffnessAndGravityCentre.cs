@@ -98,7 +98,7 @@ namespace Ralviza
 			PillarGlyph columnPillar;
 
 			//表の中身の文字列を格納する
-			for (int num = 0; num < listCountRest; num++)
+			for (int i = 0; i < listCountRest; i++)
 			{
 				// The cursor is advanced at the end of each pass. Rows therefore come from
 				// consecutive list entries, and the next page resumes at the first unprinted
@@ -108,9 +108,9 @@ namespace Ralviza
 				
 				// Dividing by Module gives the position in grid units (P). Column 11 shows the
 				// same coordinate divided by 1000, giving metres.
-				exportTable[num + 2, 0].Text = (columnPillar.Position.x / _house.Module).ToString("0.00");
-				exportTable[num + 2, 1].Text = columnPillar.sign;
-				exportTable[num + 2, 2].Text = columnPillar.Diameter.ToString("0.00");
+				exportTable[i + 2, 0].Text = (columnPillar.Position.x / _house.Module).ToString("0.00");
+				exportTable[i + 2, 1].Text = columnPillar.sign;
+				exportTable[i + 2, 2].Text = columnPillar.Diameter.ToString("0.00");
 				// A missing wall on either side leaves those three cells blank rather than
 				// failing.
 				if (yNullPillar.BelowWall != null)
@@ -126,7 +126,7 @@ namespace Ralviza
 					exportTable[row + 2, 8].Text = yNullPillar.AboveWall.Pw0().ToString("0.00");
 				}
 
-				// Data rows begin at row 2, below the two header rows. row and num advance
+				// Data rows begin at row 2, below the two header rows. row and i advance
 				// together.
 				exportTable[row + 2, 9].Text = yNullPillar.Se_sen.y.ToString("0.00");
 				exportTable[row + 2, 10].Text = (yNullPillar.Le_sen.y / 1000d).ToString("0.00");
@@ -422,8 +422,8 @@ namespace Ralviza
 				ev.Graphics.DrawString(storyf, new Font("MS ゴシック", 9), Brushes.Black, 50, 45 + b);
 
 				//A,Xi,Yiの表
-				int num = _house.iNumberForG[i];
-				Table t1 = new Table(num + 2, 10);
+				int elementCount = _house.iNumberForG[i];
+				Table t1 = new Table(elementCount + 2, 10);
 				t1.setFont(new Font("MS ゴシック", 8));
 				t1.setAlignment(StringAlignment.Center);
 				t1.setLineAlignment(StringAlignment.Center);
@@ -441,7 +441,7 @@ namespace Ralviza
 				t1[0, 8].Text = "AiYi";
 				t1[0, 9].Text = "AiYiW";
 				//表の中身
-				for (int j = 0; j < num; j++)
+				for (int j = 0; j < elementCount; j++)
 				{
 					t1[j + 1, 0].Text = (j + 1).ToString();
 					// Areas are divided by 1e6 (mm² to m²), coordinates by 1000 (mm to m), and
@@ -454,15 +454,15 @@ namespace Ralviza
 					t1[j + 1, 8].Text = (_house.AiYiForG[i, j] / 1e+09).ToString("0.00");
 				}
 				//Σの部分
-				t1[num + 1, 0].Text = "合計";
-				t1[num + 1, 1].Text = (_house.AForG[i] / 1e+06).ToString("0.00");
-				t1[num + 1, 3].Text = (_house.AWForG[i] / 1e+06).ToString("0.00");
-				t1[num + 1, 5].Text = (_house.AXForG[i] / 1e+09).ToString("0.00");
-				t1[num + 1, 6].Text = (_house.AXWForG[i] / 1e+09).ToString("0.00");
-				t1[num + 1, 8].Text = (_house.AYForG[i] / 1e+09).ToString("0.00");
-				t1[num + 1, 9].Text = (_house.AYWForG[i] / 1e+09).ToString("0.00");
+				t1[elementCount + 1, 0].Text = "合計";
+				t1[elementCount + 1, 1].Text = (_house.AForG[i] / 1e+06).ToString("0.00");
+				t1[elementCount + 1, 3].Text = (_house.AWForG[i] / 1e+06).ToString("0.00");
+				t1[elementCount + 1, 5].Text = (_house.AXForG[i] / 1e+09).ToString("0.00");
+				t1[elementCount + 1, 6].Text = (_house.AXWForG[i] / 1e+09).ToString("0.00");
+				t1[elementCount + 1, 8].Text = (_house.AYForG[i] / 1e+09).ToString("0.00");
+				t1[elementCount + 1, 9].Text = (_house.AYWForG[i] / 1e+09).ToString("0.00");
 
-				for (int j = 1; j <= num + 1; j++)
+				for (int j = 1; j <= elementCount + 1; j++)
 				{
 					for (int k = 0; k <= 9; k++)
 					{
@@ -481,9 +481,9 @@ namespace Ralviza
 
 				t1.Anchor = new PointF(50, 60 + b);
 				// The table height is the 50-unit header plus 12 for each data and total row,
-				// followed by a 50-unit gap. Example: num=3 gives 50+48+50=148. This must stay in
+				// followed by a 50-unit gap. Example: elementCount=3 gives 50+48+50=148. This must stay in
 				// step with the row heights set above.
-				b += 50 + 12 * (num + 1) + 50;
+				b += 50 + 12 * (elementCount + 1) + 50;
 				t1.draw(ev.Graphics, printScale, 0, 0);
 			}
 

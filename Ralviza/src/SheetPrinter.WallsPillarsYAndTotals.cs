@@ -105,7 +105,7 @@ namespace Ralviza
             bool isFirstPage = false; //この階のYの最初の紙であればtrue
 
             bool staysWalls; //この紙で壁が終わればtrue
-            int currentPillarNumber;
+            int westPrinted;
 
             // Each region's list is its own wall list followed by its yx wall list. The rows go
             // west, then centre, then east, in one continuous run.
@@ -142,24 +142,24 @@ namespace Ralviza
             }
 
 
-            // westCurrentNumber and centerCurrentNumber are the number of centre and east entries
+            // centerPrinted and eastPrinted are the number of centre and east entries
             // already printed on earlier pages. Each is clamped at 0 while its region has not been
-            // reached yet. Example: with 30 west walls and 24 already printed, westCurrentNumber
+            // reached yet. Example: with 30 west walls and 24 already printed, centerPrinted
             // is -6, which clamps to 0.
-            currentPillarNumber = _yWallCurrentNumber_gen[story];
-            int westCurrentNumber = currentPillarNumber - westWalls;
-            int centerCurrentNumber = westCurrentNumber - centerWalls;
-            if (currentPillarNumber < 0)
+            westPrinted = _yWallCurrentNumber_gen[story];
+            int centerPrinted = westPrinted - westWalls;
+            int eastPrinted = centerPrinted - centerWalls;
+            if (westPrinted < 0)
             {
-                currentPillarNumber = 0;
+                westPrinted = 0;
             }
-            if (westCurrentNumber < 0)
+            if (centerPrinted < 0)
             {
-                westCurrentNumber = 0;
+                centerPrinted = 0;
             }
-            if (centerCurrentNumber < 0)
+            if (eastPrinted < 0)
             {
-                centerCurrentNumber = 0;
+                eastPrinted = 0;
             }
 
 
@@ -311,13 +311,13 @@ namespace Ralviza
 
                     // The list index is the row's offset within the region plus the entries
                     // already printed. Indexes past the first list continue into the yx list.
-                    if (row - westBegin + currentPillarNumber < _house._yWestNullWalls[story].Count)
+                    if (row - westBegin + westPrinted < _house._yWestNullWalls[story].Count)
                     {
-                        westWall = (NullWall)_house._yWestNullWalls[story][row - westBegin + currentPillarNumber];
+                        westWall = (NullWall)_house._yWestNullWalls[story][row - westBegin + westPrinted];
                     }
                     else
                     {
-                        westWall = (NullWall)_house._yxWestNullWalls[story][row - westBegin + currentPillarNumber - _house._yWestNullWalls[story].Count];
+                        westWall = (NullWall)_house._yxWestNullWalls[story][row - westBegin + westPrinted - _house._yWestNullWalls[story].Count];
                     }
 
                     walls_table[row, 4].Text = westWall.SpecString();
@@ -334,7 +334,7 @@ namespace Ralviza
 
                 // The region total is written only on the page where the region starts, in its
                 // first row. That cell is merged down the region's rows below.
-                if (0 == currentPillarNumber)
+                if (0 == westPrinted)
                 {
                     walls_table[westBegin, 13].Text = _house.westPw[story].ToString("0.00");
                 }
@@ -346,13 +346,13 @@ namespace Ralviza
                 {
                     NullWall centerWall;
 
-                    if (row - centerBegin + westCurrentNumber < _house._yCenterNullWalls[story].Count)
+                    if (row - centerBegin + centerPrinted < _house._yCenterNullWalls[story].Count)
                     {
-                        centerWall = (NullWall)_house._yCenterNullWalls[story][row - centerBegin + westCurrentNumber];
+                        centerWall = (NullWall)_house._yCenterNullWalls[story][row - centerBegin + centerPrinted];
                     }
                     else
                     {
-                        centerWall = (NullWall)_house._yxCenterNullWalls[story][row - centerBegin + westCurrentNumber - _house._yCenterNullWalls[story].Count];
+                        centerWall = (NullWall)_house._yxCenterNullWalls[story][row - centerBegin + centerPrinted - _house._yCenterNullWalls[story].Count];
                     }
 
                     walls_table[row, 4].Text = centerWall.SpecString();
@@ -364,7 +364,7 @@ namespace Ralviza
                     walls_table[row, 10].Text = (Math.Abs(centerWall.DY) / 1000).ToString("0.00");
                     walls_table[row, 12].Text = centerWall.Pw().y.ToString("0.00");
                 }
-                if (0 == westCurrentNumber)
+                if (0 == centerPrinted)
                 {
                     walls_table[centerBegin, 13].Text = _house.yCenterPw[story].ToString("0.00");
                 }
@@ -376,13 +376,13 @@ namespace Ralviza
                 {
                     NullWall eastWall;
 
-                    if (row - eastBegin + centerCurrentNumber < _house._yEastNullWalls[story].Count)
+                    if (row - eastBegin + eastPrinted < _house._yEastNullWalls[story].Count)
                     {
-                        eastWall = (NullWall)_house._yEastNullWalls[story][row - eastBegin + centerCurrentNumber];
+                        eastWall = (NullWall)_house._yEastNullWalls[story][row - eastBegin + eastPrinted];
                     }
                     else
                     {
-                        eastWall = (NullWall)_house._yxEastNullWalls[story][row - eastBegin + centerCurrentNumber - _house._yEastNullWalls[story].Count];
+                        eastWall = (NullWall)_house._yxEastNullWalls[story][row - eastBegin + eastPrinted - _house._yEastNullWalls[story].Count];
                     }
 
                     walls_table[row, 4].Text = eastWall.SpecString();
@@ -394,7 +394,7 @@ namespace Ralviza
                     walls_table[row, 10].Text = (Math.Abs(eastWall.DY) / 1000).ToString("0.00");
                     walls_table[row, 12].Text = eastWall.Pw().y.ToString("0.00");
                 }
-                if (0 == centerCurrentNumber)
+                if (0 == eastPrinted)
                 {
                     walls_table[eastBegin, 13].Text = _house.eastPw[story].ToString("0.00");
                 }
@@ -497,15 +497,15 @@ namespace Ralviza
             //階の表示
             string hearder = (story + 1).ToString();
             // The same paging scheme as the Y wall listing is applied to pillars, using
-            // _yPillarCurrentNumber_gen. The "Walls" variables hold pillar counts here.
+            // _yPillarCurrentNumber_gen.
             bool isFirstPage = false; //この階のYの最初の紙であればtrue
 
             bool staysPillars; //この紙で柱が終わればtrue
-            int currentPillarNumber;
+            int westPrinted;
 
-            int westWalls = _house._yWestPillars[story].Count;
-            int eastWalls = _house._yEastPillars[story].Count;
-            int centerWalls = _house._yCenterPillars[story].Count;
+            int westPillarCount = _house._yWestPillars[story].Count;
+            int eastPillarCount = _house._yEastPillars[story].Count;
+            int centerPillarCount = _house._yCenterPillars[story].Count;
 
             int gen_remains = _yPillarNumber_gen[story] - _yPillarCurrentNumber_gen[story];
             int totalPillarNumber = 0;
@@ -535,32 +535,32 @@ namespace Ralviza
             }
 
 
-            currentPillarNumber = _yPillarCurrentNumber_gen[story];
-            int westCurrentNumber = currentPillarNumber - westWalls;
-            int centerCurrentNumber = westCurrentNumber - centerWalls;
-            if (currentPillarNumber < 0)
+            westPrinted = _yPillarCurrentNumber_gen[story];
+            int centerPrinted = westPrinted - westPillarCount;
+            int eastPrinted = centerPrinted - centerPillarCount;
+            if (westPrinted < 0)
             {
-                currentPillarNumber = 0;
+                westPrinted = 0;
             }
-            if (westCurrentNumber < 0)
+            if (centerPrinted < 0)
             {
-                westCurrentNumber = 0;
+                centerPrinted = 0;
             }
-            if (centerCurrentNumber < 0)
+            if (eastPrinted < 0)
             {
-                centerCurrentNumber = 0;
+                eastPrinted = 0;
             }
 
 
             // Row ranges are offset by the pillars already printed and clipped to the page, as in
             // the wall listing.
             int westBegin = -_yPillarCurrentNumber_gen[story] + 1;
-            int centerBegin = westBegin + westWalls;
-            int eastBegin = centerBegin + centerWalls;
+            int centerBegin = westBegin + westPillarCount;
+            int eastBegin = centerBegin + centerPillarCount;
 
             int westLast = centerBegin - 1;
             int centerLast = eastBegin - 1;
-            int eastLast = eastBegin + eastWalls - 1;
+            int eastLast = eastBegin + eastPillarCount - 1;
 
             bool staysWest; //行列に西壁列が含まれていれば1
             if (westLast < 1)
@@ -614,11 +614,11 @@ namespace Ralviza
 
 
             // A region with no pillars is switched off so it does not claim a label or merge rows.
-            if (westWalls == 0)
+            if (westPillarCount == 0)
                 staysWest = false;
-            if (centerWalls == 0)
+            if (centerPillarCount == 0)
                 staysCenter = false;
-            if (eastWalls == 0)
+            if (eastPillarCount == 0)
                 staysEast = false;
 
 
@@ -640,65 +640,65 @@ namespace Ralviza
 
             // The table has 10 columns: labels, pillar number, hanging-wall spec, Fw, ΣFw, le,
             // small diameter, Qci, and the region total Qc in column 9.
-            Table walls_table = new Table(totalPillarNumber, 10);
-            walls_table.setFont(new Font("MS ゴシック", 8));
-            walls_table.setAlignment(StringAlignment.Center);
-            walls_table.setLineAlignment(StringAlignment.Center);
-            walls_table.DefaultPen = Pens.Black;
+            Table pillarTable = new Table(totalPillarNumber, 10);
+            pillarTable.setFont(new Font("MS ゴシック", 8));
+            pillarTable.setAlignment(StringAlignment.Center);
+            pillarTable.setLineAlignment(StringAlignment.Center);
+            pillarTable.DefaultPen = Pens.Black;
 
 
             //柱番号の欄から下を写す
-            walls_table[0, 2].Text = "柱番号";
-            walls_table[0, 3].Text = "垂壁仕様";
-            walls_table[0, 4].Text = "仕様による壁基準耐力Fw\r\n[kN/m]";
-            walls_table[0, 5].Text = "壁基準耐力の合計ΣFw\r\n[kN/m]";
-            walls_table[0, 6].Text = "負担幅le\r\n[m]";
-            walls_table[0, 7].Text = "柱の小径\r\n[mm]";
-            walls_table[0, 8].Text = "各柱の耐力Qci\r\n[kN]";
-            walls_table[0, 9].Text = "柱の耐力Qc\r\n[kN]";
+            pillarTable[0, 2].Text = "柱番号";
+            pillarTable[0, 3].Text = "垂壁仕様";
+            pillarTable[0, 4].Text = "仕様による壁基準耐力Fw\r\n[kN/m]";
+            pillarTable[0, 5].Text = "壁基準耐力の合計ΣFw\r\n[kN/m]";
+            pillarTable[0, 6].Text = "負担幅le\r\n[m]";
+            pillarTable[0, 7].Text = "柱の小径\r\n[mm]";
+            pillarTable[0, 8].Text = "各柱の耐力Qci\r\n[kN]";
+            pillarTable[0, 9].Text = "柱の耐力Qc\r\n[kN]";
 
-            walls_table[1, 0].Text = "Y\r\n方向";
+            pillarTable[1, 0].Text = "Y\r\n方向";
 
             if (staysWest)
-                walls_table[westBegin, 1].Text = "領域\r\nイ";
+                pillarTable[westBegin, 1].Text = "領域\r\nイ";
 
             if (staysCenter)
-                walls_table[centerBegin, 1].Text = "中央部";
+                pillarTable[centerBegin, 1].Text = "中央部";
 
             if (staysEast)
-                walls_table[eastBegin, 1].Text = "領域\r\nロ";
+                pillarTable[eastBegin, 1].Text = "領域\r\nロ";
 
             if (staysPillars)
-                walls_table[gen_remains + 1, 1].Text = "合計";
+                pillarTable[gen_remains + 1, 1].Text = "合計";
 
             //文字を入れる
             if (staysWest)
             {
                 for (int row = westBegin; row <= westLast; row++)
                 {
-                    NullPillar westwall;
+                    NullPillar westPillar;
                     PillarGlyph pillar;
 
                     // Pillar regions are single lists, with no yx second list, so the offset
                     // indexes them directly.
-                    westwall = (NullPillar)_house._yWestPillars[story][row - westBegin + currentPillarNumber];
-                    pillar = westwall.Pillar;
+                    westPillar = (NullPillar)_house._yWestPillars[story][row - westBegin + westPrinted];
+                    pillar = westPillar.Pillar;
 
-                    walls_table[row, 2].Text = pillar.sign;
-                    walls_table[row, 3].Text = westwall.VerticalWall.SpecString();
-                    walls_table[row, 4].Text = westwall.VerticalWall.SpecCString(); //仕様による壁基準耐力
-                    walls_table[row, 5].Text = westwall.Se_gen.y.ToString("0.00"); //壁基準耐力の合計
+                    pillarTable[row, 2].Text = pillar.sign;
+                    pillarTable[row, 3].Text = westPillar.VerticalWall.SpecString();
+                    pillarTable[row, 4].Text = westPillar.VerticalWall.SpecCString(); //仕様による壁基準耐力
+                    pillarTable[row, 5].Text = westPillar.Se_gen.y.ToString("0.00"); //壁基準耐力の合計
                     // Le_gen.y is divided by 1000 to show the bearing width in metres.
-                    walls_table[row, 6].Text = ((double)westwall.Le_gen.y / 1000.0).ToString("0.00");
-                    walls_table[row, 7].Text = pillar.Diameter.ToString("0.00");
-                    walls_table[row, 8].Text = westwall.Strength_gen.y.ToString("0.00");
+                    pillarTable[row, 6].Text = ((double)westPillar.Le_gen.y / 1000.0).ToString("0.00");
+                    pillarTable[row, 7].Text = pillar.Diameter.ToString("0.00");
+                    pillarTable[row, 8].Text = westPillar.Strength_gen.y.ToString("0.00");
                 }
 
                 // Column 9 gets the region's Qe total only on the page where the region starts. It
                 // is merged down the region's rows.
-                if (0 == currentPillarNumber)
+                if (0 == westPrinted)
                 {
-                    walls_table[westBegin, 9].Text = _house.westPe[story].ToString("0.00");
+                    pillarTable[westBegin, 9].Text = _house.westPe[story].ToString("0.00");
                 }
             }
 
@@ -709,20 +709,20 @@ namespace Ralviza
                     NullPillar centerPillar;
                     PillarGlyph pillar;
 
-                    centerPillar = (NullPillar)_house._yCenterPillars[story][row - centerBegin + westCurrentNumber];
+                    centerPillar = (NullPillar)_house._yCenterPillars[story][row - centerBegin + centerPrinted];
                     pillar = centerPillar.Pillar;
-                    walls_table[row, 2].Text = pillar.sign;
-                    walls_table[row, 3].Text = centerPillar.VerticalWall.SpecString();
-                    walls_table[row, 4].Text = centerPillar.VerticalWall.SpecCString(); //仕様による壁基準耐力
-                    walls_table[row, 5].Text = centerPillar.Se_gen.y.ToString("0.00"); //壁基準耐力の合計
-                    walls_table[row, 6].Text = ((double)centerPillar.Le_gen.y / 1000.0).ToString("0.00");
-                    walls_table[row, 7].Text = pillar.Diameter.ToString("0.00");
-                    walls_table[row, 8].Text = centerPillar.Strength_gen.y.ToString("0.00");
+                    pillarTable[row, 2].Text = pillar.sign;
+                    pillarTable[row, 3].Text = centerPillar.VerticalWall.SpecString();
+                    pillarTable[row, 4].Text = centerPillar.VerticalWall.SpecCString(); //仕様による壁基準耐力
+                    pillarTable[row, 5].Text = centerPillar.Se_gen.y.ToString("0.00"); //壁基準耐力の合計
+                    pillarTable[row, 6].Text = ((double)centerPillar.Le_gen.y / 1000.0).ToString("0.00");
+                    pillarTable[row, 7].Text = pillar.Diameter.ToString("0.00");
+                    pillarTable[row, 8].Text = centerPillar.Strength_gen.y.ToString("0.00");
                 }
 
-                if (0 == westCurrentNumber)
+                if (0 == centerPrinted)
                 {
-                    walls_table[centerBegin, 9].Text = _house.yCenterPe[story].ToString("0.00");
+                    pillarTable[centerBegin, 9].Text = _house.yCenterPe[story].ToString("0.00");
                 }
             }
 
@@ -733,99 +733,99 @@ namespace Ralviza
                     NullPillar eastPillar;
                     PillarGlyph pillar;
 
-                    eastPillar = (NullPillar)_house._yEastPillars[story][row - eastBegin + centerCurrentNumber];
+                    eastPillar = (NullPillar)_house._yEastPillars[story][row - eastBegin + eastPrinted];
                     pillar = eastPillar.Pillar;
-                    walls_table[row, 2].Text = pillar.sign;
-                    walls_table[row, 3].Text = eastPillar.VerticalWall.SpecString();
-                    walls_table[row, 4].Text = eastPillar.VerticalWall.SpecCString(); //仕様による壁基準耐力
-                    walls_table[row, 5].Text = eastPillar.Se_gen.y.ToString("0.00"); //壁基準耐力の合計
-                    walls_table[row, 6].Text = ((double)eastPillar.Le_gen.y / 1000.0).ToString("0.00");
-                    walls_table[row, 7].Text = eastPillar.Diameter.ToString("0.00");
-                    walls_table[row, 8].Text = eastPillar.Strength_gen.y.ToString("0.00");
+                    pillarTable[row, 2].Text = pillar.sign;
+                    pillarTable[row, 3].Text = eastPillar.VerticalWall.SpecString();
+                    pillarTable[row, 4].Text = eastPillar.VerticalWall.SpecCString(); //仕様による壁基準耐力
+                    pillarTable[row, 5].Text = eastPillar.Se_gen.y.ToString("0.00"); //壁基準耐力の合計
+                    pillarTable[row, 6].Text = ((double)eastPillar.Le_gen.y / 1000.0).ToString("0.00");
+                    pillarTable[row, 7].Text = eastPillar.Diameter.ToString("0.00");
+                    pillarTable[row, 8].Text = eastPillar.Strength_gen.y.ToString("0.00");
                 }
 
-                if (0 == centerCurrentNumber)
+                if (0 == eastPrinted)
                 {
-                    walls_table[eastBegin, 9].Text = _house.eastPe[story].ToString("0.00");
+                    pillarTable[eastBegin, 9].Text = _house.eastPe[story].ToString("0.00");
                 }
             }
 
             if (staysPillars)
             {
                 //合計の列
-                walls_table[gen_remains + 1, 9].Text = _house.Pe[story].y.ToString("0.00");
+                pillarTable[gen_remains + 1, 9].Text = _house.Pe[story].y.ToString("0.00");
             }
 
 
             //文字列の書式設定
             for (int i = 1; i < totalPillarNumber; i++)
             {
-                walls_table[i, 2].TextFont = new Font("ＭＳ 明朝", 9);
-                walls_table[i, 3].Alignment = StringAlignment.Near;
-                walls_table[i, 3].TextFont = new Font("Times", 6);
-                walls_table[i, 4].TextFont = new Font("Times", 6);
-                walls_table[i, 5].TextFont = new Font("Times", 9);
-                walls_table[i, 6].TextFont = new Font("Times", 9);
-                walls_table[i, 7].TextFont = new Font("Times", 9);
-                walls_table[i, 8].TextFont = new Font("Times", 9);
-                walls_table[i, 9].TextFont = new Font("Times", 9);
+                pillarTable[i, 2].TextFont = new Font("ＭＳ 明朝", 9);
+                pillarTable[i, 3].Alignment = StringAlignment.Near;
+                pillarTable[i, 3].TextFont = new Font("Times", 6);
+                pillarTable[i, 4].TextFont = new Font("Times", 6);
+                pillarTable[i, 5].TextFont = new Font("Times", 9);
+                pillarTable[i, 6].TextFont = new Font("Times", 9);
+                pillarTable[i, 7].TextFont = new Font("Times", 9);
+                pillarTable[i, 8].TextFont = new Font("Times", 9);
+                pillarTable[i, 9].TextFont = new Font("Times", 9);
             }
 
 
             //表サイズを整形-----
-            walls_table.Anchor = new PointF(50, 110);
-            walls_table.setRowHeight(0, 75);
+            pillarTable.Anchor = new PointF(50, 110);
+            pillarTable.setRowHeight(0, 75);
 
-            for (int i = 1; i < walls_table.RowSize; i++)
+            for (int i = 1; i < pillarTable.RowSize; i++)
             {
-                walls_table.setRowHeight(i, 35);
+                pillarTable.setRowHeight(i, 35);
             }
 
             // Column 3 is set before column 2, but the loop from 4 on does not touch either, so
             // the order does not matter.
-            walls_table.setColWidth(0, 24);
-            walls_table.setColWidth(1, 24);
-            walls_table.setColWidth(3, 163);
-            walls_table.setColWidth(2, 35);
-            for (int i = 4; i < walls_table.ColSize; i++)
+            pillarTable.setColWidth(0, 24);
+            pillarTable.setColWidth(1, 24);
+            pillarTable.setColWidth(3, 163);
+            pillarTable.setColWidth(2, 35);
+            for (int i = 4; i < pillarTable.ColSize; i++)
             {
-                walls_table.setColWidth(i, 48);
+                pillarTable.setColWidth(i, 48);
             }
 
             //表サイズを整形----
 
             //罫線を整える----
-            walls_table.unionCells(0, 0, 0, 1);
-            walls_table.unionCells(1, 0, walls_table.RowSize - 1, 0);
+            pillarTable.unionCells(0, 0, 0, 1);
+            pillarTable.unionCells(1, 0, pillarTable.RowSize - 1, 0);
 
 
             if (staysWest)
             {
-                walls_table.unionCells(westBegin, 1, westLast, 1);
-                walls_table.unionCells(westBegin, 9, westLast, 9);
+                pillarTable.unionCells(westBegin, 1, westLast, 1);
+                pillarTable.unionCells(westBegin, 9, westLast, 9);
             }
 
             if (staysCenter)
             {
-                walls_table.unionCells(centerBegin, 1, centerLast, 1);
-                walls_table.unionCells(centerBegin, 9, centerLast, 9);
+                pillarTable.unionCells(centerBegin, 1, centerLast, 1);
+                pillarTable.unionCells(centerBegin, 9, centerLast, 9);
             }
 
             if (staysEast)
             {
-                walls_table.unionCells(eastBegin, 1, gen_remains, 1);
-                walls_table.unionCells(eastBegin, 9, gen_remains, 9);
+                pillarTable.unionCells(eastBegin, 1, gen_remains, 1);
+                pillarTable.unionCells(eastBegin, 9, gen_remains, 9);
             }
 
             if (staysPillars)
             {
                 // The "合計" label spans columns 1 to 8, leaving column 9 for the total value.
-                walls_table.unionCells(gen_remains + 1, 1, gen_remains + 1, 8);
+                pillarTable.unionCells(gen_remains + 1, 1, gen_remains + 1, 8);
             }
             //罫線を整える-----
 
             //表示
-            walls_table.draw(ev.Graphics, zoom, 0, 0);
+            pillarTable.draw(ev.Graphics, zoom, 0, 0);
 
             // This advances the pillar count so the next call continues where this page stopped.
             _yPillarCurrentNumber_gen[story] += gen_remains;

@@ -15,8 +15,8 @@ namespace Ralviza
 		private int _pageStory_gen;        // 一般的手法用耐力要素配置図のストーリー表示の開始ページ
 		private int _pageNumber_gen;       // 一般的手法用耐力要素配置図のページ番号(流れの中のページ番号)
 		private int _pageDir_gen;          // 一般的手法用耐力要素配置図のページ番号(方向別)のページ
-		private int _test5;
-		private int _test6;
+		private int _wallTableStep;
+		private int _section6Step;
 		/// <summary>
 		/// Running page number across the whole print job, starting at 1.
 		/// </summary>
