@@ -34,19 +34,19 @@ namespace Ralviza
                         // horizontal centre, 40 units above the bottom edge. _contPage is
                         // incremented only after drawing, so the printed number is the value held
                         // on entry.
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
                         // The timestamp starts 300 units in from the right edge, on the same
                         // baseline as the page number. Date and time parts are concatenated as
                         // plain integers, so 9:05:03 prints as 9:5:3. dt is never updated in this
                         // handler.
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t" , new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t" , new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         _pageNumber_sen++;
                         break;
                     case 1:///第二面：耐震診断表（表１）
                         print_sen2(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
                         _contPage++;
@@ -60,15 +60,15 @@ namespace Ralviza
                         if (_pageStory_sen < _house.Stories - 1)
                         {
                             print_Plan_sen(sender, ev, _pageStory_sen);
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
                         }
                         else if (_pageStory_sen == _house.Stories - 1)
                         {
                             print_Plan_sen(sender, ev, _pageStory_sen);
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
                             _pageNumber_sen++;
                         }
@@ -88,8 +88,8 @@ namespace Ralviza
 
                     case 3:///立面図１（軸組図）
                         print_sen3(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
                         _contPage++;
@@ -97,23 +97,23 @@ namespace Ralviza
                     case 4:///計画概要書第三面
                         print_gen3(sender, ev);
                         ev.HasMorePages = true;
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         _pageNumber_sen++;
                         break;
                     case 5:///計画概要書の続き
                         print_gen31(sender, ev);
                         ev.HasMorePages = true;
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         _pageNumber_sen++;
                         break;
                     case 6:/// 壁仕様一覧                        
                         print_wallCompositionList(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         // Repeats this section, one page per call, until _wallListPage equals
@@ -126,8 +126,8 @@ namespace Ralviza
                         break;
                     case 7:
                         print_acsessoryCompositionList(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         // The accessory list tests the same _wallListPage and _wallListPageNumber
@@ -147,8 +147,8 @@ namespace Ralviza
                         {
                             print_pillarTable2_sen(sender, ev, _pageStory_sen, true);
 
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
 
                             // The pillar count for this story is compared only after the page is
@@ -165,8 +165,8 @@ namespace Ralviza
                         {
                             print_pillarTable2_sen(sender, ev, _pageStory_sen, true);
 
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
                             if (_pillarCurrentNumber_sen[_pageStory_sen] == _pillarNumber_sen[_pageStory_sen])
                             {
@@ -178,8 +178,8 @@ namespace Ralviza
 
                     case 9:///辺長比
                         print_sen4(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
@@ -187,8 +187,8 @@ namespace Ralviza
 
                     case 10:///床倍率１
                         print_sen41(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
@@ -210,8 +210,8 @@ namespace Ralviza
 
                             print_sen5x(sender, ev, _pageStory_sen);
 
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
 
                             // Switches to Y only when the X count for this story reaches its
@@ -227,8 +227,8 @@ namespace Ralviza
                         {
                             print_sen5y(sender, ev, _pageStory_sen);
 
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
 
                             _contPage++;
@@ -256,8 +256,8 @@ namespace Ralviza
                     case 12:///X方向柱率チェック2 
                         print_sen6(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         ev.HasMorePages = true;
@@ -266,8 +266,8 @@ namespace Ralviza
                     case 13:///隅柱等チェック
                         print_sen7(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         ev.HasMorePages = true;
@@ -285,8 +285,8 @@ namespace Ralviza
                         }
                         print_sen8(sender, ev, _pageStory_sen);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         // One page per story. The top story resets the index and advances to the
@@ -306,8 +306,8 @@ namespace Ralviza
                     case 15:///柱線チェック
                         print_sen9(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         // Advances when the third story's table (and with it table 12) has been
@@ -326,8 +326,8 @@ namespace Ralviza
                     case 16:///空間の釣り合いチェック
                         print_sen10(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         ev.HasMorePages = true;
@@ -336,8 +336,8 @@ namespace Ralviza
                     case 17:///平面形チェック
                         print_sen11(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         ev.HasMorePages = true;
@@ -346,8 +346,8 @@ namespace Ralviza
                     case 18:///判定結果一覧
                         print_sen12(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         // The last page of method 0. HasMorePages = false ends the job. The
@@ -369,16 +369,16 @@ namespace Ralviza
                 {
                     case 0:///第一面：耐震診断表１（外観）
                         print_sen1(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t" , new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t" , new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
                         break;
                     case 1:///第二面：耐震診断表（表１）
                         print_sen2(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
@@ -387,15 +387,15 @@ namespace Ralviza
                         if (_pageStory_sen < _house.Stories - 1)
                         {
                             print_Plan_sen(sender, ev, _pageStory_sen);
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
                         }
                         else if (_pageStory_sen == _house.Stories - 1)
                         {
                             print_Plan_sen(sender, ev, _pageStory_sen);
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
                             _pageNumber_sen++;
                         }
@@ -413,32 +413,32 @@ namespace Ralviza
 
                     case 3:///立面図１（軸組図）
                         print_sen3(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
                         _contPage++;
                         break;
                     case 4:///計画概要書第三面
                         print_gen3(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
                         break;
                     case 5:///計画概要書の続き
                         print_gen31(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
                         break;
                     case 6:/// 壁仕様一覧                        
                         print_wallCompositionList(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         // Under method 1, the wall list always takes one page and then advances,
@@ -447,8 +447,8 @@ namespace Ralviza
                         break;
                     case 7:
                         print_acsessoryCompositionList(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         // Under method 1, the accessory list also takes exactly one page.
@@ -461,8 +461,8 @@ namespace Ralviza
                         {
                             print_pillarTable2_sen(sender, ev, _pageStory_sen, true);
 
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
 
                             if (_pillarCurrentNumber_sen[_pageStory_sen] == _pillarNumber_sen[_pageStory_sen])
@@ -475,8 +475,8 @@ namespace Ralviza
                         {
                             print_pillarTable2_sen(sender, ev, _pageStory_sen, true);
 
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
                             if (_pillarCurrentNumber_sen[_pageStory_sen] == _pillarNumber_sen[_pageStory_sen])
                             {
@@ -488,8 +488,8 @@ namespace Ralviza
 
                     case 9:///辺長比
                         print_sen4(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
@@ -497,8 +497,8 @@ namespace Ralviza
 
                     case 10:///床倍率１
                         print_sen41(sender, ev);
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                         _contPage++;
                         ev.HasMorePages = true;
                         _pageNumber_sen++;
@@ -516,8 +516,8 @@ namespace Ralviza
 
                             print_sen5x(sender, ev, _pageStory_sen);
 
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
 
                             if (_xWallCurrentNumber_sen[_pageStory_sen] == _xWallNumber_sen[_pageStory_sen])
@@ -530,8 +530,8 @@ namespace Ralviza
                         {
                             print_sen5y(sender, ev, _pageStory_sen);
 
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
 
                             _contPage++;
@@ -561,8 +561,8 @@ namespace Ralviza
                         {
                             print_sen5x2(sender, ev, _pageStory_sen);
 
-                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                            ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
                             _contPage++;
 
                             // The direction switches to Y only when the X pillar count for this
@@ -579,8 +579,8 @@ namespace Ralviza
                        
                         print_sen5y2(sender, ev, _pageStory_sen);
                         
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
 
                         _contPage++;
@@ -607,8 +607,8 @@ namespace Ralviza
                     case 13:///Ｘ方向柱率チェック2 
                         print_sen6(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         ev.HasMorePages = true;
@@ -617,8 +617,8 @@ namespace Ralviza
                     case 14:///隅柱等チェック
                         print_sen7(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         ev.HasMorePages = true;
@@ -636,8 +636,8 @@ namespace Ralviza
                         }
                         print_sen8_2(sender, ev, _pageStory_sen);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         if (_pageStory_sen == _house.Stories - 1)
@@ -655,8 +655,8 @@ namespace Ralviza
                     case 16:///柱線チェック
                         print_sen9(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         // Same end condition as in method 0. The section ends when the third
@@ -672,8 +672,8 @@ namespace Ralviza
                     case 17:///空間の釣り合いチェック
                         print_sen10(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         ev.HasMorePages = true;
@@ -682,8 +682,8 @@ namespace Ralviza
                     case 18:///平面形チェック
                         print_sen11(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         ev.HasMorePages = true;
@@ -692,8 +692,8 @@ namespace Ralviza
                     case 19:///判定結果一覧
                         print_sen12(sender, ev);
 
-                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", (float)10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
-                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", (float)9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString(_contPage.ToString(), new Font("ＭＳ 明朝", 10), System.Drawing.Brushes.Black, ev.PageBounds.Width / 2, ev.PageBounds.Height - 40);
+                        ev.Graphics.DrawString("診断表出力日：" + dt.Year + "年" + dt.Month + "月" + dt.Day + "日" + "    " + dt.Hour + ":" + dt.Minute + ":" + dt.Second + "    \t", new Font("ＭＳ 明朝", 9), System.Drawing.Brushes.Black, ev.PageBounds.Width - 300, ev.PageBounds.Height - 40);
 
                         _contPage++;
                         // The last page of method 1. HasMorePages = false ends the job, and the

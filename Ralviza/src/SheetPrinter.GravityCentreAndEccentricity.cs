@@ -38,7 +38,7 @@ namespace Ralviza {
 						new System.Drawing.Font("MS ゴシック", 9), System.Drawing.Brushes.Black,
 						50.0f, 45.0F + y );
 
-			int elementCount = (int)_house.iNumberForG[k];
+			int elementCount = _house.iNumberForG[k];
 
 			// The rows are the header, elementCount element rows and the total row.
 			TextFormater.Table t = new TextFormater.Table(elementCount + 2, 10);
@@ -444,7 +444,7 @@ namespace Ralviza {
 		// The lower tables start below the taller wall table. Its height is taken as 20 per wall
 		// plus a 100 margin, measured from the 70 anchor. For 8 walls that gives 70 + 160 + 100 =
 		// 330. The Max with 0 has no effect on counts that are never negative.
-		float yy = (float)(70 + 20 * System.Math.Max( System.Math.Max(xnum, ynum), 0) + 100);
+		float yy = 70 + 20 * System.Math.Max( System.Math.Max(xnum, ynum), 0) + 100;
 
 		t2.Anchor = new System.Drawing.PointF(50.0f, yy);
 

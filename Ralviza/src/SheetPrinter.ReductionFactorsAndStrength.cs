@@ -173,12 +173,12 @@ namespace Ralviza
                     table.setRowHeight(i, (float)20.0);
                 }
 
-                table.setColWidth(0, (float)50);
-                table.setColWidth(1, (float)50);
-                table.setColWidth(2, (float)69);
+                table.setColWidth(0, 50);
+                table.setColWidth(1, 50);
+                table.setColWidth(2, 69);
                 for (int j = 3; j < table.ColSize; j++)
                 {
-                    table.setColWidth(j, (float)120);
+                    table.setColWidth(j, 120);
                 }
 
                 table.Anchor = new PointF(50, 120);
@@ -264,11 +264,11 @@ namespace Ralviza
                     table.setRowHeight(i, (float)40.0);
                 }
 
-                table.setColWidth(0, (float)50);
-                table.setColWidth(1, (float)50);
+                table.setColWidth(0, 50);
+                table.setColWidth(1, 50);
                 for (int j = 2; j < table.ColSize; j++)
                 {
-                    table.setColWidth(j, (float)120);
+                    table.setColWidth(j, 120);
                 }
 
                 table.Anchor = new PointF(50, 120);
@@ -378,20 +378,20 @@ namespace Ralviza
             otable[22, existColumn].Text = _house.D_existPoint.ToString("0.00");
             otable[22, 6].Text = _house.D_deterioPoint.ToString("0.00");
 
-            otable.setRowHeight(0, (float)35);
-            otable.setRowHeight(1, (float)35);
+            otable.setRowHeight(0, 35);
+            otable.setRowHeight(1, 35);
             for (int i = 2; i < otable.RowSize; ++i)
             {
-                otable.setRowHeight(i, (float)20);
+                otable.setRowHeight(i, 20);
             }
 
-            otable.setColWidth(0, (float)20);
-            otable.setColWidth(1, (float)70);
-            otable.setColWidth(2, (float)100);
-            otable.setColWidth(3, (float)309);
-            otable.setColWidth(4, (float)50);
-            otable.setColWidth(5, (float)50);
-            otable.setColWidth(6, (float)50);
+            otable.setColWidth(0, 20);
+            otable.setColWidth(1, 70);
+            otable.setColWidth(2, 100);
+            otable.setColWidth(3, 309);
+            otable.setColWidth(4, 50);
+            otable.setColWidth(5, 50);
+            otable.setColWidth(6, 50);
 
             otable.Anchor = new PointF(50, 490);
 
@@ -825,10 +825,10 @@ namespace Ralviza
             reductionFactorTable[0, 2].Text = _house.D.ToString("0.00");
             reductionFactorTable[0, 2].TextFont = new Font("Times", (float)9.0);
 
-            reductionFactorTable.setRowHeight(0, (float)30);
-            reductionFactorTable.setColWidth(0, (float)190);
-            reductionFactorTable.setColWidth(1, (float)309);
-            reductionFactorTable.setColWidth(2, (float)150);
+            reductionFactorTable.setRowHeight(0, 30);
+            reductionFactorTable.setColWidth(0, 190);
+            reductionFactorTable.setColWidth(1, 309);
+            reductionFactorTable.setColWidth(2, 150);
 
             // Placed at y = 990, just below the checklist, which ends at 560 + 21*20 = 980.
             reductionFactorTable.Anchor = new System.Drawing.PointF(50, 990);
@@ -915,12 +915,12 @@ namespace Ralviza
 
             for (int i = 0; i < table.ColSize; ++i)
             {
-                table.setColWidth(i, (float)100);
+                table.setColWidth(i, 100);
             }
             // Columns 0 and 1 are narrowed after the uniform loop so the direction and floor
             // labels take less width.
-            table.setColWidth(0, (float)50);
-            table.setColWidth(1, (float)50);
+            table.setColWidth(0, 50);
+            table.setColWidth(1, 50);
 
             table.Anchor = new System.Drawing.PointF(50, 120);
 

@@ -589,7 +589,7 @@ namespace Ralviza
             for (int i = 0; i < RestNumber; i++)
             {
                 NullPillar n = (NullPillar)pillarList[_xPillarCurrentNumber_sen[story]];
-                PillarGlyph p = (PillarGlyph)n.Pillar;
+                PillarGlyph p = n.Pillar;
                 t1[r + 2, 0].Text = (p.Position.y / _house.Module).ToString("0.00");
                 t1[r + 2, 1].Text = p.sign;
                 t1[r + 2, 2].Text = p.Diameter.ToString("0.00");
