@@ -28,9 +28,9 @@ namespace Ralviza
 			
 			//	壁倍率か相当壁倍率か
 			bool effective = false;
-			// RankIMethod 0 selects the effective wall magnification for the header and for every
-			// wall cell. Any other value shows the plain wall magnification.
-			if(_house.RankIMethod == 0) effective = true;
+			// RankIMethod UseNMethod selects the effective wall magnification for the header and
+			// for every wall cell. Any other value shows the plain wall magnification.
+			if(_house.RankIMethod == RankIMethodConstants.UseNMethod) effective = true;
 			
 			//	初めての時
 			bool first = false;
