@@ -13,7 +13,7 @@ namespace Ralviza
     {
         // ここから 5:誌面の算出
         #region ここから 誌面の算出
-        #region ここから 4枚目-14.print_gen5y_1
+        #region ここから 4枚目 print_gen5y_1
         ///<summary>
         ///Y方向の構面について、伏図上の耐力の計算結果を記載（その1）のスマートゴシック記述
         ///</summary>
@@ -455,7 +455,7 @@ namespace Ralviza
 
         }
         #endregion
-        #region ここから 4枚目－15.print_gen5y_2
+        #region ここから 4枚目 print_gen5y_2
         ///<summary>
         ///Y方向の構面について、伏図上の耐力の計算結果を記載（その2）のスマートゴシック記述
         ///</summary>
@@ -534,7 +534,7 @@ namespace Ralviza
             Table.draw(ev.Graphics, printPageExpansion, 0, 0);
         }
         #endregion
-        #region　ここから 7枚目-33.print_gen5x2
+        #region　ここから 7枚目 print_gen5x2
         ///<summary>
         ///X方向の構面について、伏図上の耐力の計算結果を記載（その2）のスマートゴシック記述
         ///</summary>
@@ -927,7 +927,7 @@ namespace Ralviza
             _xWallCurrentNumber_gen[story] += m;
         }
         #endregion
-        #region ここから 7枚目-35.print_gen5x2_2
+        #region ここから 7枚目 print_gen5x2_2
         ///<summary>
         ///X方向の柱の強さを記載（その1）のスマートゴシック記述
         ///</summary>
