@@ -164,8 +164,7 @@ namespace Ralviza
 			//1階の転圧床の印刷
 			if(print1)//もし印刷しなければいけなかったら
 			{
-				string st = "1層(2階床または1階屋根)";
-				ev.Graphics.DrawString(st, new Font("ＭＳ Ｐゴシック", 9), Brushes.Black, 50, 50); 
+				ev.Graphics.DrawString("1層(2階床または1階屋根)", new Font("ＭＳ Ｐゴシック", 9), Brushes.Black, 50, 50); 
 
 				//一枚に収まる表の行数を決定
 				int floorLength;
@@ -304,7 +303,6 @@ namespace Ralviza
 
 			//2階
 
-			string st3;
 			int floorLength2;
 			Table table2;
 			double floorArea2, floorArea_mag2, sumFloorArea2, sumFloorArea_mag2;
@@ -315,8 +313,7 @@ namespace Ralviza
 			if(print2)
 			{
 				//文字列のかいぞめ
-				st3 = "2層(3階床または2階屋根)";
-				ev.Graphics.DrawString(st3, new Font("ＭＳ Ｐゴシック", 9), Brushes.Black, 50f, 50f + space); 
+				ev.Graphics.DrawString("2層(3階床または2階屋根)", new Font("ＭＳ Ｐゴシック", 9), Brushes.Black, 50f, 50f + space); 
 
 				// Must come before floorLength2 and the row loop, which both use _printedFloor2 as
 				// an offset.
@@ -445,7 +442,6 @@ namespace Ralviza
 			}//print2でif文
 
 			//3階
-			string st5;		
 
 			int floorLength3;
 			Table table3;
@@ -457,8 +453,7 @@ namespace Ralviza
 			if(print3)
 			{
 				//文字列のかいぞめ
-				st5 = "3層(3階屋根)";
-				ev.Graphics.DrawString(st5, new Font("ＭＳ Ｐゴシック", 9), Brushes.Black, 50, 50 + space); 
+				ev.Graphics.DrawString("3層(3階屋根)", new Font("ＭＳ Ｐゴシック", 9), Brushes.Black, 50, 50 + space); 
 
 				//表の大きさを揃える
 				if(sheet6 == false)

@@ -412,14 +412,12 @@ namespace Ralviza
 			{
 				stories_start = 1;
 			}
-			string storyf;//階を表す文字列
 
 			// Stories are printed from the top down, matching the top-to-bottom order of the
 			// summary tables.
 			for (int i = _house.Stories - 1; i >= stories_start; i--)
 			{
-				storyf = (i + 1).ToString() + "階の重心";
-				ev.Graphics.DrawString(storyf, new Font("MS ゴシック", 9), Brushes.Black, 50, 45 + b);
+				ev.Graphics.DrawString((i + 1).ToString() + "階の重心", new Font("MS ゴシック", 9), Brushes.Black, 50, 45 + b);
 
 				//A,Xi,Yiの表
 				int elementCount = _house.iNumberForG[i];
