@@ -553,8 +553,8 @@ namespace Geometry
 			// For each pair of an original edge i and a cutter edge j, these hold the crossing
 			// point and its parameter along each edge.
 			Point2D[,] intersect = new Point2D[original.n(),cutter.n()];
-			double[,] lambdaArray = new double[original.n(),cutter.n()];
 			double[,] gammaArray  = new double[original.n(),cutter.n()];
+			double[,] lambdaArray = new double[original.n(),cutter.n()];
 
 			double lamda;
 			double gamma;
@@ -601,21 +601,20 @@ namespace Geometry
 					// Endpoint touches count too, because both ends of each range are inclusive.
 					if (0 <= gamma && gamma <= 1 && 0 <= lamda && lamda <= 1) {
 						intersect[i,j] = original[i] + gamma*vectorL;
-						// lambdaArray holds the parameter along the original edge (gamma), and
-						// gammaArray holds the one along the cutter edge (lamda).
-						lambdaArray[i,j] = gamma;
-						gammaArray[i,j] = lamda;
+						// Each array keeps the parameter of the same name.
+						gammaArray[i,j] = gamma;
+						lambdaArray[i,j] = lamda;
 						// Any crossing, even a touch, marks the boundaries as meeting.
 						boundaryIntact = false;
 					} else {
 						intersect[i,j] = null;
-						lambdaArray[i,j] = -1.0;
 						gammaArray[i,j] = -1.0;
+						lambdaArray[i,j] = -1.0;
 						if (gamma == -2.0) {
 							// Keeps the -2 marker so the marking step can send shared edges
 							// straight to border.
-							lambdaArray[i,j] = -2.0;
 							gammaArray[i,j]  = -2.0;
+							lambdaArray[i,j] = -2.0;
 						}
 					}
 				}
@@ -647,11 +646,11 @@ namespace Geometry
 				// discard irrelavent intersections
 				for (int j=0; j<cutter.n(); j++) {
 					// One shared edge puts all the pieces of this original edge into border.
-					if (lambdaArray[i,j] == -2.0) {
+					if (gammaArray[i,j] == -2.0) {
 						intersectEdge = true;
 					}
-					if (lambdaArray[i,j] >= 0) {
-						gammaOrigin.Add(lambdaArray[i,j]);
+					if (gammaArray[i,j] >= 0) {
+						gammaOrigin.Add(gammaArray[i,j]);
 						gammaIntersect.Add(intersect[i,j]);
 					}
 				}
@@ -731,11 +730,11 @@ namespace Geometry
 				// discard irrelavent intersections
 				for(int j = 0; j< original.n();j++) {
 					// -2 here means this cutter edge equals an original edge.
-					if (gammaArray[j,i] == -2.0) {
+					if (lambdaArray[j,i] == -2.0) {
 						intersectEdge = true;
 					}
-					if (gammaArray[j,i]>=0) {
-						lambdaCutter.Add(gammaArray[j,i]);
+					if (lambdaArray[j,i]>=0) {
+						lambdaCutter.Add(lambdaArray[j,i]);
 						lambdaIntersect.Add(intersect[j,i]);
 					}
 				}
@@ -1016,8 +1015,8 @@ namespace Geometry
             cutter.standardForm();
 
             Point2D[,] intersect = new Point2D[original.n(), cutter.n()];
-            double[,] lambdaArray = new double[original.n(), cutter.n()];
             double[,] gammaArray = new double[original.n(), cutter.n()];
+            double[,] lambdaArray = new double[original.n(), cutter.n()];
 
             double lamda;
             double gamma;
@@ -1069,19 +1068,19 @@ namespace Geometry
                     if ( 0 <= gamma && gamma <= 1 && 0 <= lamda && lamda <= 1 )
                     {
                         intersect[ i, j ] = original[ i ] + gamma * vectorL;
-                        lambdaArray[ i, j ] = gamma;
-                        gammaArray[ i, j ] = lamda;
+                        gammaArray[ i, j ] = gamma;
+                        lambdaArray[ i, j ] = lamda;
                         boundaryIntact = false;
                     }
                     else
                     {
                         intersect[ i, j ] = null;
-                        lambdaArray[ i, j ] = -1.0;
                         gammaArray[ i, j ] = -1.0;
+                        lambdaArray[ i, j ] = -1.0;
                         if ( gamma == -3.0 )
                         {
-                            lambdaArray[ i, j ] = -3.0;
                             gammaArray[ i, j ] = -3.0;
+                            lambdaArray[ i, j ] = -3.0;
                         }
                     }
                 }
@@ -1111,13 +1110,13 @@ namespace Geometry
                 // discard irrelavent intersections
                 for ( int j = 0; j < cutter.n(); j++ )
                 {
-                    if ( lambdaArray[ i, j ] == -3.0 )
+                    if ( gammaArray[ i, j ] == -3.0 )
                     {
                         intersectEdge = true;
                     }
-                    if ( lambdaArray[ i, j ] >= 0 )
+                    if ( gammaArray[ i, j ] >= 0 )
                     {
-                        gammaOrigin.Add( lambdaArray[ i, j ] );
+                        gammaOrigin.Add( gammaArray[ i, j ] );
                         gammaIntersect.Add( intersect[ i, j ] );
                     }
                 }
@@ -1208,13 +1207,13 @@ namespace Geometry
                 // discard irrelavent intersections
                 for ( int j = 0; j < original.n(); j++ )
                 {
-                    if ( gammaArray[ j, i ] == -3.0 )
+                    if ( lambdaArray[ j, i ] == -3.0 )
                     {
                         intersectEdge = true;
                     }
-                    if ( gammaArray[ j, i ] >= 0 )
+                    if ( lambdaArray[ j, i ] >= 0 )
                     {
-                        lambdaCutter.Add( gammaArray[ j, i ] );
+                        lambdaCutter.Add( lambdaArray[ j, i ] );
                         lambdaIntersect.Add( intersect[ j, i ] );
                     }
                 }
