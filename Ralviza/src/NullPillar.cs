@@ -684,8 +684,8 @@ namespace Ralviza
             double Se_gen_y_above = -1;
             double Se_gen_x_left = -1;
             double Se_gen_y_below = -1;
-            double Se_gen_x_hoge2 = -1;
-            double Se_gen_y_hoge2 = -1;
+            double Se_gen2_x = -1;
+            double Se_gen2_y = -1;
 
             // Columns under 120 contribute nothing. They skip every lookup, and the sub* methods
             // also return 0 for them.
@@ -771,7 +771,7 @@ namespace Ralviza
                     }
                     else
                     {
-                        Se_gen_x_hoge2 = this._rightWall.Cs();
+                        Se_gen2_x = this._rightWall.Cs();
                     }
                 }
                 if (this._belowWall != null)
@@ -799,7 +799,7 @@ namespace Ralviza
                     }
                     else
                     {
-                        Se_gen_y_hoge2 = this._aboveWall.Cs();
+                        Se_gen2_y = this._aboveWall.Cs();
                     }
                 }
 
@@ -810,7 +810,7 @@ namespace Ralviza
             this.Se_gen = new Point2D(Se_gen_x_right, Se_gen_y_above);
 
             this.Se_gen1 = new Point2D(Se_gen_x_left, Se_gen_y_below);
-            this.Se_gen2 = new Point2D(Se_gen_x_hoge2, Se_gen_y_hoge2);
+            this.Se_gen2 = new Point2D(Se_gen2_x, Se_gen2_y);
         }
         /// <summary>
         /// Precise-method counterpart of setLe_gen. Wall values come from Pws0 instead of Cs.
@@ -824,8 +824,8 @@ namespace Ralviza
             double Se_sen_y_above = -1;
             double Se_sen_x_left = -1;
             double Se_sen_y_below = -1;
-            double Se_sen_x_hoge2 = -1;
-            double Se_sen_y_hoge2 = -1;
+            double Se_sen2_x = -1;
+            double Se_sen2_y = -1;
             if (this._pillar.Diameter >= 120)
             {
                 if (this._pillar.LeftWall != null)
@@ -906,7 +906,7 @@ namespace Ralviza
                     }
                     else
                     {
-                        Se_sen_x_hoge2 = this._rightWall.Pws0();
+                        Se_sen2_x = this._rightWall.Pws0();
                     }
                 }
                 if (this._belowWall != null)
@@ -943,7 +943,7 @@ namespace Ralviza
                     }
                     else
                     {
-                        Se_sen_y_hoge2 = this._aboveWall.Pws0();
+                        Se_sen2_y = this._aboveWall.Pws0();
                     }
                 }
             }
@@ -951,7 +951,7 @@ namespace Ralviza
 
             this.Se_sen = new Point2D(Se_sen_x_right, Se_sen_y_above);
             this.Se_sen1 = new Point2D(Se_sen_x_left, Se_sen_y_below);
-            this.Se_sen2 = new Point2D(Se_sen_x_hoge2, Se_sen_y_hoge2);
+            this.Se_sen2 = new Point2D(Se_sen2_x, Se_sen2_y);
         }
         /// <summary>
         /// General-method strength lookup. Row = (6 if l ≥ 1200) + one step for each size threshold
