@@ -960,58 +960,58 @@ namespace Ralviza
         /// </summary>
         private double subStrength_gen(double l, double s, int wallType)
         {
-            int lStep = 0;
-            int sStep = 0;
+            int row = 0;
+            int column = 0;
 
             // The length band picks the upper or lower half of the 12-row table.
             if (l >= 1200)
             {
-                lStep = 6;
+                row = 6;
             }
             if (Diameter >= 120)
             {
-                lStep++;
+                row++;
             }
             if (Diameter >= 135)
             {
-                lStep++;
+                row++;
             }
             if (Diameter >= 150)
             {
-                lStep++;
+                row++;
             }
             if (Diameter >= 180)
             {
-                lStep++;
+                row++;
             }
             if (Diameter >= 240)
             {
-                lStep++;
+                row++;
             }
 
             if (s < 2.0)
             {
-                sStep = 0;
+                column = 0;
             }
             else if (s < 3.0)
             {
-                sStep = 1;
+                column = 1;
             }
             else if (s < 4.0)
             {
-                sStep = 2;
+                column = 2;
             }
             else if (s < 5.0)
             {
-                sStep = 3;
+                column = 3;
             }
             else if (s < 6.0)
             {
-                sStep = 4;
+                column = 4;
             }
             else
             {
-                sStep = 5;
+                column = 5;
             }
             double ret = 0;
             // The size check comes after the index is built, so the table is never indexed for
@@ -1025,13 +1025,13 @@ namespace Ralviza
             switch (wallType)
             {
                 case 0:
-                    ret = NullPillar.strengthTable_gen[lStep, sStep];
+                    ret = NullPillar.strengthTable_gen[row, column];
                     break;
                 case 1:
-                    ret = NullPillar.strengthTable_gen[lStep, sStep];
+                    ret = NullPillar.strengthTable_gen[row, column];
                     break;
                 case 2:
-                    ret = NullPillar.strengthTableTK_gen[lStep, sStep];
+                    ret = NullPillar.strengthTableTK_gen[row, column];
                     break;
                 default:
                     ret = 0;
@@ -1045,58 +1045,58 @@ namespace Ralviza
         /// </summary>
         private int subBreak_gen(double l, double s, int wallType)
         {
-            int lStep = 0;
-            int lengthStep = 0;
-            int sStep = 0;
+            int breakFlag = 0;
+            int row = 0;
+            int column = 0;
 
             if (l >= 1200)
             {
-                lengthStep = 6;
+                row = 6;
             }
             if (this.Diameter >= 120)
             {
-                lengthStep++;
+                row++;
             }
             if (this.Diameter >= 135)
             {
-                lengthStep++;
+                row++;
             }
             if (this.Diameter >= 150)
             {
-                lengthStep++;
+                row++;
             }
             if (this.Diameter >= 180)
             {
-                lengthStep++;
+                row++;
             }
             if (this.Diameter >= 240)
             {
-                lengthStep++;
+                row++;
             }
 
             if (s < 2.0)
             {
-                sStep = 0;
+                column = 0;
             }
             else if (s < 3.0)
             {
-                sStep = 1;
+                column = 1;
             }
             else if (s < 4.0)
             {
-                sStep = 2;
+                column = 2;
             }
             else if (s < 5.0)
             {
-                sStep = 3;
+                column = 3;
             }
             else if (s < 6.0)
             {
-                sStep = 4;
+                column = 4;
             }
             else
             {
-                sStep = 5;
+                column = 5;
             }
             if (this.Diameter < 120)
             {
@@ -1105,19 +1105,19 @@ namespace Ralviza
             switch (wallType)
             {
                 case 0:
-                    lStep = NullPillar.breakTable_gen[lengthStep, sStep];
+                    breakFlag = NullPillar.breakTable_gen[row, column];
                     break;
                 case 1:
-                    lStep = NullPillar.breakTable_gen[lengthStep, sStep];
+                    breakFlag = NullPillar.breakTable_gen[row, column];
                     break;
                 case 2:
-                    lStep = NullPillar.breakTableTK_gen[lengthStep, sStep];
+                    breakFlag = NullPillar.breakTableTK_gen[row, column];
                     break;
                 default:
-                    lStep = 0;
+                    breakFlag = 0;
                     break;
             }
-            return lStep;
+            return breakFlag;
         }
         /// <summary>
         /// Precise-method strength lookup. Row = species block (スギ 0, ヒノキ 12, ケヤキ 24; any other
@@ -1126,75 +1126,75 @@ namespace Ralviza
         /// </summary>
         private double subStrength_sen(double l, double s, PillarSpec spec, int wallType)
         {
-            int sStep = 0;
-            int lengthStep = 0;
+            int row = 0;
+            int column = 0;
             double ret = 0;
             if (spec.Name == "スギ")
             {
-                sStep = 0;
+                row = 0;
             }
             else if (spec.Name == "ヒノキ")
             {
-                sStep = 12;
+                row = 12;
             }
             else if (spec.Name == "ケヤキ")
             {
-                sStep = 12 * 2;
+                row = 12 * 2;
             }
             else
             {
-                sStep = 0;
+                row = 0;
             }
             if (l >= 1200)
             {
-                sStep += 6;
+                row += 6;
             }
             // This chain is exclusive, unlike the cumulative ifs in the general method, but it
             // gives the same step count.
             if (this.Diameter >= 240)
             {
-                sStep += 5;
+                row += 5;
             }
             else if (this.Diameter >= 180)
             {
-                sStep += 4;
+                row += 4;
             }
             else if (this.Diameter >= 150)
             {
-                sStep += 3;
+                row += 3;
             }
             else if (this.Diameter >= 135)
             {
-                sStep += 2;
+                row += 2;
             }
             else if (this.Diameter >= 120)
             {
-                sStep += 1;
+                row += 1;
             }
 
             if (s < 2.0)
             {
-                lengthStep = 0;
+                column = 0;
             }
             else if (s < 3.0)
             {
-                lengthStep = 1;
+                column = 1;
             }
             else if (s < 4.0)
             {
-                lengthStep = 2;
+                column = 2;
             }
             else if (s < 5.0)
             {
-                lengthStep = 3;
+                column = 3;
             }
             else if (s < 6.0)
             {
-                lengthStep = 4;
+                column = 4;
             }
             else
             {
-                lengthStep = 5;
+                column = 5;
             }
             if (this.Diameter < 120)
             {
@@ -1203,13 +1203,13 @@ namespace Ralviza
             switch (wallType)
             {
                 case 0:
-                    ret = NullPillar.strengthTable_sen[sStep, lengthStep];
+                    ret = NullPillar.strengthTable_sen[row, column];
                     break;
                 case 1:
-                    ret = NullPillar.strengthTable_sen[sStep, lengthStep];
+                    ret = NullPillar.strengthTable_sen[row, column];
                     break;
                 case 2:
-                    ret = NullPillar.strengthTableTK_sen[sStep, lengthStep];
+                    ret = NullPillar.strengthTableTK_sen[row, column];
                     break;
                 default:
                     ret = 0;
@@ -1222,75 +1222,75 @@ namespace Ralviza
         /// </summary>
         private int subBreak_sen(double l, double s, PillarSpec spec, int wallType)
         {
-            int lStep = 0;
+            int breakFlag = 0;
             if (l > 0)
             {
-                int sStep = 0;
-                int lengthStep = 0;
+                int row = 0;
+                int column = 0;
                 if (spec.Name == "スギ")
                 {
-                    sStep = 0;
+                    row = 0;
                 }
                 else if (spec.Name == "ヒノキ")
                 {
-                    sStep = 12;
+                    row = 12;
                 }
                 else if (spec.Name == "ケヤキ")
                 {
-                    sStep = 12 * 2;
+                    row = 12 * 2;
                 }
                 else
                 {
-                    sStep = 0;
+                    row = 0;
                 }
                 if (l >= 1200)
                 {
-                    sStep += 6;
+                    row += 6;
                 }
                 if (this.Diameter >= 240)
                 {
-                    sStep += 5;
+                    row += 5;
                 }
                 else if (this.Diameter >= 180)
                 {
-                    sStep += 4;
+                    row += 4;
                 }
                 else if (this.Diameter >= 150)
                 {
-                    sStep += 3;
+                    row += 3;
                 }
                 else if (this.Diameter >= 135)
                 {
-                    sStep += 2;
+                    row += 2;
                 }
                 else if (this.Diameter >= 120)
                 {
-                    sStep += 1;
+                    row += 1;
                 }
 
                 if (s < 2.0)
                 {
-                    lengthStep = 0;
+                    column = 0;
                 }
                 else if (s < 3.0)
                 {
-                    lengthStep = 1;
+                    column = 1;
                 }
                 else if (s < 4.0)
                 {
-                    lengthStep = 2;
+                    column = 2;
                 }
                 else if (s < 5.0)
                 {
-                    lengthStep = 3;
+                    column = 3;
                 }
                 else if (s < 6.0)
                 {
-                    lengthStep = 4;
+                    column = 4;
                 }
                 else
                 {
-                    lengthStep = 5;
+                    column = 5;
                 }
                 if (this.Diameter < 120)
                 {
@@ -1299,20 +1299,20 @@ namespace Ralviza
                 switch (wallType)
                 {
                     case 0:
-                        lStep = NullPillar.breakTable_sen[sStep, lengthStep];
+                        breakFlag = NullPillar.breakTable_sen[row, column];
                         break;
                     case 1:
-                        lStep = NullPillar.breakTable_sen[sStep, lengthStep];
+                        breakFlag = NullPillar.breakTable_sen[row, column];
                         break;
                     case 2:
-                        lStep = NullPillar.breakTableTK_sen[sStep, lengthStep];
+                        breakFlag = NullPillar.breakTableTK_sen[row, column];
                         break;
                     default:
-                        lStep = 0;
+                        breakFlag = 0;
                         break;
                 }
             }
-            return lStep;
+            return breakFlag;
         }
         /// <summary>
         /// Precise rigidity lookup with the same indexing as subStrength_sen. Only the tables
@@ -1321,72 +1321,72 @@ namespace Ralviza
         private double subRigidity_sen(double l, double s, PillarSpec spec, int wallType)
         {
             double ret = 0;
-            int sStep = 0;
-            int lengthStep = 0;
+            int row = 0;
+            int column = 0;
             if (spec.Name == "スギ")
             {
-                sStep = 0;
+                row = 0;
             }
             else if (spec.Name == "ヒノキ")
             {
-                sStep = 12;
+                row = 12;
             }
             else if (spec.Name == "ケヤキ")
             {
-                sStep = 12 * 2;
+                row = 12 * 2;
             }
             else
             {
-                sStep = 0;
+                row = 0;
             }
             if (l >= 1200)
             {
-                sStep += 6;
+                row += 6;
             }
             if (this.Diameter >= 240)
             {
-                sStep += 5;
+                row += 5;
             }
             else if (this.Diameter >= 180)
             {
-                sStep += 4;
+                row += 4;
             }
             else if (this.Diameter >= 150)
             {
-                sStep += 3;
+                row += 3;
             }
             else if (this.Diameter >= 135)
             {
-                sStep += 2;
+                row += 2;
             }
             else if (this.Diameter >= 120)
             {
-                sStep += 1;
+                row += 1;
             }
 
             if (s < 2.0)
             {
-                lengthStep = 0;
+                column = 0;
             }
             else if (s < 3.0)
             {
-                lengthStep = 1;
+                column = 1;
             }
             else if (s < 4.0)
             {
-                lengthStep = 2;
+                column = 2;
             }
             else if (s < 5.0)
             {
-                lengthStep = 3;
+                column = 3;
             }
             else if (s < 6.0)
             {
-                lengthStep = 4;
+                column = 4;
             }
             else
             {
-                lengthStep = 5;
+                column = 5;
             }
             if (this.Diameter < 120)
             {
@@ -1395,13 +1395,13 @@ namespace Ralviza
             switch (wallType)
             {
                 case 0:
-                    ret = NullPillar.rigidityTable_sen[sStep, lengthStep];
+                    ret = NullPillar.rigidityTable_sen[row, column];
                     break;
                 case 1:
-                    ret = NullPillar.rigidityTable_sen[sStep, lengthStep];
+                    ret = NullPillar.rigidityTable_sen[row, column];
                     break;
                 case 2:
-                    ret = NullPillar.rigidityTableTK_sen[sStep, lengthStep];
+                    ret = NullPillar.rigidityTableTK_sen[row, column];
                     break;
                 default:
                     ret = 0;
