@@ -1417,29 +1417,29 @@ namespace Ralviza
         /// </summary>
         public void setStrength_gen()
         {
-            double l = 0;
-            double s = 0;
+            double strengthX = 0;
+            double strengthY = 0;
             // A value of -1 marks an empty slot, as set up by setLe_gen.
             if (Se_gen.x != -1)
             {
                 if (this.Le_gen.x == 0 || this.Se_gen.x == 0)
                 {
-                    l = 0;
+                    strengthX = 0;
                 }
                 else
                 {
-                    l = this.subStrength_gen(this.Le_gen.x, this.Se_gen.x, this.WallType_gen[1]);
+                    strengthX = this.subStrength_gen(this.Le_gen.x, this.Se_gen.x, this.WallType_gen[1]);
                 }
             }
             else if (this.Se_gen1.x != -1 && this.Se_gen.x == -1 && this.Se_gen2.x == -1)
             {
                 if (this.Le_gen.x == 0 || this.Se_gen1.x == 0)
                 {
-                    l = 0;
+                    strengthX = 0;
                 }
                 else
                 {
-                    l = this.subStrength_gen(this.Le_gen.x, this.Se_gen1.x, this.WallType_gen[0]);
+                    strengthX = this.subStrength_gen(this.Le_gen.x, this.Se_gen1.x, this.WallType_gen[0]);
                 }
                 this._seIndex_genx = 1;
             }
@@ -1447,44 +1447,44 @@ namespace Ralviza
             {
                 if (this.Le_gen.x == 0 || this.Se_gen2.x == 0)
                 {
-                    l = 0;
+                    strengthX = 0;
                 }
                 else
                 {
-                    l = this.subStrength_gen(this.Le_gen.x, this.Se_gen2.x, this.WallType_gen[1]);
+                    strengthX = this.subStrength_gen(this.Le_gen.x, this.Se_gen2.x, this.WallType_gen[1]);
                 }
                 this._seIndex_genx = 2;
             }
             else
             {
-                double l1;
+                double strengthX1;
                 if (this.Le_gen.x == 0 || this.Se_gen1.x == 0)
                 {
-                    l1 = 0;
+                    strengthX1 = 0;
                 }
                 else
                 {
-                    l1 = this.subStrength_gen(this.Le_gen.x, this.Se_gen1.x, this.WallType_gen[0]);
+                    strengthX1 = this.subStrength_gen(this.Le_gen.x, this.Se_gen1.x, this.WallType_gen[0]);
                 }
-                double l2;
+                double strengthX2;
                 if (this.Le_gen.x == 0 || this.Se_gen2.x == 0)
                 {
-                    l2 = 0;
+                    strengthX2 = 0;
                 }
                 else
                 {
-                    l2 = this.subStrength_gen(this.Le_gen.x, this.Se_gen2.x, this.WallType_gen[1]);
+                    strengthX2 = this.subStrength_gen(this.Le_gen.x, this.Se_gen2.x, this.WallType_gen[1]);
                 }
                 // Keeps the weaker side as the governing value.
-                if (l1 < l2)
+                if (strengthX1 < strengthX2)
                 {
                     this._seIndex_genx = 1;
-                    l = l1;
+                    strengthX = strengthX1;
                 }
                 else
                 {
                     this._seIndex_genx = 2;
-                    l = l2;
+                    strengthX = strengthX2;
                 }
             }
 
@@ -1492,22 +1492,22 @@ namespace Ralviza
             {
                 if (this.Le_gen.y == 0 || this.Se_gen.y == 0)
                 {
-                    s = 0;
+                    strengthY = 0;
                 }
                 else
                 {
-                    s = this.subStrength_gen(this.Le_gen.y, this.Se_gen.y, this.WallType_gen[2]);
+                    strengthY = this.subStrength_gen(this.Le_gen.y, this.Se_gen.y, this.WallType_gen[2]);
                 }
             }
             else if (this.Se_gen1.y != -1 && this.Se_gen.y == -1 && this.Se_gen2.y == -1)
             {
                 if (this.Le_gen.y == 0 || this.Se_gen1.y == 0)
                 {
-                    s = 0;
+                    strengthY = 0;
                 }
                 else
                 {
-                    s = this.subStrength_gen(this.Le_gen.y, this.Se_gen1.y, this.WallType_gen[3]);
+                    strengthY = this.subStrength_gen(this.Le_gen.y, this.Se_gen1.y, this.WallType_gen[3]);
                 }
                 this._seIndex_geny = 1;
             }
@@ -1515,46 +1515,46 @@ namespace Ralviza
             {
                 if (this.Le_gen.y == 0 || this.Se_gen2.y == 0)
                 {
-                    s = 0;
+                    strengthY = 0;
                 }
                 else
                 {
-                    s = this.subStrength_gen(this.Le_gen.y, this.Se_gen2.y, this.WallType_gen[2]);
+                    strengthY = this.subStrength_gen(this.Le_gen.y, this.Se_gen2.y, this.WallType_gen[2]);
                 }
                 this._seIndex_geny = 2;
             }
             else
             {
-                double s1;
+                double strengthY1;
                 if (this.Le_gen.y == 0 || this.Se_gen1.y == 0)
                 {
-                    s1 = 0;
+                    strengthY1 = 0;
                 }
                 else
                 {
-                    s1 = this.subStrength_gen(this.Le_gen.y, this.Se_gen1.y, this.WallType_gen[3]);
+                    strengthY1 = this.subStrength_gen(this.Le_gen.y, this.Se_gen1.y, this.WallType_gen[3]);
                 }
-                double s2;
+                double strengthY2;
                 if (this.Le_gen.y == 0 || this.Se_gen2.y == 0)
                 {
-                    s2 = 0;
+                    strengthY2 = 0;
                 }
                 else
                 {
-                    s2 = this.subStrength_gen(this.Le_gen.y, this.Se_gen2.y, this.WallType_gen[2]);
+                    strengthY2 = this.subStrength_gen(this.Le_gen.y, this.Se_gen2.y, this.WallType_gen[2]);
                 }
-                if (s1 < s2)
+                if (strengthY1 < strengthY2)
                 {
                     this._seIndex_geny = 1;
-                    s = s1;
+                    strengthY = strengthY1;
                 }
                 else
                 {
                     this._seIndex_geny = 2;
-                    s = s2;
+                    strengthY = strengthY2;
                 }
             }
-            this.Strength_gen = new Point2D(l, s);
+            this.Strength_gen = new Point2D(strengthX, strengthY);
         }
         /// <summary>
         /// Breakage uses the same slot selection as strength, but when both sides are evaluated it
@@ -1563,121 +1563,121 @@ namespace Ralviza
         /// </summary>
         public void setBreak_gen()
         {
-            int l;
-            int s;
+            int breakX;
+            int breakY;
             if (this.Se_gen.x != -1)
             {
-                l = this.subBreak_gen(this.Le_gen.x, this.Se_gen.x, this.WallType_gen[1]);
+                breakX = this.subBreak_gen(this.Le_gen.x, this.Se_gen.x, this.WallType_gen[1]);
             }
             else if (this.Se_gen1.x != -1 && this.Se_gen.x == -1 && this.Se_gen2.x == -1)
             {
-                l = this.subBreak_gen(this.Le_gen.x, this.Se_gen1.x, this.WallType_gen[0]);
+                breakX = this.subBreak_gen(this.Le_gen.x, this.Se_gen1.x, this.WallType_gen[0]);
             }
             else if (this.Se_gen2.x != -1 && this.Se_gen.x == -1 && this.Se_gen1.x == -1)
             {
-                l = this.subBreak_gen(this.Le_gen.x, this.Se_gen2.x, this.WallType_gen[1]);
+                breakX = this.subBreak_gen(this.Le_gen.x, this.Se_gen2.x, this.WallType_gen[1]);
             }
             else
             {
-                int l1 = this.subBreak_gen(this.Le_gen.x, this.Se_gen1.x, this.WallType_gen[0]);
-                int l2 = this.subBreak_gen(this.Le_gen.x, this.Se_gen2.x, this.WallType_gen[1]);
-                if (l1 < l2)
+                int breakX1 = this.subBreak_gen(this.Le_gen.x, this.Se_gen1.x, this.WallType_gen[0]);
+                int breakX2 = this.subBreak_gen(this.Le_gen.x, this.Se_gen2.x, this.WallType_gen[1]);
+                if (breakX1 < breakX2)
                 {
-                    l = l2;
+                    breakX = breakX2;
                 }
                 else
                 {
-                    l = l1;
+                    breakX = breakX1;
                 }
             }
 
             if (this.Se_gen.y != -1)
             {
-                s = this.subBreak_gen(this.Le_gen.y, this.Se_gen.y, this.WallType_gen[2]);
+                breakY = this.subBreak_gen(this.Le_gen.y, this.Se_gen.y, this.WallType_gen[2]);
             }
             else if (this.Se_gen1.y != -1 && this.Se_gen.y == -1 && this.Se_gen2.y == -1)
             {
-                s = this.subBreak_gen(this.Le_gen.y, this.Se_gen1.y, this.WallType_gen[3]);
+                breakY = this.subBreak_gen(this.Le_gen.y, this.Se_gen1.y, this.WallType_gen[3]);
             }
             else if (this.Se_gen2.y != -1 && this.Se_gen.y == -1 && this.Se_gen1.y == -1)
             {
-                s = this.subBreak_gen(this.Le_gen.y, this.Se_gen2.y, this.WallType_gen[2]);
+                breakY = this.subBreak_gen(this.Le_gen.y, this.Se_gen2.y, this.WallType_gen[2]);
             }
             else
             {
-                int s1 = this.subBreak_gen(this.Le_gen.y, this.Se_gen1.y, this.WallType_gen[3]);
-                int s2 = this.subBreak_gen(this.Le_gen.y, this.Se_gen2.y, this.WallType_gen[2]);
-                if (s1 < s2)
+                int breakY1 = this.subBreak_gen(this.Le_gen.y, this.Se_gen1.y, this.WallType_gen[3]);
+                int breakY2 = this.subBreak_gen(this.Le_gen.y, this.Se_gen2.y, this.WallType_gen[2]);
+                if (breakY1 < breakY2)
                 {
-                    s = s2;
+                    breakY = breakY2;
                 }
                 else
                 {
-                    s = s1;
+                    breakY = breakY1;
                 }
             }
 
-            if (l + s > 0) { this.break_gen = true; }
+            if (breakX + breakY > 0) { this.break_gen = true; }
             else this.break_gen = false;
         }
 
         public void setBreak_sen()
         {
-            int l;
-            int s;
+            int breakX;
+            int breakY;
             if (this.Se_sen.x != -1)
             {
-                l = this.subBreak_sen(this.Le_sen.x, this.Se_sen.x, this._pillar.Spec, this.WallType_sen[1]);
+                breakX = this.subBreak_sen(this.Le_sen.x, this.Se_sen.x, this._pillar.Spec, this.WallType_sen[1]);
             }
             else if (this.Se_sen1.x != -1 && this.Se_sen.x == -1 && this.Se_sen2.x == -1)
             {
-                l = this.subBreak_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
+                breakX = this.subBreak_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
             }
             else if (this.Se_sen2.x != -1 && this.Se_sen.x == -1 && this.Se_sen1.x == -1)
             {
-                l = this.subBreak_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
+                breakX = this.subBreak_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
             }
             else
             {
-                int l1 = this.subBreak_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
-                int l2 = this.subBreak_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
-                if (l1 < l2)
+                int breakX1 = this.subBreak_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
+                int breakX2 = this.subBreak_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
+                if (breakX1 < breakX2)
                 {
-                    l = l2;
+                    breakX = breakX2;
                 }
                 else
                 {
-                    l = l1;
+                    breakX = breakX1;
                 }
             }
 
             if (this.Se_sen.y != -1)
             {
-                s = this.subBreak_sen(this.Le_sen.y, this.Se_sen.y, this._pillar.Spec, this.WallType_sen[2]);
+                breakY = this.subBreak_sen(this.Le_sen.y, this.Se_sen.y, this._pillar.Spec, this.WallType_sen[2]);
             }
             else if (this.Se_sen1.y != -1 && this.Se_sen.y == -1 && this.Se_sen2.y == -1)
             {
-                s = this.subBreak_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
+                breakY = this.subBreak_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
             }
             else if (this.Se_sen2.y != -1 && this.Se_sen.y == -1 && this.Se_sen1.y == -1)
             {
-                s = this.subBreak_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
+                breakY = this.subBreak_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
             }
             else
             {
-                int s1 = this.subBreak_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
-                int s2 = this.subBreak_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
-                if (s1 < s2)
+                int breakY1 = this.subBreak_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
+                int breakY2 = this.subBreak_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
+                if (breakY1 < breakY2)
                 {
-                    s = s2;
+                    breakY = breakY2;
                 }
                 else
                 {
-                    s = s1;
+                    breakY = breakY1;
                 }
             }
 
-            if (l + s > 0) { this.break_sen = true; }
+            if (breakX + breakY > 0) { this.break_sen = true; }
             else this.break_sen = false;
         }
         /// <summary>
@@ -1686,17 +1686,17 @@ namespace Ralviza
         /// </summary>
         public void setStrength_sen()
         {
-            double l = 0;
-            double s = 0;
+            double strengthX = 0;
+            double strengthY = 0;
             if (this.Se_sen.x != -1)
             {
                 if (this.Le_sen.x == 0 || this.Se_sen.x == 0)
                 {
-                    l = 0;
+                    strengthX = 0;
                 }
                 else
                 {
-                    l = this.subStrength_sen(this.Le_sen.x, this.Se_sen.x, this._pillar.Spec, this.WallType_sen[1]);
+                    strengthX = this.subStrength_sen(this.Le_sen.x, this.Se_sen.x, this._pillar.Spec, this.WallType_sen[1]);
                 }
 
             }
@@ -1704,11 +1704,11 @@ namespace Ralviza
             {
                 if (this.Le_sen.x == 0 || this.Se_sen1.x == 0)
                 {
-                    l = 0;
+                    strengthX = 0;
                 }
                 else
                 {
-                    l = this.subStrength_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
+                    strengthX = this.subStrength_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
                 }
                 this._seIndex_senx = 1;
             }
@@ -1716,43 +1716,43 @@ namespace Ralviza
             {
                 if (this.Le_sen.x == 0 || this.Se_sen2.x == 0)
                 {
-                    l = 0;
+                    strengthX = 0;
                 }
                 else
                 {
-                    l = this.subStrength_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
+                    strengthX = this.subStrength_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
                 }
                 this._seIndex_senx = 2;
             }
             else
             {
-                double l1;
+                double strengthX1;
                 if (this.Le_sen.x == 0 || this.Se_sen1.x == 0)
                 {
-                    l1 = 0;
+                    strengthX1 = 0;
                 }
                 else
                 {
-                    l1 = this.subStrength_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
+                    strengthX1 = this.subStrength_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
                 }
-                double l2;
+                double strengthX2;
                 if (this.Le_sen.x == 0 || this.Se_sen2.x == 0)
                 {
-                    l2 = 0;
+                    strengthX2 = 0;
                 }
                 else
                 {
-                    l2 = this.subStrength_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
+                    strengthX2 = this.subStrength_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
                 }
-                if (l1 < l2)
+                if (strengthX1 < strengthX2)
                 {
                     this._seIndex_senx = 1;
-                    l = l1;
+                    strengthX = strengthX1;
                 }
                 else
                 {
                     this._seIndex_senx = 2;
-                    l = l2;
+                    strengthX = strengthX2;
                 }
             }
 
@@ -1760,22 +1760,22 @@ namespace Ralviza
             {
                 if (this.Le_sen.y == 0 || this.Se_sen.y == 0)
                 {
-                    s = 0;
+                    strengthY = 0;
                 }
                 else
                 {
-                    s = this.subStrength_sen(this.Le_sen.y, this.Se_sen.y, this._pillar.Spec, this.WallType_sen[2]);
+                    strengthY = this.subStrength_sen(this.Le_sen.y, this.Se_sen.y, this._pillar.Spec, this.WallType_sen[2]);
                 }
             }
             else if (this.Se_sen1.y != -1 && this.Se_sen.y == -1 && this.Se_sen2.y == -1)
             {
                 if (this.Le_sen.y == 0 || this.Se_sen1.y == 0)
                 {
-                    s = 0;
+                    strengthY = 0;
                 }
                 else
                 {
-                    s = this.subStrength_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
+                    strengthY = this.subStrength_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
                 }
                 this._seIndex_seny = 1;
             }
@@ -1783,48 +1783,48 @@ namespace Ralviza
             {
                 if (this.Le_sen.y == 0 || this.Se_sen2.y == 0)
                 {
-                    s = 0;
+                    strengthY = 0;
                 }
                 else
                 {
-                    s = this.subStrength_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
+                    strengthY = this.subStrength_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
                 }
                 this._seIndex_seny = 2;
             }
             else
             {
-                double s1;
+                double strengthY1;
                 if (this.Le_sen.y == 0 || this.Se_sen1.y == 0)
                 {
-                    s1 = 0;
+                    strengthY1 = 0;
                 }
                 else
                 {
-                    s1 = this.subStrength_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
+                    strengthY1 = this.subStrength_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
                 }
-                double s2;
+                double strengthY2;
                 if (this.Le_sen.y == 0 || this.Se_sen2.y == 0)
                 {
-                    s2 = 0;
+                    strengthY2 = 0;
                 }
                 else
                 {
-                    s2 = this.subStrength_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
+                    strengthY2 = this.subStrength_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
                 }
-                if (s1 < s2)
+                if (strengthY1 < strengthY2)
                 {
                     this._seIndex_seny = 1;
-                    s = s1;
+                    strengthY = strengthY1;
                 }
                 else
                 {
                     this._seIndex_seny = 2;
-                    s = s2;
+                    strengthY = strengthY2;
                 }
             }
-            this.Strength_sen = new Point2D(l, s);
+            this.Strength_sen = new Point2D(strengthX, strengthY);
             // With Cdc 0.5, a strength of (3.0, 2.0) becomes (1.5, 1.0). Grade 2 zeroes it.
-            this.ModifiedStrength_sen = new Point2D(Cdc * l, Cdc * s);
+            this.ModifiedStrength_sen = new Point2D(Cdc * strengthX, Cdc * strengthY);
         }
         /// <summary>
         /// Rigidity follows strength's slot choice and takes the minimum when both sides exist. It
@@ -1832,69 +1832,69 @@ namespace Ralviza
         /// </summary>
         public void setRigidity_sen()
         {
-            double l;
-            double s;
+            double rigidityX;
+            double rigidityY;
             
             if (this.Se_sen.x != -1)
             {
                 if (this.Le_sen.x == 0 || this.Se_sen.x == 0)
                 {
-                    l = 0;
+                    rigidityX = 0;
                 }
                 else
                 {
-                    l = this.subRigidity_sen(this.Le_sen.x, this.Se_sen.x, this._pillar.Spec, this.WallType_sen[1]);
+                    rigidityX = this.subRigidity_sen(this.Le_sen.x, this.Se_sen.x, this._pillar.Spec, this.WallType_sen[1]);
                 }
             }
             else if (this.Se_sen1.x != -1 && this.Se_sen.x == -1 && this.Se_sen2.x == -1)
             {
                 if (this.Le_sen.x == 0 || this.Se_sen1.x == 0)
                 {
-                    l = 0;
+                    rigidityX = 0;
                 }
                 else
                 {
-                    l = this.subRigidity_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
+                    rigidityX = this.subRigidity_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
                 }
             }
             else if (this.Se_sen2.x != -1 && this.Se_sen.x == -1 && this.Se_sen1.x == -1)
             {
                 if (this.Le_sen.x == 0 || this.Se_sen2.x == 0)
                 {
-                    l = 0;
+                    rigidityX = 0;
                 }
                 else
                 {
-                    l = this.subRigidity_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
+                    rigidityX = this.subRigidity_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
                 }
             }
             else
             {
-                double l1;
+                double rigidityX1;
                 if (this.Le_sen.x == 0 || this.Se_sen1.x == 0)
                 {
-                    l1 = 0;
+                    rigidityX1 = 0;
                 }
                 else
                 {
-                    l1 = this.subRigidity_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
+                    rigidityX1 = this.subRigidity_sen(this.Le_sen.x, this.Se_sen1.x, this._pillar.Spec, this.WallType_sen[0]);
                 }
-                double l2;
+                double rigidityX2;
                 if (this.Le_sen.x == 0 || this.Se_sen2.x == 0)
                 {
-                    l2 = 0;
+                    rigidityX2 = 0;
                 }
                 else
                 {
-                    l2 = this.subRigidity_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
+                    rigidityX2 = this.subRigidity_sen(this.Le_sen.x, this.Se_sen2.x, this._pillar.Spec, this.WallType_sen[1]);
                 }
-                if (l1 < l2)
+                if (rigidityX1 < rigidityX2)
                 {
-                    l = l1;
+                    rigidityX = rigidityX1;
                 }
                 else
                 {
-                    l = l2;
+                    rigidityX = rigidityX2;
                 }
             }
 
@@ -1902,66 +1902,66 @@ namespace Ralviza
             {
                 if (this.Le_sen.y == 0 || this.Se_sen.y == 0)
                 {
-                    s = 0;
+                    rigidityY = 0;
                 }
                 else
                 {
-                    s = this.subRigidity_sen(this.Le_sen.y, this.Se_sen.y, this._pillar.Spec, this.WallType_sen[2]);
+                    rigidityY = this.subRigidity_sen(this.Le_sen.y, this.Se_sen.y, this._pillar.Spec, this.WallType_sen[2]);
                 }
             }
             else if (this.Se_sen1.y != -1 && this.Se_sen.y == -1 && this.Se_sen2.y == -1)
             {
                 if (this.Le_sen.y == 0 || this.Se_sen1.y == 0)
                 {
-                    s = 0;
+                    rigidityY = 0;
                 }
                 else
                 {
-                    s = this.subRigidity_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
+                    rigidityY = this.subRigidity_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
                 }
             }
             else if (this.Se_sen2.y != -1 && this.Se_sen.y == -1 && this.Se_sen1.y == -1)
             {
                 if (this.Le_sen.y == 0 || this.Se_sen2.y == 0)
                 {
-                    s = 0;
+                    rigidityY = 0;
                 }
                 else
                 {
-                    s = this.subRigidity_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
+                    rigidityY = this.subRigidity_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
                 }
             }
             else
             {
-                double s1 ;
+                double rigidityY1 ;
                 if (this.Le_sen.y == 0 || this.Se_sen1.y == 0)
                 {
-                    s1 = 0;
+                    rigidityY1 = 0;
                 }
                 else
                 {
-                    s1 = this.subRigidity_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
+                    rigidityY1 = this.subRigidity_sen(this.Le_sen.y, this.Se_sen1.y, this._pillar.Spec, this.WallType_sen[3]);
                 }
-                double s2;
+                double rigidityY2;
                 if (this.Le_sen.y == 0 || this.Se_sen2.y == 0)
                 {
-                    s2 = 0;
+                    rigidityY2 = 0;
                 }
                 else
                 {
-                    s2 = this.subRigidity_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
+                    rigidityY2 = this.subRigidity_sen(this.Le_sen.y, this.Se_sen2.y, this._pillar.Spec, this.WallType_sen[2]);
                 }
-                if (s1 < s2)
+                if (rigidityY1 < rigidityY2)
                 {
-                    s = s1;
+                    rigidityY = rigidityY1;
                 }
                 else
                 {
-                    s = s2;
+                    rigidityY = rigidityY2;
                 }
             }
-            this.Rigidity_sen = new Point2D(l, s);
-            this.ModifiedRigidity_sen = new Point2D(Cdc * l, Cdc * s);
+            this.Rigidity_sen = new Point2D(rigidityX, rigidityY);
+            this.ModifiedRigidity_sen = new Point2D(Cdc * rigidityX, Cdc * rigidityY);
         }
         /// <summary>
         /// Returns the non-solid wall on the horizontal axis, preferring the right wall. It falls
