@@ -395,25 +395,25 @@ namespace Ralviza
             Point2D p1 = mPoints[1] - vNor;                          
 
 
-            // (Y, X) is a second normal to the wall, scaled to 75 units, so the hit area is a
+            // (offsetX, offsetY) is a second normal to the wall, scaled to 75 units, so the hit area is a
             // 150-unit-wide band centred on the drawn line.
-            double Y = mPoints[0].y - mPoints[1].y;
-            double X = mPoints[1].x - mPoints[0].x;
-            double normneo = Math.Sqrt(Y * Y + X * X);
-            Y = Y * 75.0 / normneo;
-            X = X * 75.0 / normneo;
+            double offsetX = mPoints[0].y - mPoints[1].y;
+            double offsetY = mPoints[1].x - mPoints[0].x;
+            double normalLength = Math.Sqrt(offsetX * offsetX + offsetY * offsetY);
+            offsetX = offsetX * 75.0 / normalLength;
+            offsetY = offsetY * 75.0 / normalLength;
 
-            Point2D[] defaultload = new Point2D[4];
+            Point2D[] bandCorners = new Point2D[4];
             // The four corners follow the band around in order, which Polygon2D needs to form a
             // simple quadrilateral.
-            defaultload[0] = new Point2D(p0.x - Y, p0.y - X);
-            defaultload[1] = new Point2D(p1.x - Y, p1.y - X);
-            defaultload[2] = new Point2D(p1.x + Y, p1.y + X);
-            defaultload[3] = new Point2D(p0.x + Y, p0.y + X);
+            bandCorners[0] = new Point2D(p0.x - offsetX, p0.y - offsetY);
+            bandCorners[1] = new Point2D(p1.x - offsetX, p1.y - offsetY);
+            bandCorners[2] = new Point2D(p1.x + offsetX, p1.y + offsetY);
+            bandCorners[3] = new Point2D(p0.x + offsetX, p0.y + offsetY);
 
-            Polygon2D Polygon2Ds = new Polygon2D(defaultload);
+            Polygon2D band = new Polygon2D(bandCorners);
 
-            return Polygon2Ds.intersects(p);
+            return band.intersects(p);
         }
 
         /// <summary>

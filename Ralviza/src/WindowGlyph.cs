@@ -419,8 +419,8 @@ namespace Ralviza
             {
                 double dx = mPoints[1].x - mPoints[0].x;
                 double dy = mPoints[1].y - mPoints[0].y;
-                double sin = dy / dx;
-                double r = Math.Atan(sin);
+                double tangent = dy / dx;
+                double r = Math.Atan(tangent);
                 if (dx < 0)
                 {
                     r += Math.PI;
