@@ -299,7 +299,7 @@ namespace Ralviza{
 			// count; the last entry has no storey height, so its height cells show 0.00.
 			for(int i=0; i<h.Stories+1; ++i){
 				areaL[i].Text = h.Area[i].ToString("0.00");
-				roofAreaL[i].Text = _house.floorLiveWeightPerArea[i].ToString("0.00");
+				floorLiveWeightPerAreaL[i].Text = _house.floorLiveWeightPerArea[i].ToString("0.00");
 
 				floorWeightL[i].Text = h.floorWeight[i].ToString("0.00");
 				if(_house._outlines[i].Count > 0){
@@ -317,25 +317,25 @@ namespace Ralviza{
 				}
 
 
-				upWallWeightArea1L[i].Text = _house.upperWallWeightPerArea[i].ToString("0.00");
+				upWallWeightAreaL[i].Text = _house.upperWallWeightPerArea[i].ToString("0.00");
 				belowWallWeightAreaL[i].Text = _house.belowWallWeightPerArea[i].ToString("0.00");
 				extWallWeightL[i].Text = _house.extWallWeight[i].ToString("0.00");
 
 				if(_house._outlines[i].Count > 0){
 					// Floor length minus outline length, halved and converted from millimetres to
 					// metres, e.g. (30000 - 24000)/2/1000 = 3.00.
-					floorLeghtL[i].Text = (((_house._floorLength[i] - ((OutLineGlyph)_house._outlines[i][0]).outlineLength)/2.0)/1000.0).ToString("0.00");
+					intWallLengthL[i].Text = (((_house._floorLength[i] - ((OutLineGlyph)_house._outlines[i][0]).outlineLength)/2.0)/1000.0).ToString("0.00");
 				}
 				else{
-					floorLeghtL[i].Text = "0.00";
+					intWallLengthL[i].Text = "0.00";
 				}
 
 				if(i == _house.Stories){
-					roofWallWeightL[i].Text = "0.00";
+					intWallStoryHeightL[i].Text = "0.00";
 				}
 				else{
 					// This cell shows storeyHeight, the same value as HeightL.
-					roofWallWeightL[i].Text = _house.storyHeight[i].ToString("0.00");
+					intWallStoryHeightL[i].Text = _house.storyHeight[i].ToString("0.00");
 				}
 
 				upperintWallWeightPerAreaL[i].Text = _house.upperintWallWeightPerArea[i].ToString("0.00");
@@ -367,10 +367,10 @@ namespace Ralviza{
 				aveSlopecopyL[i].Text = (1.0/Math.Sqrt(1+(_house.aveSlope[i]*_house.aveSlope[i])/100.0)).ToString("0.00");
 				eaveWL[i].Text = _house.eaveW[i].ToString("0.00");
 
-				outOfVerge1L[i].Text = ((double)_house.outOfVerge[i-1]/1000.0).ToString("0.00");
+				outOfVergeL[i].Text = ((double)_house.outOfVerge[i-1]/1000.0).ToString("0.00");
 				vergeLL[i].Text = (((double)_house.vergeL[i]/1000.0) * ((double)_house.outOfVerge[i-1]/1000.0)).ToString("0.00");
-				empty3L[i].Text = (1.0/Math.Sqrt(1+(_house.aveSlope[i]*_house.aveSlope[i])/100.0)).ToString("0.00");
-				empty4L[i].Text = _house.vergeW[i].ToString("0.00");
+				vergeSlopeFactorL[i].Text = (1.0/Math.Sqrt(1+(_house.aveSlope[i]*_house.aveSlope[i])/100.0)).ToString("0.00");
+				vergeWL[i].Text = _house.vergeW[i].ToString("0.00");
             
 			}
 
@@ -387,9 +387,9 @@ namespace Ralviza{
 
 				aveSlopeL2[i].Text = (1.0/Math.Sqrt(1+(_house.aveSlope[i]*_house.aveSlope[i])/100.0)).ToString("0.00");
 				ceaveWL[i].Text = _house.ceaveW[i].ToString("0.00");
-				empty1L2[i].Text = _house.roofWallAreaPerStory[i].ToString("0.00");
-				empty2L2[i].Text = _house.upperWallWeightPerArea[i-1].ToString("0.00");
-				empty3L2[i].Text = _house.roofWallWeight[i].ToString("0.00");
+				gableWallAreaL[i].Text = _house.roofWallAreaPerStory[i].ToString("0.00");
+				gableWallWeightPerAreaL[i].Text = _house.upperWallWeightPerArea[i-1].ToString("0.00");
+				gableWallWeightL[i].Text = _house.roofWallWeight[i].ToString("0.00");
 				sumL[i].Text = (_house.roofWeight[i] + _house.eaveW[i] + _house.ceaveW[i] + _house.roofWallWeight[i] + _house.vergeW[i]).ToString("0.00");
 			}
 

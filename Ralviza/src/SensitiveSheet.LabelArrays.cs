@@ -69,19 +69,19 @@ namespace Ralviza {
  
 		//左側の表
 		private Label[] areaL = new Label[4];
-		private Label[] roofAreaL = new Label[4];
+		private Label[] floorLiveWeightPerAreaL = new Label[4];
 		private Label[] outlineLenghtL = new Label[4];
 		private Label[] HeightL = new Label[4];
-		private Label[] upWallWeightArea1L = new Label[4];
+		private Label[] upWallWeightAreaL = new Label[4];
 		private Label[] belowWallWeightAreaL = new Label[4];
 		private Label[] extWallWeightL = new Label[4];
-		private Label[] floorLeghtL = new Label[4];
+		private Label[] intWallLengthL = new Label[4];
 		private Label[] shortFactorL = new Label[4];
 		private Label[] upperWallL = new Label[4];
 		private Label[] belowWallL = new Label[4];
 		private Label[] floorLiveL = new Label[4];
 		private Label[] floorWeightL = new Label[4];
-		private Label[] roofWallWeightL = new Label[4];
+		private Label[] intWallStoryHeightL = new Label[4];
 		private Label[] upperintWallWeightPerAreaL = new Label[4];
 		private Label[] belowintWallWeightPerAreaL = new Label[4];
 		private Label[] intWallWeightL = new Label[4];
@@ -95,20 +95,20 @@ namespace Ralviza {
 		private Label[] eaveLL = new Label[4];
 		private Label[] aveSlopecopyL = new Label[4];
 		private Label[] eaveWL = new Label[4];
-		private Label[] outOfVerge1L = new Label[4];
+		private Label[] outOfVergeL = new Label[4];
 		private Label[] vergeLL = new Label[4];
 		/// <summary>
-		/// empty3L and empty4L keep these names as they stand. Look at the constructor to see which
-		/// designer labels each slot actually points to.
+		/// The verge rows: the slope correction used for the verge weight, and the verge weight
+		/// itself.
 		/// </summary>
-		private Label[] empty3L = new Label[4];
-		private Label[] empty4L = new Label[4];
+		private Label[] vergeSlopeFactorL = new Label[4];
+		private Label[] vergeWL = new Label[4];
 		private Label[] outOfEaveL2 = new Label[4];
 		private Label[] aveSlopeL2 = new Label[4];
 		private Label[] ceaveWL = new Label[4];
-		private Label[] empty1L2 = new Label[4];
-		private Label[] empty2L2 = new Label[4];
-		private Label[] empty3L2 = new Label[4];
+		private Label[] gableWallAreaL = new Label[4];
+		private Label[] gableWallWeightPerAreaL = new Label[4];
+		private Label[] gableWallWeightL = new Label[4];
 		private Label[] sumL = new Label[4];
 		private Label[] layerWeightL = new Label[4];
 		private Label[] balconyBaseOnRoofAreaL = new Label[4];
@@ -337,10 +337,10 @@ namespace Ralviza {
 			areaL[1] = this._area2L;
 			areaL[2] = this._area3L;
 			areaL[3] = this._area4L;
-			roofAreaL[0] = this._roofArea1L;
-			roofAreaL[1] = this._roofArea2L;
-			roofAreaL[2] = this._roofArea3L;
-			roofAreaL[3] = this._roofArea4L;
+			floorLiveWeightPerAreaL[0] = this._roofArea1L;
+			floorLiveWeightPerAreaL[1] = this._roofArea2L;
+			floorLiveWeightPerAreaL[2] = this._roofArea3L;
+			floorLiveWeightPerAreaL[3] = this._roofArea4L;
 			floorWeightL[0] = this._floorWeight1L;
 			floorWeightL[1] = this._floorWeight2L;
 			floorWeightL[2] = this._floorWeight3L;
@@ -353,10 +353,10 @@ namespace Ralviza {
 			HeightL[1] = this._Height2L;
 			HeightL[2] = this._Height3L;
 			HeightL[3] = this._Height4L;
-			upWallWeightArea1L[0] = this._upWallWeightArea1L;
-			upWallWeightArea1L[1] = this._upWallWeightArea2L;
-			upWallWeightArea1L[2] = this._upWallWeightArea3L;
-			upWallWeightArea1L[3] = this._upWallWeightArea4L;
+			upWallWeightAreaL[0] = this._upWallWeightArea1L;
+			upWallWeightAreaL[1] = this._upWallWeightArea2L;
+			upWallWeightAreaL[2] = this._upWallWeightArea3L;
+			upWallWeightAreaL[3] = this._upWallWeightArea4L;
 			belowWallWeightAreaL[0] = this._belowWallWeightArea1L;
 			belowWallWeightAreaL[1] = this._belowWallWeightArea2L;
 			belowWallWeightAreaL[2] = this._belowWallWeightArea3L;
@@ -365,14 +365,14 @@ namespace Ralviza {
 			extWallWeightL[1] = this._extWallWeight2L;
 			extWallWeightL[2] = this._extWallWeight3L;
 			extWallWeightL[3] = this._extWallWeight4L;
-			floorLeghtL[0] = this._floorLeght1L;
-			floorLeghtL[1] = this._floorLeght2L;
-			floorLeghtL[2] = this._floorLeght3L;
-			floorLeghtL[3] = this._floorLeght4L;
-			roofWallWeightL[0] = this._roofWallWeight1L;
-			roofWallWeightL[1] = this._roofWallWeight2L;
-			roofWallWeightL[2] = this._roofWallWeight3L;
-			roofWallWeightL[3] = this._roofWallWeight4L;
+			intWallLengthL[0] = this._floorLeght1L;
+			intWallLengthL[1] = this._floorLeght2L;
+			intWallLengthL[2] = this._floorLeght3L;
+			intWallLengthL[3] = this._floorLeght4L;
+			intWallStoryHeightL[0] = this._roofWallWeight1L;
+			intWallStoryHeightL[1] = this._roofWallWeight2L;
+			intWallStoryHeightL[2] = this._roofWallWeight3L;
+			intWallStoryHeightL[3] = this._roofWallWeight4L;
 			upperintWallWeightPerAreaL[0] = this._upperintWallWeightPerArea1L;
 			upperintWallWeightPerAreaL[1] = this._upperintWallWeightPerArea2L;
 			upperintWallWeightPerAreaL[2] = this._upperintWallWeightPerArea3L;
@@ -425,24 +425,23 @@ namespace Ralviza {
 			eaveWL[1] = this._eaveW2L;
 			eaveWL[2] = this._eaveW3L;
 			eaveWL[3] = this._eaveW4L;
-			outOfVerge1L[0] = this._outOfVerge1L;
-			outOfVerge1L[1] = this._outOfVerge2L;
-			outOfVerge1L[2] = this._outOfVerge3L;
-			outOfVerge1L[3] = this._outOfVerge4L;
+			outOfVergeL[0] = this._outOfVerge1L;
+			outOfVergeL[1] = this._outOfVerge2L;
+			outOfVergeL[2] = this._outOfVerge3L;
+			outOfVergeL[3] = this._outOfVerge4L;
 			vergeLL[0] = this._vergeL1L;
 			vergeLL[1] = this._vergeL2L;
 			vergeLL[2] = this._vergeL3L;
 			vergeLL[3] = this._vergeL4L;
-			empty3L[0] = this._empty31L;
-			empty3L[1] = this._empty32L;
-			empty3L[2] = this._empty33L;
-			empty3L[3] = this._empty34L;
-			// empty4L is filled with the _vergeW labels, so writing to empty4L changes the
-			// verge-width cells on the form.
-			empty4L[0] = this._vergeW1L;
-			empty4L[1] = this._vergeW2L;
-			empty4L[2] = this._vergeW3L;
-			empty4L[3] = this._vergeW4L;
+			vergeSlopeFactorL[0] = this._empty31L;
+			vergeSlopeFactorL[1] = this._empty32L;
+			vergeSlopeFactorL[2] = this._empty33L;
+			vergeSlopeFactorL[3] = this._empty34L;
+			// The _vergeW labels show the verge weight (ケラバ重量).
+			vergeWL[0] = this._vergeW1L;
+			vergeWL[1] = this._vergeW2L;
+			vergeWL[2] = this._vergeW3L;
+			vergeWL[3] = this._vergeW4L;
 			// The arrays whose names end in "L2" point to a second set of designer labels. They
 			// are separate from the same-named arrays without that suffix.
 			outOfEaveL2[0] = this._outOfEave1L2;
@@ -457,18 +456,18 @@ namespace Ralviza {
 			ceaveWL[1] = this._ceaveW2L;
 			ceaveWL[2] = this._ceaveW3L;
 			ceaveWL[3] = this._ceaveW4L;
-			empty1L2[0] = this._empty11L2;
-			empty1L2[1] = this._empty12L2;
-			empty1L2[2] = this._empty13L2;
-			empty1L2[3] = this._empty14L2;
-			empty2L2[0] = this._empty21L2;
-			empty2L2[1] = this._empty22L2;
-			empty2L2[2] = this._empty23L2;
-			empty2L2[3] = this._empty24L2;
-			empty3L2[0] = this._empty31L2;
-			empty3L2[1] = this._empty32L2;
-			empty3L2[2] = this._empty33L2;
-			empty3L2[3] = this._empty34L2;
+			gableWallAreaL[0] = this._empty11L2;
+			gableWallAreaL[1] = this._empty12L2;
+			gableWallAreaL[2] = this._empty13L2;
+			gableWallAreaL[3] = this._empty14L2;
+			gableWallWeightPerAreaL[0] = this._empty21L2;
+			gableWallWeightPerAreaL[1] = this._empty22L2;
+			gableWallWeightPerAreaL[2] = this._empty23L2;
+			gableWallWeightPerAreaL[3] = this._empty24L2;
+			gableWallWeightL[0] = this._empty31L2;
+			gableWallWeightL[1] = this._empty32L2;
+			gableWallWeightL[2] = this._empty33L2;
+			gableWallWeightL[3] = this._empty34L2;
 			sumL[0] = this._sum1L;
 			sumL[1] = this._sum2L;
 			sumL[2] = this._sum3L;
