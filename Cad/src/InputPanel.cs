@@ -1436,8 +1436,8 @@ public class InputPanel : System.Windows.Forms.UserControl {
 		ev.PageSettings.Landscape = true;
 		// Uses the full page bounds rather than the margin bounds, so the drawing starts at the
 		// page's top-left corner.
-		System.Drawing.Rectangle marginBounds = ev.PageSettings.Bounds;
-		setPrintScale(marginBounds);
+		System.Drawing.Rectangle pageBounds = ev.PageSettings.Bounds;
+		setPrintScale(pageBounds);
 		printGrid(ev.Graphics);
 		printFigure(ev.Graphics);
 	}
