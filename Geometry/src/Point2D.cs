@@ -389,10 +389,10 @@ namespace Geometry
         public BisectorPoint2D clone()
         {
             Point2D p = new Point2D(X, Y);
-            BisectorPoint2D obj = new BisectorPoint2D(p);
+            BisectorPoint2D copy = new BisectorPoint2D(p);
             // Throws if BisectLine has not been set, since clone is called on it unconditionally.
-            obj.BisectLine = this.BisectLine.clone();
-            return obj;
+            copy.BisectLine = this.BisectLine.clone();
+            return copy;
         }
     }
 
@@ -438,11 +438,11 @@ namespace Geometry
         public BisectorIntersectPoint2D clone()
         {
             Point2D p = new Point2D(X, Y);
-            BisectorIntersectPoint2D obj = new BisectorIntersectPoint2D(p);
+            BisectorIntersectPoint2D copy = new BisectorIntersectPoint2D(p);
             // Both bisector lines must be set before cloning, or this throws.
-            obj.BisectLine1 = this.BisectLine1.clone();
-            obj.BisectLine2 = this.BisectLine2.clone();
-            return obj;
+            copy.BisectLine1 = this.BisectLine1.clone();
+            copy.BisectLine2 = this.BisectLine2.clone();
+            return copy;
         }
     }
 

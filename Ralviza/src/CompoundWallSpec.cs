@@ -18,20 +18,20 @@ namespace Ralviza
 			ArrayList wallList=new ArrayList();
 			string[] words;
 			int i;
-			int num;
+			int mode;
 			string tString;
 			// The file holds one header line, then four lines per entry: name and mode, first
 			// face, brace or earthen wall, second face.
 			string FileName=System.Environment.GetFolderPath(Environment.SpecialFolder.Personal)+"\\サンプル団体\\仕様リスト_システム\\複合耐力壁.csv";
 			StreamReader sr=new StreamReader(FileName);
-			num=0;
+			mode=0;
 			// Skips the header line that saveList writes first.
 			sr.ReadLine();
 			tString=sr.ReadLine();			
 			while (tString!=null)
 			{
 				words=tString.Split(',');
-				num=int.Parse(words[1]);
+				mode=int.Parse(words[1]);
 				string specName=words[0];
 				tString=sr.ReadLine();
 				words=tString.Split(',');
@@ -104,7 +104,7 @@ namespace Ralviza
 					break;
 				}
 
-				CompoundWallSpec s=new CompoundWallSpec(specName, num, wallList);
+				CompoundWallSpec s=new CompoundWallSpec(specName, mode, wallList);
 				_specList.Add(s);
 				wallList=new ArrayList();
 				tString=sr.ReadLine();

@@ -254,9 +254,9 @@ namespace Ralviza{
 				con.Selecting+=new EventHandler(handleController);
 				CompoundWallSpec.addSpec(con.Spec);
 				_listPanel.Controls.Add(con);
-				int num=_listPanel.Controls.Count;
+				int rowCount=_listPanel.Controls.Count;
 				// The new row goes below the last one, as the count already includes it.
-				int y=69*(num-1);
+				int y=69*(rowCount-1);
 				con.Top=y;
 				con.Left=0;
 				//2005/07/20 コメント 複合壁仕様が修正されたときに、反映させるイベント処理

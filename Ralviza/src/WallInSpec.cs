@@ -67,7 +67,7 @@ namespace Ralviza
 			// 1行目は内壁仕様リスト
 			sr.ReadLine();
 		
-			int num = 0;
+			int lineCount = 0;
 
 			// それ以降 各内壁仕様
 			
@@ -149,7 +149,7 @@ namespace Ralviza
 						_specListSensitiveViewer.Add(spec);
 					}
 				}
-				num++;
+				lineCount++;
 			}
 			sr.Close();
 
