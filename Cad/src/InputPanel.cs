@@ -237,8 +237,8 @@ public class InputPanel : System.Windows.Forms.UserControl {
 
 	public void handleMouseMove(Object sender, MouseEventArgs e) {
 		if( Locked ) return;
-		int na = 0;
-		int nb = 0;
+		int startViewX = 0;
+		int startViewY = 0;
 		int nwx = 0;
 		int nwy = 0;
 		bool cancelSnap = false;
@@ -246,10 +246,10 @@ public class InputPanel : System.Windows.Forms.UserControl {
 		nwx = e.X;
 		nwy = e.Y;
 
-		Point2D curPW = new Point2D(e.X, e.Y);
-		Vector curPWn = curPW.homogenous();
-		Vector curP = Vector.multi(_iProjector2D, curPWn);
-		Point2D point = new Point2D(curP[0]/curP[2], curP[1]/curP[2]);
+		Point2D pointerView = new Point2D(e.X, e.Y);
+		Vector pointerViewH = pointerView.homogenous();
+		Vector pointerWorldH = Vector.multi(_iProjector2D, pointerViewH);
+		Point2D point = new Point2D(pointerWorldH[0]/pointerWorldH[2], pointerWorldH[1]/pointerWorldH[2]);
 
 		Graphics g = this.CreateGraphics();
 		g.DrawImage(bitmap, 0, 0);
@@ -280,10 +280,10 @@ public class InputPanel : System.Windows.Forms.UserControl {
 				_currentSnapWorldPoint = new Point2D(wx, wy);
 
 				// _currentSnapWorldPointをViewに射影
-				Vector tdim1 = _currentSnapWorldPoint.homogenous();
-				Vector tdim2 = Vector.multi(_projector2D, tdim1);
+				Vector snapWorldH = _currentSnapWorldPoint.homogenous();
+				Vector snapViewH = Vector.multi(_projector2D, snapWorldH);
 				// Truncation toward zero, not rounding, turns the projected point into a pixel.
-				_currentSnapViewPoint = new System.Drawing.Point((int)(tdim2[0]/tdim2[2]), (int)(tdim2[1]/tdim2[2]));
+				_currentSnapViewPoint = new System.Drawing.Point((int)(snapViewH[0]/snapViewH[2]), (int)(snapViewH[1]/snapViewH[2]));
 
 				// With grid snap off the raw pointer position is used, but the guide-line snaps
 				// below can still override either axis.
@@ -303,30 +303,30 @@ public class InputPanel : System.Windows.Forms.UserControl {
 				// Range wins when several overlap, and the loop stops there. Only the axis of the
 				// matching line is replaced.
 				for ( int i = 0; i < _xSnapPoints.Count; i++ ) {
-					Snapper dim = (Snapper)_xSnapPoints[i];
-					Point2D _dim2 = WorldToView(new Point2D(dim.Position, 0) );
-					if(e.X >= _dim2.x - dim.Range && e.X <= _dim2.x + dim.Range){
-						nwx = (int)_dim2.x;
-						_currentViewPoint.X = _currentSnapViewPoint.X = (int)_dim2.x;
-						_currentWorldPoint.x = _currentSnapWorldPoint.x = dim.Position;
-						snapStr = dim.Name;
+					Snapper guide = (Snapper)_xSnapPoints[i];
+					Point2D guideView = WorldToView(new Point2D(guide.Position, 0) );
+					if(e.X >= guideView.x - guide.Range && e.X <= guideView.x + guide.Range){
+						nwx = (int)guideView.x;
+						_currentViewPoint.X = _currentSnapViewPoint.X = (int)guideView.x;
+						_currentWorldPoint.x = _currentSnapWorldPoint.x = guide.Position;
+						snapStr = guide.Name;
 						break;
 					}
 				}
 				for ( int i = 0; i < _ySnapPoints.Count; i++ ) {
-					Snapper dim = (Snapper)_ySnapPoints[i];
-					Point2D _dim2 = WorldToView(new Point2D(0, dim.Position) );
-					if(e.Y >= _dim2.y - dim.Range && e.Y <= _dim2.y + dim.Range){
-						nwy = (int)_dim2.y;
-						_currentViewPoint.Y = _currentSnapViewPoint.Y = (int)_dim2.y;
-						_currentWorldPoint.y = _currentSnapWorldPoint.y = dim.Position;
+					Snapper guide = (Snapper)_ySnapPoints[i];
+					Point2D guideView = WorldToView(new Point2D(0, guide.Position) );
+					if(e.Y >= guideView.y - guide.Range && e.Y <= guideView.y + guide.Range){
+						nwy = (int)guideView.y;
+						_currentViewPoint.Y = _currentSnapViewPoint.Y = (int)guideView.y;
+						_currentWorldPoint.y = _currentSnapWorldPoint.y = guide.Position;
 						// When both an x and a y guide line match, the label becomes
 						// "xName-yName".
 						if(snapStr != "") {
-							snapStr += "-" + dim.Name;
+							snapStr += "-" + guide.Name;
 							break;
 						} else {
-							snapStr = dim.Name;
+							snapStr = guide.Name;
 							break;
 						}
 					}
@@ -337,9 +337,9 @@ public class InputPanel : System.Windows.Forms.UserControl {
 		g.DrawLine(System.Drawing.Pens.Red, _currentViewPoint.X, 0, _currentViewPoint.X, Height);
 		g.DrawLine(System.Drawing.Pens.Red, 0, _currentViewPoint.Y, Width, _currentViewPoint.Y);
 
-		Point2D _dim1;
-		Vector _vector1;
-		Vector _vector2;
+		Point2D startPoint;
+		Vector startWorldH;
+		Vector startViewH;
 		switch(MODE) {
 			case INPUTMODE:
 				//GlyphMaker
@@ -348,24 +348,24 @@ public class InputPanel : System.Windows.Forms.UserControl {
 			case INPUTINGMODE:
 				// 始点スナップ
 				if( startPointSnap == true ) {
-					_dim1 = new Point2D(_glyphMaker.StartPoint.X, _glyphMaker.StartPoint.Y);
-					_vector1 = _dim1.homogenous();
-					_vector2 = Vector.multi(_projector2D, _vector1);
-					na = (int)(_vector2[0]/_vector2[2]);
-					nb = (int)(_vector2[1]/_vector2[2]);
+					startPoint = new Point2D(_glyphMaker.StartPoint.X, _glyphMaker.StartPoint.Y);
+					startWorldH = startPoint.homogenous();
+					startViewH = Vector.multi(_projector2D, startWorldH);
+					startViewX = (int)(startViewH[0]/startViewH[2]);
+					startViewY = (int)(startViewH[1]/startViewH[2]);
 					// Snaps back onto the first point of the shape when the pointer is within 2
 					// pixels of it on both axes, which lets a figure be closed exactly.
-					if(_currentViewPoint.X-3<na && na<_currentViewPoint.X+3 && _currentViewPoint.Y-3<nb && nb<_currentViewPoint.Y+3) {
-						_currentViewPoint = new System.Drawing.Point(na, nb);
-						_currentWorldPoint = _dim1;
+					if(_currentViewPoint.X-3<startViewX && startViewX<_currentViewPoint.X+3 && _currentViewPoint.Y-3<startViewY && startViewY<_currentViewPoint.Y+3) {
+						_currentViewPoint = new System.Drawing.Point(startViewX, startViewY);
+						_currentWorldPoint = startPoint;
 						snapStr = "始点";
 					}
 				}
 
 				// draw current rubberBand
-				int llp = (int)(-_scale * worldWindow.left());
-				int lln = (int)(_scale * worldWindow.top());
-				_glyphMaker.drawProcess(g, (float)_scale, llp, lln);
+				int originViewX = (int)(-_scale * worldWindow.left());
+				int originViewY = (int)(_scale * worldWindow.top());
+				_glyphMaker.drawProcess(g, (float)_scale, originViewX, originViewY);
 				if( mouseDownCount > 0 ) {
 					// nwx/nwy carry the grid- and guide-snapped pixel position, so the rubber band
 					// ends on the snapped point. The start-point snap above is not reflected in
