@@ -649,7 +649,7 @@ namespace Cad
 			int xValue = this._hScrollBar.Value;
 			int yValue = this._vScrollBar.Value;
 
-			Point2D change = new Point2D( (double)xValue, - ((double)yValue));
+			Point2D change = new Point2D( xValue, - ((double)yValue));
 			_inputPanel.scrollChange( change);
 			_inputPanel.drawAll();
 			_hRuler.Refresh();

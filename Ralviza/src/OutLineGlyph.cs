@@ -318,7 +318,7 @@ namespace Ralviza
 
             if (_listener != null)
             {
-                _listener.handleGlyphChanged(this, new GlyphChangedEventArgs((Glyph)this,
+                _listener.handleGlyphChanged(this, new GlyphChangedEventArgs(this,
                    0));
             }
         }
@@ -337,7 +337,7 @@ namespace Ralviza
 
             if (_listener != null)
             {
-                _listener.handleGlyphChanged(this, new GlyphChangedEventArgs((Glyph)this,
+                _listener.handleGlyphChanged(this, new GlyphChangedEventArgs(this,
                   0));
             }
         }

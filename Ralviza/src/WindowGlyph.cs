@@ -815,7 +815,7 @@ namespace Ralviza
         public void setInfoPalette(Control palette)
         {
             _infoPalette.setGlyph(this);
-            _infoPalette.setPalette((InfoPalette)(object)palette);
+            _infoPalette.setPalette((InfoPalette)palette);
         }
         public void addInfoPalette()
         {
