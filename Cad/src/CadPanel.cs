@@ -142,8 +142,7 @@ namespace Cad
 		/// </summary>
 		public Glyph deleteGlyph()
 		{
-			Glyph sel = _inputPanel.removeGlyph();
-			return(sel);
+			return(_inputPanel.removeGlyph());
 		}
 
 

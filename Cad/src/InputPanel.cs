@@ -1057,15 +1057,13 @@ public class InputPanel : System.Windows.Forms.UserControl {
 	public Point2D ViewToWorld(Point2D p) {
 		Vector v = p.homogenous();
 		Vector v2 = Vector.multi(_iProjector2D, v);
-		Point2D buf = new Point2D(v2[0]/v2[2], v2[1]/v2[2]);
-		return buf;
+		return new Point2D(v2[0]/v2[2], v2[1]/v2[2]);
 	}
 
 	public Point2D WorldToView(Point2D p) {
 		Vector v = p.homogenous();
 		Vector v2 = Vector.multi(_projector2D, v);
-		Point2D buf = new Point2D(v2[0]/v2[2], v2[1]/v2[2]);
-		return buf;
+		return new Point2D(v2[0]/v2[2], v2[1]/v2[2]);
 	}
 
 	public Point3D ViewPoint {

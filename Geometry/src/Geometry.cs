@@ -918,15 +918,13 @@ namespace Geometry {
         {
             Point2D start = _start.projection(m, t);
             Point2D end = _end.projection(m, t);
-            Segment2D retval = new Segment2D(start, end);
-            return retval;
+            return new Segment2D(start, end);
         }
         public Segment2D projection(SquareMatrix m)
         {
             Point2D start = _start.projection(m);
             Point2D end = _end.projection(m);
-            Segment2D retval = new Segment2D(start, end);
-            return retval;
+            return new Segment2D(start, end);
         }
 
         override public string ToString()

@@ -346,8 +346,7 @@ namespace Geometry
             {
                 // Uses the rounded one-decimal comparison, so near-duplicates count as present; a
                 // null list throws.
-                bool rtrn=this.Equals(lstPoint[i],true);
-                if (rtrn == true) { return true; }
+                if (this.Equals(lstPoint[i],true) == true) { return true; }
             }
             return false;
         }
@@ -388,8 +387,7 @@ namespace Geometry
         /// <returns></returns>
         public BisectorPoint2D clone()
         {
-            Point2D p = new Point2D(X, Y);
-            BisectorPoint2D copy = new BisectorPoint2D(p);
+            BisectorPoint2D copy = new BisectorPoint2D(new Point2D(X, Y));
             // Throws if BisectLine has not been set, since clone is called on it unconditionally.
             copy.BisectLine = this.BisectLine.clone();
             return copy;
@@ -437,8 +435,7 @@ namespace Geometry
         /// <returns></returns>
         public BisectorIntersectPoint2D clone()
         {
-            Point2D p = new Point2D(X, Y);
-            BisectorIntersectPoint2D copy = new BisectorIntersectPoint2D(p);
+            BisectorIntersectPoint2D copy = new BisectorIntersectPoint2D(new Point2D(X, Y));
             // Both bisector lines must be set before cloning, or this throws.
             copy.BisectLine1 = this.BisectLine1.clone();
             copy.BisectLine2 = this.BisectLine2.clone();

@@ -220,9 +220,7 @@ namespace Geometry
         /// <returns>a・b</returns>
         public static double innerProduct(Point3D a, Point3D b)
         {
-            double r = (a.x * b.x) + (a.y * b.y) + (a.z * b.z);
-
-            return r;
+            return (a.x * b.x) + (a.y * b.y) + (a.z * b.z);
         }
 
         /// <summary>

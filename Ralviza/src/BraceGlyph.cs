@@ -382,8 +382,7 @@ namespace Ralviza
 
 		public override string ToString()
 		{
-			string ret = "Brace" + "\t" + _spec.Name + "\t" + "strength" + this.Strength().ToString();
-			return ret;
+			return "Brace" + "\t" + _spec.Name + "\t" + "strength" + this.Strength().ToString();
 		}
 
 		private static BraceInfoPanel _infoPalette;
@@ -438,9 +437,7 @@ namespace Ralviza
 		{
 			// An invalid brace contributes no strength.
 			if(!IsValid)return 0;
-			double s;
-			s = this.Strength();
-			return s;
+			return this.Strength();
 		}
 		public override double Rigidity()
 		{

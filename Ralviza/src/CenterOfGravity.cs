@@ -76,9 +76,7 @@ public class CenterOfGravity : Glyph {
 
 	public Rectangle2D bounds () {
 		// An empty rectangle at the origin, so bounds-based lookups never find this marker.
-		Rectangle2D rect = new Rectangle2D (0, 0, 0, 0);
-
-		return rect;
+		return new Rectangle2D (0, 0, 0, 0);
 	}
 
 	public bool Selected {

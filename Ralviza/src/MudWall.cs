@@ -432,8 +432,7 @@ namespace Ralviza
 
         public override string ToString()
         {
-           string ans = "MudWall\t" + this._spec.Name + "\tstrength" + this.Strength().ToString();
-           return ans;
+           return "MudWall\t" + this._spec.Name + "\tstrength" + this.Strength().ToString();
         }
 
         public Control InfoPalette

@@ -472,10 +472,7 @@ namespace Ralviza
         public override string ToString()
         {
             // Tab-separated fields; the strength value follows "strength" with no separator.
-            string wallSpec = "WallIn\t" + _spec.Name + "\t" + "strength" + Strength().ToString();
-
-
-            return wallSpec;
+            return "WallIn\t" + _spec.Name + "\t" + "strength" + Strength().ToString();
         }
 
         /// <summary>
