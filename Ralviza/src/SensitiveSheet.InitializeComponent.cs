@@ -8,7 +8,7 @@ namespace Ralviza
 	public partial class SensitiveSheet : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Creates every control and suspends layout before calling the Part2–Part7 methods.
+		/// Creates every control and suspends layout before calling the per-page layout methods.
 		/// </summary>
 		private void InitializeComponent() 
 		{

@@ -5,7 +5,7 @@ namespace Ralviza {
         #region Designer
         /// <summary>
         /// Lays out the rest of the 剛性率 page, the 偏心率 page and the 必要耐力 page with its
-        /// nested tabControl2, and the verge columns of 支持重量の計算1; Part4 goes on with _vergeL4L.
+        /// nested tabControl2, and the verge columns of 支持重量の計算1; the next method continues with _vergeL4L.
         /// </summary>
         private void InitializeComponentPart3() {
 			// 
