@@ -581,10 +581,8 @@ namespace Cad
 			this.statusBarPanel2.Text = "現在位置:("+_inputPanel.CurrentWorldPoint.x.ToString("0.00") + ", "+
 				_inputPanel.CurrentWorldPoint.y.ToString("0.00")+")";
 			this.statusBarPanel1.Text = _inputPanel.getModeString();
-			// The literal 1 is compared against the stored mode and is meant as the INPUT mode,
-			// per the trailing note. It must keep the same value as InputPanel.INPUT. Only in that
-			// mode is the distance from the anchor shown, rounded to whole units.
-			if( this.mInputMode == 1){ //InputPanel.INPUT
+			// Only in INPUT mode is the distance from the anchor shown, rounded to whole units.
+			if( this.mInputMode == InputPanel.INPUT){
 				double dx = Math.Abs(_inputPanel.anchorX - _inputPanel.CurrentWorldPoint.x);
 				double dy = Math.Abs(_inputPanel.anchorY - _inputPanel.CurrentWorldPoint.y);
 				this.statusBarPanel3.Text = "Δ:("+dx.ToString( "0")+ ","+dy.ToString( "0") + ")";

@@ -590,7 +590,9 @@ namespace Ralviza
 				_layers[i].Selected = i == layer;
 		}
 
-		private static readonly int[] ToolLayers = { 0, 1, 2, 3, -1, 5, 8, -1, -1 };
+		private static readonly int[] ToolLayers = {
+			(int)House.GlyphType.OUTLINE, (int)House.GlyphType.ACCESSORY, (int)House.GlyphType.FLOOR, (int)House.GlyphType.WALLOUT, -1,
+			(int)House.GlyphType.WINDOW, (int)House.GlyphType.PILLAR, -1, -1 };
 
 		private void handleTool(object sender, EventArgs e)
 		{

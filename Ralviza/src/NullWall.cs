@@ -551,7 +551,7 @@ namespace Ralviza
             int grade = (int)_house.PillarJointGrade_gen;
             if (_house.foundationGrade() >= 2)
             {
-                grade = 3;
+                grade = (int)PillarJointGradeEnum.IV;
             }
             return grade;
         }
