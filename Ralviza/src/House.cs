@@ -1200,7 +1200,7 @@ namespace Ralviza
 				// Runs after windows and walls are registered for this slot, so it sees the
 				// current wall lists.
 				setWindowWall(i);
-				ArrayList arrayList = new ArrayList();
+				ArrayList pillarClones = new ArrayList();
 				// Each pillar is replaced by its clone, with the house back-reference set first so
 				// the clone can inherit it. Anything holding an old pillar instance no longer sees
 				// the list's contents.
@@ -1211,10 +1211,10 @@ namespace Ralviza
 					{
 						pillarGlyph._house = this;
 					}
-					arrayList.Add(pillarGlyph.clone());
+					pillarClones.Add(pillarGlyph.clone());
 				}
 				_pillars[i].Clear();
-				_pillars[i].AddRange(arrayList);
+				_pillars[i].AddRange(pillarClones);
 				_entity[i].Add(_pillars[i]);
 				// setPillarVT is called once per slot, so it runs four times per rebuild, each
 				// time after that slot's pillars are replaced.
@@ -1261,18 +1261,18 @@ namespace Ralviza
 		{
 			for (int j = 0; j < _windows[i].Count; j++)
 			{
-				bool flag = false;
+				bool foundWall = false;
 				for (int k = 0; k < _extWalls[i].Count; k++)
 				{
 					WallOutGlyph other = (WallOutGlyph)_extWalls[i][k];
 					if (((WindowGlyph)_windows[i][j]).laped(other))
 					{
 						((WindowGlyph)_windows[i][j]).isHaveWallUnder = true;
-						flag = true;
+						foundWall = true;
 						break;
 					}
 				}
-				if (!flag)
+				if (!foundWall)
 				{
 					for (int l = 0; l < _intWalls[i].Count; l++)
 					{
@@ -1280,11 +1280,11 @@ namespace Ralviza
 						if (((WindowGlyph)_windows[i][j]).laped(other2))
 						{
 							((WindowGlyph)_windows[i][j]).isHaveWallUnder = true;
-							flag = true;
+							foundWall = true;
 							break;
 						}
 					}
-					if (flag)
+					if (foundWall)
 					{
 						continue;
 					}
@@ -1294,7 +1294,7 @@ namespace Ralviza
 						if (((WindowGlyph)_windows[i][j]).laped(other3))
 						{
 							((WindowGlyph)_windows[i][j]).isHaveWallUnder = true;
-							flag = true;
+							foundWall = true;
 							break;
 						}
 					}
