@@ -16,7 +16,7 @@ namespace Ralviza
 		private void setArea()
 		{
 			OutLineGlyph outLineGlyph;
-			OutLineGlyph outLineGlyph2;
+			OutLineGlyph upperOutline;
 			for (int i=0;i<this._stories - 1;i++)
 			{
 				Area[i]=0.0;
@@ -26,14 +26,14 @@ namespace Ralviza
 					Area[i]+=outLineGlyph.Area;
 					if (_outlines[i+1].Count > 0)
 					{
-						outLineGlyph2=(OutLineGlyph)_outlines[i+1][0];
-						var polyArray=new ArrayList();
+						upperOutline=(OutLineGlyph)_outlines[i+1][0];
+						var overhangs=new ArrayList();
 						// Adds the parts of the floor above that overhang this floor's outline, so
 						// this floor's area includes those overhangs.
-						Polygon2D.difference((Polygon2D)outLineGlyph2,(Polygon2D)outLineGlyph,ref polyArray);
-						for (int j=0;j < polyArray.Count;j++)
+						Polygon2D.difference((Polygon2D)upperOutline,(Polygon2D)outLineGlyph,ref overhangs);
+						for (int j=0;j < overhangs.Count;j++)
 						{
-							Area[i]+=((Polygon2D)polyArray[j]).area();
+							Area[i]+=((Polygon2D)overhangs[j]).area();
 						}
 					}
 					// Taken before line 42 rounds Area[i] to m², while it still holds mm². It is
@@ -152,17 +152,17 @@ namespace Ralviza
 				if (_outlines[i].Count > 0)
 				{
 					var outLineGlyph=(OutLineGlyph)_outlines[i][0];
-					var rectangle2D=outLineGlyph.bounds();
-					double num=(double)rectangle2D.top();
-					double num2=(double)rectangle2D.bottom();
-					double num3=(double)rectangle2D.left();
-					double num4=(double)rectangle2D.right();
+					var bounds=outLineGlyph.bounds();
+					double top=(double)bounds.top();
+					double bottom=(double)bounds.bottom();
+					double left=(double)bounds.left();
+					double right=(double)bounds.right();
 					// Quarter lines a quarter of the way in from each bounding-box side. With top
 					// 0 and bottom 8000 this gives north 2000 and south 6000.
-					_north[i]=(3.0*num+num2)/4.0;
-					_south[i]=(num+3.0*num2)/4.0;
-					_west[i]=(3.0*num3+num4)/4.0;
-					_east[i]=(num3+3.0*num4)/4.0;
+					_north[i]=(3.0*top+bottom)/4.0;
+					_south[i]=(top+3.0*bottom)/4.0;
+					_west[i]=(3.0*left+right)/4.0;
+					_east[i]=(left+3.0*right)/4.0;
 				}
 			}
 			southEdge=new Polygon2D[3,3];
@@ -319,55 +319,55 @@ namespace Ralviza
 				}
 				var outLineGlyph=(OutLineGlyph)_outlines[i][0];
 				iNumberForG[i]=outLineGlyph.n();
-				var array=new Polygon2D(outLineGlyph);
+				var polygon=new Polygon2D(outLineGlyph);
 				// Normalised before the sums, so every floor's signed areas come out with the same
 				// orientation.
-				array.standardForm();
-				for (int j=0;j < array.n();j++)
+				polygon.standardForm();
+				for (int j=0;j < polygon.n();j++)
 				{
-					int num=j+1;
+					int next=j+1;
 					// Wraps the last vertex back to the first so the polygon closes.
-					if (j==array.n() - 1)
+					if (j==polygon.n() - 1)
 					{
-						num=0;
+						next=0;
 					}
 					// Shoelace term: twice the signed area of the triangle from the origin to this
-					// edge. (xj+xnum)/3 is that triangle's centroid, because the origin adds zero.
+					// edge. (xj+xnext)/3 is that triangle's centroid, because the origin adds zero.
 					// For the unit square, the sums give A=1 and AX=0.5, so G=(0.5,0.5).
-					AiForG[i,j]=array.x(j)*array.y(num) - array.y(j)*array.x(num);
+					AiForG[i,j]=polygon.x(j)*polygon.y(next) - polygon.y(j)*polygon.x(next);
 					AiForG[i,j]/=2.0;
-					XiForG[i,j]=(array.x(j)+array.x(num))/3.0;
-					YiForG[i,j]=(array.y(j)+array.y(num))/3.0;
+					XiForG[i,j]=(polygon.x(j)+polygon.x(next))/3.0;
+					YiForG[i,j]=(polygon.y(j)+polygon.y(next))/3.0;
 					AiXiForG[i,j]=AiForG[i,j]*XiForG[i,j];
 					AiYiForG[i,j]=AiForG[i,j]*YiForG[i,j];
 				}
 				AForG[i]=0.0;
 				AXForG[i]=0.0;
 				AYForG[i]=0.0;
-				for (int j=0;j < array.n();j++)
+				for (int j=0;j < polygon.n();j++)
 				{
 					AForG[i]+=AiForG[i,j];
 					AXForG[i]+=AiXiForG[i,j];
 					AYForG[i]+=AiYiForG[i,j];
 				}
 			}
-			int num3;
+			int rank;
 			// Ranks 0–2 are used as-is and higher ranks shift down by one. The same mapping is
 			// repeated wherever the Ci and weight tables are indexed.
 			if (this._weightRank <= 2)
 			{
-				num3=this._weightRank;
+				rank=this._weightRank;
 			}
 			else
 			{
-				num3=this._weightRank - 1;
+				rank=this._weightRank - 1;
 			}
 			// Row in WeightTableForGC for this rank and story count, three rows per rank. For
 			// example, rank 1 with 2 stories gives row 4.
-			int num4=3*num3+this._stories - 1;
+			int weightRow=3*rank+this._stories - 1;
 			for (int i=0;i < this._stories;i++)
 			{
-				weightForG[i]=WeightTableForGC[num4][i];
+				weightForG[i]=WeightTableForGC[weightRow][i];
 				AWForG[i]=weightForG[i]*AForG[i];
 				AXWForG[i]=weightForG[i]*AXForG[i];
 				AYWForG[i]=weightForG[i]*AYForG[i];
@@ -377,8 +377,8 @@ namespace Ralviza
 				TAWForG[i]=0.0;
 				TAXWForG[i]=0.0;
 				TAYWForG[i]=0.0;
-				double num5=0.0;
-				double num6=0.0;
+				double gx=0.0;
+				double gy=0.0;
 				// Sums from story i upward, so G_gen[i] is the centroid of everything this story
 				// carries, not just its own floor.
 				for (int j=i;j < this._stories;j++)
@@ -390,10 +390,10 @@ namespace Ralviza
 				// A zero total weight leaves the centre at (0,0) instead of dividing by zero.
 				if (TAWForG[i]!=0.0)
 				{
-					num5=TAXWForG[i]/TAWForG[i];
-					num6=TAYWForG[i]/TAWForG[i];
+					gx=TAXWForG[i]/TAWForG[i];
+					gy=TAYWForG[i]/TAWForG[i];
 				}
-				G_gen[i]=new Point2D(num5,num6);
+				G_gen[i]=new Point2D(gx,gy);
 			}
 		}
 
@@ -479,118 +479,117 @@ namespace Ralviza
 			}
 			// With 3 stories, the larger of the two settings is applied to both lower floors. The
 			// top floor stays at 1.0 from the first loop.
-			double num=1.0;
+			double factor=1.0;
 			if (Stories==2)
 			{
-				int num2;
-				num2=shortFactor_sensitive[0];
-				switch (num2)
+				int setting;
+				setting=shortFactor_sensitive[0];
+				switch (setting)
 				{
 					default:
-					num=1.0;
+					factor=1.0;
 					break;
 
 					// Setting 1 gives 1.15 and setting 2 gives 1.3. Any other value falls back to
 					// 1.0.
 					case 1:
-					num=1.15;
+					factor=1.15;
 					break;
 
 					case 2:
-					num=1.3;
+					factor=1.3;
 					break;
 				}
-				shortFactor_gen[0]=num;
+				shortFactor_gen[0]=factor;
 				return;
 			}
 			if (Stories==3)
 			{
 				for (i=0;i < 2;i++)
 				{
-					double num3;
-					num3=1.0;
-					int num2;
-					num2=shortFactor_sensitive[i];
-					switch (num2)
+					double storyFactor;
+					storyFactor=1.0;
+					int setting;
+					setting=shortFactor_sensitive[i];
+					switch (setting)
 					{
 						default:
-						num3=1.0;
+						storyFactor=1.0;
 						break;
 
 						case 1:
-						num3=1.15;
+						storyFactor=1.15;
 						break;
 
 						case 2:
-						num3=1.3;
+						storyFactor=1.3;
 						break;
 					}
-					if (num3 > num)
+					if (storyFactor > factor)
 					{
-						num=num3;
+						factor=storyFactor;
 					}
 				}
-				shortFactor_gen[0]=num;
-				shortFactor_gen[1]=num;
+				shortFactor_gen[0]=factor;
+				shortFactor_gen[1]=factor;
 			}
 		}
 
 		private void setEdgeQr_gen_simple()
 		{
-			int num;
-			for (num=0;num < _stories - 1;num++)
+			for (int i=0;i < _stories - 1;i++)
 			{
 				if (shortFactor_simple == null)
 				{
 					shortFactor_simple=new int[2];
 				}
-				if (shortFactor_simple[num]==0)
+				if (shortFactor_simple[i]==0)
 				{
-					shortFactor_gen[num]=1.0;
+					shortFactor_gen[i]=1.0;
 				}
-				else if (shortFactor_simple[num]==1)
+				else if (shortFactor_simple[i]==1)
 				{
-					shortFactor_gen[num]=1.13;
+					shortFactor_gen[i]=1.13;
 				}
 			}
 			// The top story never gets a short factor.
 			shortFactor_gen[_stories - 1]=1.0;
 			for (int i=0;i < _stories;i++)
 			{
-				int num7=i + 1;
+				int northStories=i + 1;
 
-				int num2=i + 1;
-				int num3=i + 1;
-				int num4=i + 1;
+				int southStories=i + 1;
+				int westStories=i + 1;
+				int eastStories=i + 1;
 				// Finds the highest story whose outline reaches this story's edge zone, by area or
 				// by touching the line. That count picks the table column, so the zone is loaded
 				// as if it carried that many floors.
-				for (num=i;num < _stories;num++)
+				for (int j=i;j < _stories;j++)
 				{
-					if (northArea[i,num] > 0.0 || northB[i,num])
+					if (northArea[i,j] > 0.0 || northB[i,j])
 					{
-						num7=num+1;
+						northStories=j+1;
 					}
 
-					if (southArea[i,num] > 0.0 || southB[i,num])
+					if (southArea[i,j] > 0.0 || southB[i,j])
 					{
-						num2=num+1;
+						southStories=j+1;
 					}
 
-					if (westArea[i,num] > 0.0 || westB[i,num])
+					if (westArea[i,j] > 0.0 || westB[i,j])
 					{
-						num3=num+1;
+						westStories=j+1;
 					}
 
-					if (eastArea[i,num] > 0.0 || eastB[i,num])
+					if (eastArea[i,j] > 0.0 || eastB[i,j])
 					{
-						num4=num+1;
+						eastStories=j+1;
 					}
 				}
-				int col=getCol(i,num7);
-				int col2=getCol(i,num2);
-				int col3=getCol(i,num3);
-				int col4=getCol(i,num4);
+				int northCol=getCol(i,northStories);
+				int southCol=getCol(i,southStories);
+				int westCol=getCol(i,westStories);
+				int eastCol=getCol(i,eastStories);
 				int rank;
 				if (_weightRank <= 2)
 				{
@@ -600,10 +599,10 @@ namespace Ralviza
 				{
 					rank=_weightRank - 1;
 				}
-				northFloorLoad_gen[i]=Ci_gen[rank][col];
-				southFloorLoad_gen[i]=Ci_gen[rank][col2];
-				westFloorLoad_gen[i]=Ci_gen[rank][col3];
-				eastFloorLoad_gen[i]=Ci_gen[rank][col4];
+				northFloorLoad_gen[i]=Ci_gen[rank][northCol];
+				southFloorLoad_gen[i]=Ci_gen[rank][southCol];
+				westFloorLoad_gen[i]=Ci_gen[rank][westCol];
+				eastFloorLoad_gen[i]=Ci_gen[rank][eastCol];
 				// Only floor i's own zone area is loaded here, even though the column reflects the
 				// floors above.
 				northQr_gen[i]=(northFloorLoad_gen[i]+snowLoad_gen)*_factorZ*northArea[i,i];
@@ -622,40 +621,40 @@ namespace Ralviza
 			setShortFactor_gen_sensitive();
 			for (int i=0;i < _stories;i++)
 			{
-				int num8=i+1;
-				int num2=i + 1;
-				int num3=i + 1;
-				int num4=i + 1;
+				int northStories=i+1;
+				int southStories=i + 1;
+				int westStories=i + 1;
+				int eastStories=i + 1;
 				for (int j=i;j < _stories;j++)
 				{
 					if (northArea[i,j] > 0.0 || northB[i,j])
 					{
-						num8=j+1;
+						northStories=j+1;
 					}
 
 					if (southArea[i,j] > 0.0 || southB[i,j])
 					{
-						num2=j+1;
+						southStories=j+1;
 					}
 
 					if (westArea[i,j] > 0.0 || westB[i,j])
 					{
-						num3=j+1;
+						westStories=j+1;
 					}
 
 					if (eastArea[i,j] > 0.0 || eastB[i,j])
 					{
-						num4=j+1;
+						eastStories=j+1;
 					}
 				}
-				int col=getCol(i,num8);
-				int col2=getCol(i,num2);
-				int col3=getCol(i,num3);
-				int col4=getCol(i,num4);
-				var array=setEdgeQr_gen_sensitive_create_KTable(northArea,i);
-				var array2=setEdgeQr_gen_sensitive_create_KTable(southArea,i);
-				var array3=setEdgeQr_gen_sensitive_create_KTable(westArea,i);
-				var array4=setEdgeQr_gen_sensitive_create_KTable(eastArea,i);
+				int northCol=getCol(i,northStories);
+				int southCol=getCol(i,southStories);
+				int westCol=getCol(i,westStories);
+				int eastCol=getCol(i,eastStories);
+				var northK=setEdgeQr_gen_sensitive_create_KTable(northArea,i);
+				var southK=setEdgeQr_gen_sensitive_create_KTable(southArea,i);
+				var westK=setEdgeQr_gen_sensitive_create_KTable(westArea,i);
+				var eastK=setEdgeQr_gen_sensitive_create_KTable(eastArea,i);
 				int rank;
 				if (_weightRank <= 2)
 				{
@@ -667,10 +666,10 @@ namespace Ralviza
 				}
 				// Column indexes into both tables match, so the factor table must have six columns
 				// like Ci_gen_sensitive.
-				northFloorLoad_gen[i]=Math.Round((Ci_gen_sensitive[rank][col]*array[rank][col]),2);
-				southFloorLoad_gen[i]=Math.Round((Ci_gen_sensitive[rank][col2]*array2[rank][col2]),2);
-				westFloorLoad_gen[i]=Math.Round((Ci_gen_sensitive[rank][col3]*array3[rank][col3]),2);
-				eastFloorLoad_gen[i]=Math.Round((Ci_gen_sensitive[rank][col4]*array4[rank][col4]),2);
+				northFloorLoad_gen[i]=Math.Round((Ci_gen_sensitive[rank][northCol]*northK[rank][northCol]),2);
+				southFloorLoad_gen[i]=Math.Round((Ci_gen_sensitive[rank][southCol]*southK[rank][southCol]),2);
+				westFloorLoad_gen[i]=Math.Round((Ci_gen_sensitive[rank][westCol]*westK[rank][westCol]),2);
+				eastFloorLoad_gen[i]=Math.Round((Ci_gen_sensitive[rank][eastCol]*eastK[rank][eastCol]),2);
 				northQr_gen[i]=(this.northFloorLoad_gen[i]+this.snowLoad_gen)*this._factorZ*northArea[i,i];
 				northQr_gen[i]*=shortFactor_gen[i]*softGroundFactor*hybridFactor;
 				northQr_gen[i]=Math.Round(northQr_gen[i],2);
@@ -688,101 +687,101 @@ namespace Ralviza
 
 		private double[][] setEdgeQr_gen_sensitive_create_KTable(double[,] area,int story)
 		{
-			double num=0.0;
-			double num2=0.0;
+			double rf1=0.0;
+			double rf2=0.0;
 			// Ratios of upper to lower zone areas. A zero on either side gives 0, and the clamp
-			// below then raises it to 0.1, which keeps the divisions by num and num2 finite.
+			// below then raises it to 0.1, which keeps the divisions by rf1 and rf2 finite.
 			if (area[story,0]==0.0 || area[story,1]==0.0)
 			{
-				num=0.0;
+				rf1=0.0;
 			}
 			else
 			{
-				num=area[story,1]/area[story,0];
+				rf1=area[story,1]/area[story,0];
 			}
 			if (area[story,1]==0.0 || area[story,2]==0.0)
 			{
-				num2=0.0;
+				rf2=0.0;
 			}
 			else
 			{
-				num2=area[story,2]/area[story,1];
+				rf2=area[story,2]/area[story,1];
 			}
-			if (num < 0.1)
+			if (rf1 < 0.1)
 			{
-				num=0.1;
+				rf1=0.1;
 			}
-			if (num2 < 0.1)
+			if (rf2 < 0.1)
 			{
-				num2=0.1;
+				rf2=0.1;
 			}
-			int num3;
+			int rank;
 			if (_weightRank <= 2)
 			{
-				num3=_weightRank;
+				rank=_weightRank;
 			}
 			else
 			{
-				num3=_weightRank - 1;
+				rank=_weightRank - 1;
 			}
-			double num7;
-			double num9;
-			double num11;
-			double num5;
-			double num8;
-			double num10;
+			double k2;
+			double k3;
+			double k4;
+			double k1;
+			double k5;
+			double k6;
 			// Only mapped ranks 0–2 yield a table. Any other rank returns null.
-			if (num3==0 || num3==1)
+			if (rank==0 || rank==1)
 			{
-				num5=0.4+0.6*num;
-				num7=1.30+0.07/num;
-				num9=(0.25+0.75*num)*(0.65+0.35*num2);
-				num11=0.4+0.6*num2;
-				num8=1.03+0.1/num+0.08/num2;
-				num10=1.23+0.1/num+0.23/num2;
+				k1=0.4+0.6*rf1;
+				k2=1.30+0.07/rf1;
+				k3=(0.25+0.75*rf1)*(0.65+0.35*rf2);
+				k4=0.4+0.6*rf2;
+				k5=1.03+0.1/rf1+0.08/rf2;
+				k6=1.23+0.1/rf1+0.23/rf2;
 			}
-			else if (num3==2)
+			else if (rank==2)
 			{
-				num5=0.53+0.47*num;
-				num7=1.06+0.15/num;
-				num9=(0.36+0.64*num)*(0.68+0.32*num2);
-				num11=0.53+0.47*num2;
-				num8=0.98+0.1/num+0.05/num2;
-				num10=1.04+0.13/num+0.24/num2;
+				k1=0.53+0.47*rf1;
+				k2=1.06+0.15/rf1;
+				k3=(0.36+0.64*rf1)*(0.68+0.32*rf2);
+				k4=0.53+0.47*rf2;
+				k5=0.98+0.1/rf1+0.05/rf2;
+				k6=1.04+0.13/rf1+0.24/rf2;
 			}
 			else
 			{
 				return null;
 			}
-			double[][] array=new double[3][];
-			array[0]=new double[]
+			double[][] kTable=new double[3][];
+			kTable[0]=new double[]
 			{
 				1.0,
-				num7,
-				num5,
-				num10,
-				num11*num8,
-				num9
+				k2,
+				k1,
+				k6,
+				k4*k5,
+				k3
 			};
-			array[1]=new double[]
+			kTable[1]=new double[]
 			{
 				1.0,
-				num7,
-				num5,
-				num10,
-				num11*num8,
-				num9
+				k2,
+				k1,
+				k6,
+				k4*k5,
+				k3
 			};
-			array[2]=new double[]
+			kTable[2]=new double[]
 			{
 				1.0,
-				num7,
-				num5,
-				num10,
-				num11*num8,
-				num9
+				k2,
+				k1,
+				k6,
+				k4*k5,
+				k3
 			};
-			return array;
+			return kTable;
 		}
 
 		// _typeOfQr_gen
@@ -914,9 +913,9 @@ namespace Ralviza
 
 		public ArrayList Story(int s)
 		{
-			var arrayList=new ArrayList();
+			var layers=new ArrayList();
 
-			ArrayList array;
+			ArrayList layer;
 			OutLineGlyph outLineGlyph;
 			AccessoryGlyph accessoryGlyph;
 
@@ -924,23 +923,23 @@ namespace Ralviza
 			// draws over them.
 			if (s > 0)
 			{
-				array=(ArrayList)_entity[s - 1][0];
-				if (array.Count > 0)
+				layer=(ArrayList)_entity[s - 1][0];
+				if (layer.Count > 0)
 				{
-					outLineGlyph=(OutLineGlyph)array[0];
+					outLineGlyph=(OutLineGlyph)layer[0];
 					outLineGlyph.drawMode=OutLineGlyph.DrawMode.Gray;
 				}
-				arrayList.Add(array);
+				layers.Add(layer);
 			}
 			if (s > 0)
 			{
-				array=(ArrayList)_entity[s - 1][1];
-				for (int i=0;i < array.Count;i++)
+				layer=(ArrayList)_entity[s - 1][1];
+				for (int i=0;i < layer.Count;i++)
 				{
-					accessoryGlyph=(AccessoryGlyph)array[i];
+					accessoryGlyph=(AccessoryGlyph)layer[i];
 					accessoryGlyph.drawMode=AccessoryGlyph.DrawMode.Gray;
 				}
-				arrayList.Add(array);
+				layers.Add(layer);
 			}
 			switch (ViewMode[2])
 			{
@@ -949,12 +948,12 @@ namespace Ralviza
 
 				case GlyphViewMode.HalfVisible:
 				setVisibleMode(GlyphViewMode.HalfVisible,s,2);
-				arrayList.Add(_entity[s][2]);
+				layers.Add(_entity[s][2]);
 				break;
 
 				case GlyphViewMode.Visible:
 				setVisibleMode(GlyphViewMode.Visible,s,2);
-				arrayList.Add(_entity[s][2]);
+				layers.Add(_entity[s][2]);
 				break;
 
 			}
@@ -965,21 +964,21 @@ namespace Ralviza
 
 				case GlyphViewMode.HalfVisible:
 				setVisibleMode(GlyphViewMode.HalfVisible,s,10);
-				arrayList.Add(_entity[s][10]);
+				layers.Add(_entity[s][10]);
 				break;
 
 				case GlyphViewMode.Visible:
 				setVisibleMode(GlyphViewMode.Visible,s,10);
-				arrayList.Add(_entity[s][10]);
+				layers.Add(_entity[s][10]);
 				break;
 
 			}
 			// The current story's outline is reset to normal, because a previous call for the
 			// story above may have left it gray.
-			array=(ArrayList)_entity[s][0];
-			if (array.Count > 0)
+			layer=(ArrayList)_entity[s][0];
+			if (layer.Count > 0)
 			{
-				outLineGlyph=(OutLineGlyph)array[0];
+				outLineGlyph=(OutLineGlyph)layer[0];
 				outLineGlyph.drawMode=OutLineGlyph.DrawMode.Normal;
 			}
 			switch (ViewMode[0])
@@ -989,19 +988,19 @@ namespace Ralviza
 
 				case GlyphViewMode.HalfVisible:
 				setVisibleMode(GlyphViewMode.HalfVisible,s,0);
-				arrayList.Add(array);
+				layers.Add(layer);
 				break;
 
 				case GlyphViewMode.Visible:
 				setVisibleMode(GlyphViewMode.Visible,s,0);
-				arrayList.Add(array);
+				layers.Add(layer);
 				break;
 
 			}
-			array=(ArrayList)_entity[s][1];
-			for (int i=0;i < array.Count;i++)
+			layer=(ArrayList)_entity[s][1];
+			for (int i=0;i < layer.Count;i++)
 			{
-				accessoryGlyph=(AccessoryGlyph)array[i];
+				accessoryGlyph=(AccessoryGlyph)layer[i];
 				accessoryGlyph.drawMode=AccessoryGlyph.DrawMode.Normal;
 			}
 			switch (ViewMode[1])
@@ -1011,12 +1010,12 @@ namespace Ralviza
 
 				case GlyphViewMode.HalfVisible:
 				setVisibleMode(GlyphViewMode.HalfVisible,s,1);
-				arrayList.Add(array);
+				layers.Add(layer);
 				break;
 
 				case GlyphViewMode.Visible:
 				setVisibleMode(GlyphViewMode.Visible,s,1);
-				arrayList.Add(array);
+				layers.Add(layer);
 				break;
 
 			}
@@ -1032,12 +1031,12 @@ namespace Ralviza
 
 					case GlyphViewMode.HalfVisible:
 					setVisibleMode(GlyphViewMode.HalfVisible,s,i);
-					arrayList.Add(_entity[s][i]);
+					layers.Add(_entity[s][i]);
 					break;
 
 					case GlyphViewMode.Visible:
 					setVisibleMode(GlyphViewMode.Visible,s,i);
-					arrayList.Add(_entity[s][i]);
+					layers.Add(_entity[s][i]);
 					break;
 
 				}
@@ -1050,76 +1049,76 @@ namespace Ralviza
 					{
 						if (_judgeMode==JudgeModes.GeneralMode)
 						{
-							for (int num2=0;num2 < _xNullWalls_gen[s].Count;num2++)
+							for (int j=0;j < _xNullWalls_gen[s].Count;j++)
 							{
-								arrayList.Add(_xNullWalls_gen[s][num2]);
+								layers.Add(_xNullWalls_gen[s][j]);
 							}
-							for (int num3=0;num3 < _yNullWalls_gen[s].Count;num3++)
+							for (int j=0;j < _yNullWalls_gen[s].Count;j++)
 							{
-								arrayList.Add(_yNullWalls_gen[s][num3]);
+								layers.Add(_yNullWalls_gen[s][j]);
 							}
-							for (int num4=0;num4 < _xyNullWalls_gen[s].Count;num4++)
+							for (int j=0;j < _xyNullWalls_gen[s].Count;j++)
 							{
-								arrayList.Add(_xyNullWalls_gen[s][num4]);
+								layers.Add(_xyNullWalls_gen[s][j]);
 							}
 						}
 						else
 						{
-							for (int num5=0;num5 < _xNullWalls_sen[s].Count;num5++)
+							for (int j=0;j < _xNullWalls_sen[s].Count;j++)
 							{
-								arrayList.Add(_xNullWalls_sen[s][num5]);
+								layers.Add(_xNullWalls_sen[s][j]);
 							}
-							for (int num6=0;num6 < _yNullWalls_sen[s].Count;num6++)
+							for (int j=0;j < _yNullWalls_sen[s].Count;j++)
 							{
-								arrayList.Add(_yNullWalls_sen[s][num6]);
+								layers.Add(_yNullWalls_sen[s][j]);
 							}
-							for (int num7=0;num7 < _xyNullWalls_sen[s].Count;num7++)
+							for (int j=0;j < _xyNullWalls_sen[s].Count;j++)
 							{
-								arrayList.Add(_xyNullWalls_sen[s][num7]);
+								layers.Add(_xyNullWalls_sen[s][j]);
 							}
 						}
 					}
 					else if (_judgeMode==JudgeModes.GeneralMode)
 					{
-						for (int num8=0;num8 < _xNullWalls_gen[s].Count;num8++)
+						for (int j=0;j < _xNullWalls_gen[s].Count;j++)
 						{
-							arrayList.Add(_xNullWalls_gen[s][num8]);
+							layers.Add(_xNullWalls_gen[s][j]);
 						}
-						for (int num9=0;num9 < _yNullWalls_gen[s].Count;num9++)
+						for (int j=0;j < _yNullWalls_gen[s].Count;j++)
 						{
-							arrayList.Add(_yNullWalls_gen[s][num9]);
+							layers.Add(_yNullWalls_gen[s][j]);
 						}
-						for (int i10=0;i10 < _xyNullWalls_gen[s].Count;i10++)
+						for (int j=0;j < _xyNullWalls_gen[s].Count;j++)
 						{
-							arrayList.Add(_xyNullWalls_gen[s][i10]);
+							layers.Add(_xyNullWalls_gen[s][j]);
 						}
 						if (_nullPillars_gen[s]!=null)
 						{
-							arrayList.Add(_nullPillars_gen[s]);
+							layers.Add(_nullPillars_gen[s]);
 						}
 					}
 					else
 					{
-						for (int i11=0;i11 < _xNullWalls_sen[s].Count;i11++)
+						for (int j=0;j < _xNullWalls_sen[s].Count;j++)
 						{
-							arrayList.Add(_xNullWalls_sen[s][i11]);
+							layers.Add(_xNullWalls_sen[s][j]);
 						}
-						for (int i12=0;i12 < _yNullWalls_sen[s].Count;i12++)
+						for (int j=0;j < _yNullWalls_sen[s].Count;j++)
 						{
-							arrayList.Add(_yNullWalls_sen[s][i12]);
+							layers.Add(_yNullWalls_sen[s][j]);
 						}
-						for (int i13=0;i13 < _xyNullWalls_sen[s].Count;i13++)
+						for (int j=0;j < _xyNullWalls_sen[s].Count;j++)
 						{
-							arrayList.Add(_xyNullWalls_sen[s][i13]);
+							layers.Add(_xyNullWalls_sen[s][j]);
 						}
 						if (_nullPillars_sen[s]!=null)
 						{
-							arrayList.Add(_nullPillars_sen[s]);
+							layers.Add(_nullPillars_sen[s]);
 						}
 					}
 				}
 			}
-			return arrayList;
+			return layers;
 		}
 
 		public ArrayList NullWalls(int story)
