@@ -14,18 +14,18 @@ namespace Ralviza
         /// 限界耐力計算用の外力分布用の係数を求める
         /// </summary>
         void setQr_gen_sensitive(){
-			double Rf1;
+			double rf1;
 			// A zero area on either story forces the ratio to 1. This keeps the K terms that
-			// divide by Rf1 finite. For example, Area {80, 40} gives Rf1 = 0.5.
+			// divide by rf1 finite. For example, Area {80, 40} gives rf1 = 0.5.
 			if(Area[0] == 0|| Area[1] == 0 )
-				Rf1 = 1;
+				rf1 = 1;
 			else
-				Rf1 = Area[1]/Area[0];
-			double Rf2;
+				rf1 = Area[1]/Area[0];
+			double rf2;
 			if(Area[1] ==0||Area[2] == 0)
-				Rf2 = 1;
+				rf2 = 1;
 			else
-				Rf2 = Area[2]/Area[1];
+				rf2 = Area[2]/Area[1];
 			// A _weightRank above 2 is shifted down by one. Ranks 3 and 4 therefore map to 2 and
 			// 3, and any w other than 0–2 returns below without setting Qr_gen.
 			int w = 0;
@@ -34,48 +34,48 @@ namespace Ralviza
 			else
 				w = _weightRank;
 
-            double K1, K2, K3, K4, K5, K6;
+            double k1, k2, k3, k4, k5, k6;
 			if(w == 0 || w == 1)
 			{
 			
-				K1 = 0.4+0.6*Rf1;
-				K2 = 1.30+0.07/Rf1;
-				K3 = (0.25+0.75*Rf1)*(0.65+0.35*Rf2);
-				K4 = 0.4+0.6*Rf2;
-				K5 = 1.03+0.1/Rf1+0.08/Rf2;
-				K6 = 1.23+0.1/Rf1+0.23/Rf2;
+				k1 = 0.4+0.6*rf1;
+				k2 = 1.30+0.07/rf1;
+				k3 = (0.25+0.75*rf1)*(0.65+0.35*rf2);
+				k4 = 0.4+0.6*rf2;
+				k5 = 1.03+0.1/rf1+0.08/rf2;
+				k6 = 1.23+0.1/rf1+0.23/rf2;
 			}
 			else if(w == 2)
 			{
 				
-				K1 = 0.53+0.47*Rf1;
-				K2 = 1.06+0.15/Rf1;
-				K3 = (0.36+0.64*Rf1)*(0.68+0.32*Rf2);
-				K4 = 0.53+0.47*Rf2;
-				K5 = 0.98+0.1/Rf1+0.05/Rf2;
-				K6 = 1.04+0.13/Rf1+0.24/Rf2;
+				k1 = 0.53+0.47*rf1;
+				k2 = 1.06+0.15/rf1;
+				k3 = (0.36+0.64*rf1)*(0.68+0.32*rf2);
+				k4 = 0.53+0.47*rf2;
+				k5 = 0.98+0.1/rf1+0.05/rf2;
+				k6 = 1.04+0.13/rf1+0.24/rf2;
 			}
 			else return;
 
-			double[][] K = new double[3][];
+			double[][] kTable = new double[3][];
 			// Slot order is fixed by the backwards read: 0 is the one-story case, 1–2 are the top
 			// and bottom of two stories, and 3–5 are the top, middle and bottom of three. The
 			// three rows are identical, so any w in 0..2 gives the same factors.
-			K[0] = new double[6] {1,K2,K1,K6,K4*K5,K3};
-			K[1] = new double[6] {1,K2,K1,K6,K4*K5,K3};
-			K[2] = new double[6] {1,K2,K1,K6,K4*K5,K3};
-			int num = 0;
-            if (_stories == 1) num = 0;
-            else if (_stories == 2) num = 2;
-            else if (_stories == 3) num = 5;
+			kTable[0] = new double[6] {1,k2,k1,k6,k4*k5,k3};
+			kTable[1] = new double[6] {1,k2,k1,k6,k4*k5,k3};
+			kTable[2] = new double[6] {1,k2,k1,k6,k4*k5,k3};
+			int groundColumn = 0;
+            if (_stories == 1) groundColumn = 0;
+            else if (_stories == 2) groundColumn = 2;
+            else if (_stories == 3) groundColumn = 5;
 			for(int i = 0;i<_stories;i++)
 			{
-                // Ci_gen_sensitive[w] and K[w] are read from the end backwards. The start index
-                // num is 0 for one story, 2 for two and 5 for three, so story i takes slot num -
-                // i: 2,1 for two stories and 5,4,3 for three. That matches the slot order
-                // {1,K2,K1,K6,K4*K5,K3}. A _stories outside 1..3 leaves num at 0, and i = 1 would
-                // then index -1.
-                floorLoad_gen[i] = System.Math.Round( Ci_gen_sensitive[w][num - i]*K[w][num - i], 2);
+                // Ci_gen_sensitive[w] and kTable[w] are read from the end backwards. The start
+                // index groundColumn is 0 for one story, 2 for two and 5 for three, so story i
+                // takes slot groundColumn - i: 2,1 for two stories and 5,4,3 for three. That
+                // matches the slot order {1,k2,k1,k6,k4*k5,k3}. A _stories outside 1..3 leaves
+                // groundColumn at 0, and i = 1 would then index -1.
+                floorLoad_gen[i] = System.Math.Round( Ci_gen_sensitive[w][groundColumn - i]*kTable[w][groundColumn - i], 2);
 			}
 			if( _isSnowRegion)
 			{
@@ -1077,7 +1077,7 @@ namespace Ralviza
 				ArrayList xWalls = (ArrayList)_xNullWalls_sen[j];
 				ArrayList wall;
 
-				double q1 = 0;
+				double xQ = 0;
 				for(int i = 0;i<xWalls.Count;i++)
 				{
 					wall = (ArrayList)xWalls[i];
@@ -1088,21 +1088,21 @@ namespace Ralviza
                         // nothing, which leaves the requirement at 0.
                         if (_judgeMethod == 0)
                         {
-                            q1 += w.Qww().x;
+                            xQ += w.Qww().x;
                         }
                         else if (_judgeMethod == 1)
                         {
                             if ( !w.IsTarekabe )
                             {
-                                q1 += w.Qww().x;
+                                xQ += w.Qww().x;
                             }
                         }
 					}
 				}
 
 				xWalls = (ArrayList)_xyNullWalls_sen[j];
-				double q3 = 0;
-				double q4 = 0;
+				double diagonalXQ = 0;
+				double diagonalYQ = 0;
 				for(int i = 0;i<xWalls.Count;i++)
 				{
 					wall = (ArrayList)xWalls[i];
@@ -1115,11 +1115,11 @@ namespace Ralviza
                             // at exactly 45° therefore counts in both directions.
                             if ((w.Degree > 0 && w.Degree <= 45) || (w.Degree < 0 && System.Math.Abs(w.Degree) <= 45))
                             {
-                                q3 += w.Qww().x;
+                                diagonalXQ += w.Qww().x;
                             }
                             if ((w.Degree >= 45 && w.Degree < 90) || (w.Degree < 0 && System.Math.Abs(w.Degree) >= 45))
                             {
-                                q4 += w.Qww().y;
+                                diagonalYQ += w.Qww().y;
                             }
                         }
                         else if (_judgeMethod == 1)
@@ -1128,11 +1128,11 @@ namespace Ralviza
                             {
                                 if ((w.Degree > 0 && w.Degree <= 45) || (w.Degree < 0 && System.Math.Abs(w.Degree) <= 45))
                                 {
-                                    q3 += w.Qww().x;
+                                    diagonalXQ += w.Qww().x;
                                 }
                                 if ((w.Degree >= 45 && w.Degree < 90) || (w.Degree < 0 && System.Math.Abs(w.Degree) >= 45))
                                 {
-                                    q4 += w.Qww().y;
+                                    diagonalYQ += w.Qww().y;
                                 }
                             }
                         }
@@ -1140,7 +1140,7 @@ namespace Ralviza
 				}
 
 				xWalls = (ArrayList)_yNullWalls_sen[j];
-				double q2 = 0;
+				double yQ = 0;
 				for(int i = 0;i<xWalls.Count;i++)
 				{
 					wall = (ArrayList)xWalls[i];
@@ -1149,24 +1149,24 @@ namespace Ralviza
 						NullWall w = (NullWall)wall[k];
                         if (_judgeMethod == 0)
                         {
-                            q2 += w.Qww().y;
+                            yQ += w.Qww().y;
                         }
                         else if (_judgeMethod == 1)
                         {
                             if ( !w.IsTarekabe )
                             {
-                                q2 += w.Qww().y;
+                                yQ += w.Qww().y;
                             }
                         }
 					}
 				}
 
-				double q6 = q1 + q3;
-				double q8 = q2 + q4;
+				double qx = xQ + diagonalXQ;
+				double qy = yQ + diagonalYQ;
 				// Qww keeps the initial value, and Qw receives a separate instance so it can be
 				// adjusted later.
-				Qww_sen[j] = new Point2D(q6, q8);//必要耐力初期値設定
-				Qw_sen[j] = new Point2D(q6, q8);
+				Qww_sen[j] = new Point2D(qx, qy);//必要耐力初期値設定
+				Qw_sen[j] = new Point2D(qx, qy);
 			}			
 		}
 
