@@ -330,14 +330,14 @@ namespace Ralviza
             //剛性率
             for (int i = 0; i < _stories; i++)
             {
-                double tempx1, tempy1;
+                double rsX, rsY;
                 // If the average is 0, which happens when no story has stiffness in that
                 // direction, Rs is set to 0 to avoid a division by zero.
-                if (iDAave_sen.x != 0.0) tempx1 = iDA_sen[i].x / iDAave_sen.x;
-                else tempx1 = 0.0;
-                if (iDAave_sen.y != 0.0) tempy1 = iDA_sen[i].y / iDAave_sen.y;
-                else tempy1 = 0.0;
-                Rs_sen[i] = new Point2D(tempx1, tempy1);
+                if (iDAave_sen.x != 0.0) rsX = iDA_sen[i].x / iDAave_sen.x;
+                else rsX = 0.0;
+                if (iDAave_sen.y != 0.0) rsY = iDA_sen[i].y / iDAave_sen.y;
+                else rsY = 0.0;
+                Rs_sen[i] = new Point2D(rsX, rsY);
             }
 
             for (int i = 0; i < _stories; i++)
@@ -571,8 +571,8 @@ namespace Ralviza
             double a;
             double b;
             double posi;
-            Point2D teiten1;
-            Point2D teiten2;
+            Point2D segmentStart;
+            Point2D segmentEnd;
             for (int i = 0; i < _xPositions[story].Count; i++)
             {
                 ArrayList wallList = new ArrayList();
@@ -591,9 +591,9 @@ namespace Ralviza
                         if (a >= Math.Min(brg.StartPoint.x, brg.EndPoint.x) && a <= Math.Max(brg.StartPoint.x, brg.EndPoint.x)
                         && b >= Math.Min(brg.StartPoint.x, brg.EndPoint.x) && b <= Math.Max(brg.StartPoint.x, brg.EndPoint.x))
                         {
-                            teiten1 = new Point2D(a, posi);
-                            teiten2 = new Point2D(b, posi);
-                            NullWall nw = new NullWall(this, teiten1, teiten2);
+                            segmentStart = new Point2D(a, posi);
+                            segmentEnd = new Point2D(b, posi);
+                            NullWall nw = new NullWall(this, segmentStart, segmentEnd);
                             // Skips a segment whose end x values match one already on this line,
                             // in either order. Overlapping bearing walls then do not count the
                             // same interval twice. The comparison uses exact double equality.
@@ -642,9 +642,9 @@ namespace Ralviza
                         if (a <= Math.Max(brg.StartPoint.y, brg.EndPoint.y) && a >= Math.Min(brg.StartPoint.y, brg.EndPoint.y)
                         && b <= Math.Max(brg.StartPoint.y, brg.EndPoint.y) && b >= Math.Min(brg.StartPoint.y, brg.EndPoint.y))
                         {
-                            teiten1 = new Point2D(posi, a);
-                            teiten2 = new Point2D(posi, b);
-                            NullWall nw = new NullWall(this, teiten1, teiten2);
+                            segmentStart = new Point2D(posi, a);
+                            segmentEnd = new Point2D(posi, b);
+                            NullWall nw = new NullWall(this, segmentStart, segmentEnd);
                             int k = 0;
                             for (; k < wallList.Count; k++)
                             {
@@ -700,9 +700,9 @@ namespace Ralviza
                     if (k >= paste.Count)
                     {
                         paste.Add(brg);
-                        teiten1 = new Point2D(brg.StartPoint);
-                        teiten2 = new Point2D(brg.EndPoint);
-                        NullWall nw = new NullWall(this, teiten1, teiten2);
+                        segmentStart = new Point2D(brg.StartPoint);
+                        segmentEnd = new Point2D(brg.EndPoint);
+                        NullWall nw = new NullWall(this, segmentStart, segmentEnd);
                         nw.Story = story;
                         wallList.Add(nw);
                     }
