@@ -1032,11 +1032,11 @@ namespace Ralviza
 			for (int k = 0; k < _stories; k++)
 			{
 
-				ArrayList al1 = this._nullPillars_gen[k];
+				ArrayList nullPillars = this._nullPillars_gen[k];
 
-				for (int i = 0; i < al1.Count; i++)
+				for (int i = 0; i < nullPillars.Count; i++)
 				{
-					NullPillar nullPillar = (NullPillar)al1[i];
+					NullPillar nullPillar = (NullPillar)nullPillars[i];
 					Geometry.Point2D point;
 
 					if (nullPillar.Strength_gen != null)
@@ -1059,11 +1059,11 @@ namespace Ralviza
 					}
 				}
 
-				al1 = this._nullPillars_sen[k];
+				nullPillars = this._nullPillars_sen[k];
 
-				for (int i = 0; i < al1.Count; i++)
+				for (int i = 0; i < nullPillars.Count; i++)
 				{
-					NullPillar nullPillar = (NullPillar)al1[i];
+					NullPillar nullPillar = (NullPillar)nullPillars[i];
 					Geometry.Point2D point;
 
 					if (nullPillar.Strength_sen != null)
@@ -1091,13 +1091,13 @@ namespace Ralviza
 				{
 					for (int j = i + 1; j < _xNullPillars_gen[k].Count; j++)
 					{
-						NullPillar num_i = (NullPillar)this._xNullPillars_gen[k][i];
-						NullPillar num_j = (NullPillar)this._xNullPillars_gen[k][j];
+						NullPillar first = (NullPillar)this._xNullPillars_gen[k][i];
+						NullPillar second = (NullPillar)this._xNullPillars_gen[k][j];
 
-						if (num_i.Position.y > num_j.Position.y)
+						if (first.Position.y > second.Position.y)
 						{
-							this._xNullPillars_gen[k][i] = num_j;
-							this._xNullPillars_gen[k][j] = num_i;
+							this._xNullPillars_gen[k][i] = second;
+							this._xNullPillars_gen[k][j] = first;
 						}
 					}
 				}
@@ -1107,13 +1107,13 @@ namespace Ralviza
 				{
 					for (int j = i + 1; j < _yNullPillars_gen[k].Count; j++)
 					{
-						NullPillar num_i = (NullPillar)this._yNullPillars_gen[k][i];
-						NullPillar num_j = (NullPillar)this._yNullPillars_gen[k][j];
+						NullPillar first = (NullPillar)this._yNullPillars_gen[k][i];
+						NullPillar second = (NullPillar)this._yNullPillars_gen[k][j];
 
-						if (num_i.Position.x > num_j.Position.x)
+						if (first.Position.x > second.Position.x)
 						{
-							this._yNullPillars_gen[k][i] = num_j;
-							this._yNullPillars_gen[k][j] = num_i;
+							this._yNullPillars_gen[k][i] = second;
+							this._yNullPillars_gen[k][j] = first;
 						}
 					}
 				}
@@ -1124,13 +1124,13 @@ namespace Ralviza
 				{
 					for (int j = i + 1; j < _xNullPillars_sen[k].Count; j++)
 					{
-						NullPillar num_i = (NullPillar)this._xNullPillars_sen[k][i];
-						NullPillar num_j = (NullPillar)this._xNullPillars_sen[k][j];
+						NullPillar first = (NullPillar)this._xNullPillars_sen[k][i];
+						NullPillar second = (NullPillar)this._xNullPillars_sen[k][j];
 
-						if (num_i.Position.y > num_j.Position.y)
+						if (first.Position.y > second.Position.y)
 						{
-							this._xNullPillars_sen[k][i] = num_j;
-							this._xNullPillars_sen[k][j] = num_i;
+							this._xNullPillars_sen[k][i] = second;
+							this._xNullPillars_sen[k][j] = first;
 						}
 					}
 				}
@@ -1140,13 +1140,13 @@ namespace Ralviza
 				{
 					for (int j = i + 1; j < _yNullPillars_sen[k].Count; j++)
 					{
-						NullPillar num_i = (NullPillar)this._yNullPillars_sen[k][i];
-						NullPillar num_j = (NullPillar)this._yNullPillars_sen[k][j];
+						NullPillar first = (NullPillar)this._yNullPillars_sen[k][i];
+						NullPillar second = (NullPillar)this._yNullPillars_sen[k][j];
 
-						if (num_i.Position.x > num_j.Position.x)
+						if (first.Position.x > second.Position.x)
 						{
-							this._yNullPillars_sen[k][i] = num_j;
-							this._yNullPillars_sen[k][j] = num_i;
+							this._yNullPillars_sen[k][i] = second;
+							this._yNullPillars_sen[k][j] = first;
 						}
 					}
 				}
@@ -1189,10 +1189,10 @@ namespace Ralviza
 				al = (ArrayList)this._entity[k][8];
 				for (int i = 0; i < this._xNullWalls_gen[k].Count; i++)
 				{
-					ArrayList al1 = (ArrayList)this._xNullWalls_gen[k][i];
-					for (int v = 0; v < al1.Count; v++)
+					ArrayList line = (ArrayList)this._xNullWalls_gen[k][i];
+					for (int v = 0; v < line.Count; v++)
 					{
-						NullWall nullWall = (NullWall)al1[v];
+						NullWall nullWall = (NullWall)line[v];
 						for (int j = 0; j < al.Count; j++)
 						{
 							PillarGlyph normPillar = (PillarGlyph)al[j];
@@ -1217,10 +1217,10 @@ namespace Ralviza
 				al = (ArrayList)this._entity[k][8];
 				for (int i = 0; i < this._yNullWalls_gen[k].Count; i++)
 				{
-					ArrayList al1 = (ArrayList)this._yNullWalls_gen[k][i];
-					for (int v = 0; v < al1.Count; v++)
+					ArrayList line = (ArrayList)this._yNullWalls_gen[k][i];
+					for (int v = 0; v < line.Count; v++)
 					{
-						NullWall nullWall = (NullWall)al1[v];
+						NullWall nullWall = (NullWall)line[v];
 						for (int j = 0; j < al.Count; j++)
 						{
 							PillarGlyph normPillar = (PillarGlyph)al[j];
@@ -1244,7 +1244,7 @@ namespace Ralviza
 				for (int i = 0; i < (int)this._pillars[k].Count; i++)
 				{
 					//変数の宣言
-					PillarGlyph num_i = (PillarGlyph)this._pillars[k][i];
+					PillarGlyph pillar = (PillarGlyph)this._pillars[k][i];
 
 					for (int j = 0; j < this._pillars[k + 1].Count; j++)
 					{
@@ -1252,14 +1252,14 @@ namespace Ralviza
 						// the position test and the loop ends at the first match through break.
 						bool flag = false;
 
-						PillarGlyph num_j = (PillarGlyph)this._pillars[k + 1][j];
+						PillarGlyph upperPillar = (PillarGlyph)this._pillars[k + 1][j];
 
-						if (flag == false && num_j.Position.equals(num_i.Position))
+						if (flag == false && upperPillar.Position.equals(pillar.Position))
 						{
-							num_i.UpperLeftWall = num_j.LeftWall;
-							num_i.UpperRightWall = num_j.RightWall;
-							num_i.UpperAboveWall = num_j.AboveWall;
-							num_i.UpperBelowWall = num_j.BelowWall;
+							pillar.UpperLeftWall = upperPillar.LeftWall;
+							pillar.UpperRightWall = upperPillar.RightWall;
+							pillar.UpperAboveWall = upperPillar.AboveWall;
+							pillar.UpperBelowWall = upperPillar.BelowWall;
 
 							break;
 						}
