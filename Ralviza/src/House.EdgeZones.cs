@@ -66,15 +66,15 @@ namespace Ralviza {
       if (_stories == 1) {
         if (_outlines[0].Count > 0) {
           OutLineGlyph outline1 = null;
-          PillarGlyph pl1 = null;
+          PillarGlyph groundPillar = null;
           // Only the first outline of story 0 is used. A single-story building has no story above,
           // so every outline pillar gets 3.
           outline1 = (OutLineGlyph)_outlines[0][0];
           if (outline1 != null) {
             for (int j = 0; j < _pillars[0].Count; j++) {
-              pl1 = (PillarGlyph)_pillars[0][j];
-              if (outline1.intersects(pl1)) {
-                pl1.VT = 3;
+              groundPillar = (PillarGlyph)_pillars[0][j];
+              if (outline1.intersects(groundPillar)) {
+                groundPillar.VT = 3;
               }
             }
             return;
@@ -87,29 +87,29 @@ namespace Ralviza {
         if (_outlines[0].Count > 0 && _outlines[1].Count > 0) {
           OutLineGlyph outline1 = null;
           OutLineGlyph outline2 = null;
-          PillarGlyph pl1 = null;
-          PillarGlyph pl2 = null;
+          PillarGlyph groundPillar = null;
+          PillarGlyph upperPillar = null;
           outline1 = (OutLineGlyph)_outlines[0][0];
           outline2 = (OutLineGlyph)_outlines[1][0];
           //２階部分の外周上の柱はvt１
           if (outline2 != null) {
             for (int i = 0; i < _pillars[1].Count; i++) {
-              pl2 = (PillarGlyph)_pillars[1][i];
-              if (outline2.intersects(pl2)) {
-                pl2.VT = 1;
+              upperPillar = (PillarGlyph)_pillars[1][i];
+              if (outline2.intersects(upperPillar)) {
+                upperPillar.VT = 1;
               }
             }
             //１階部分
             if (outline1 != null) {
               for (int i = 0; i < _pillars[0].Count; i++) {
-                pl1 = (PillarGlyph)_pillars[0][i];
+                groundPillar = (PillarGlyph)_pillars[0][i];
                 //設計用外壁線上にあるか、2階以上の設計用外壁線上にあるかを調べる
-                if (outline1.intersects(pl1) && outline2.intersects(pl1)) {
-                  pl1.VT = 2;//設計用外壁線上にありそれより上階までとおっている。
+                if (outline1.intersects(groundPillar) && outline2.intersects(groundPillar)) {
+                  groundPillar.VT = 2;//設計用外壁線上にありそれより上階までとおっている。
 
                 }
-                else if (outline1.intersects(pl1) && !outline2.intersects(pl1))
-                  pl1.VT = 3;//設計用外壁線上にあるが2階まで通っていない
+                else if (outline1.intersects(groundPillar) && !outline2.intersects(groundPillar))
+                  groundPillar.VT = 3;//設計用外壁線上にあるが2階まで通っていない
 
               }
               // Returns early once both stories are graded. The three-story branch has no return
@@ -127,7 +127,7 @@ namespace Ralviza {
           OutLineGlyph outline1 = null;
           OutLineGlyph outline2 = null;
           OutLineGlyph outline3 = null;
-          PillarGlyph v2 = null;
+          PillarGlyph pillar = null;
           outline1 = (OutLineGlyph)_outlines[0][0];
           outline2 = (OutLineGlyph)_outlines[1][0];
           outline3 = (OutLineGlyph)_outlines[2][0];
@@ -135,31 +135,31 @@ namespace Ralviza {
           //3階部分
           if (outline3 != null) {
             for (int i = 0; i < _pillars[2].Count; i++) {
-              v2 = (PillarGlyph)_pillars[2][i];
-              if (outline3.intersects(v2))
-                v2.VT = 1;//最上階（3階）の柱なのでvt1
+              pillar = (PillarGlyph)_pillars[2][i];
+              if (outline3.intersects(pillar))
+                pillar.VT = 1;//最上階（3階）の柱なのでvt1
             }
 
             //2階部分
             for (int i = 0; i < _pillars[1].Count; i++) {
-              v2 = (PillarGlyph)_pillars[1][i];
+              pillar = (PillarGlyph)_pillars[1][i];
               // A second-story outline pillar that does not reach the third-story outline is the
               // top of its run, so it gets 1 like a top-story pillar. One that reaches it gets 2.
-              if (!outline3.intersects(v2) && outline2.intersects(v2)) //2階の外周上にあり3階まで通っていない
-                v2.VT = 1;
-              else if (outline3.intersects(v2) && outline2.intersects(v2))
-                v2.VT = 2;//3階2階とも通っている
+              if (!outline3.intersects(pillar) && outline2.intersects(pillar)) //2階の外周上にあり3階まで通っていない
+                pillar.VT = 1;
+              else if (outline3.intersects(pillar) && outline2.intersects(pillar))
+                pillar.VT = 2;//3階2階とも通っている
             }
 
             //1階部分
             for (int i = 0; i < _pillars[0].Count; i++) {
-              v2 = (PillarGlyph)_pillars[0][i];
+              pillar = (PillarGlyph)_pillars[0][i];
               // First-story pillars are compared only with the second-story outline, not the
               // third.
-              if (outline2.intersects(v2) && outline1.intersects(v2)) //外部線上にありそれより上階まで通っている
-                v2.VT = 2;
-              else if (!outline2.intersects(v2) && outline1.intersects(v2))
-                v2.VT = 3;//外壁線上にある　２階まで貫いていない
+              if (outline2.intersects(pillar) && outline1.intersects(pillar)) //外部線上にありそれより上階まで通っている
+                pillar.VT = 2;
+              else if (!outline2.intersects(pillar) && outline1.intersects(pillar))
+                pillar.VT = 3;//外壁線上にある　２階まで貫いていない
             }
 
           }
@@ -402,35 +402,35 @@ namespace Ralviza {
 
         //X方向の設計用柱　i階
         for (int i = 0; i < _xNullPillars_gen[k].Count; i++) {
-          NullPillar p1 = (NullPillar)_xNullPillars_gen[k][i];//設計用柱
-          Point2D p2 = p1.Strength_gen;//強さ
+          NullPillar nullPillar = (NullPillar)_xNullPillars_gen[k][i];//設計用柱
+          Point2D p2 = nullPillar.Strength_gen;//強さ
           // Only pillars with a positive strength in the direction being sorted are placed in a
           // zone. Zero or negative ones are left out of all three lists.
           if (p2.x > 0) {
             // The bounds are inclusive. With _north 8, a pillar at y 8 goes north, and with _south
             // 2, a pillar at y 2 goes south.
-            if (p1.Position.y >= _north[k])
-              _xNorthPillars[k].Add(p1);//設計用柱　北を準備
-            else if (p1.Position.y <= _south[k])
-              _xSouthPillars[k].Add(p1);//設計用柱　南を準備
+            if (nullPillar.Position.y >= _north[k])
+              _xNorthPillars[k].Add(nullPillar);//設計用柱　北を準備
+            else if (nullPillar.Position.y <= _south[k])
+              _xSouthPillars[k].Add(nullPillar);//設計用柱　南を準備
             else
-              _xCenterPillars[k].Add(p1);//設計用柱　そのほかを準備
+              _xCenterPillars[k].Add(nullPillar);//設計用柱　そのほかを準備
           }
         }
 
         //Y方向の設計用柱　i階
         for (int i = 0; i < _yNullPillars_gen[k].Count; i++) {
-          NullPillar p1 = (NullPillar)_yNullPillars_gen[k][i];
-          Point2D p2 = p1.Strength_gen;
+          NullPillar nullPillar = (NullPillar)_yNullPillars_gen[k][i];
+          Point2D p2 = nullPillar.Strength_gen;
           if (p2.y > 0) {
             // Y pillars are split by x, east taking priority over west, with inclusive bounds as
             // in X.
-            if (p1.Position.x >= _east[k])
-              _yEastPillars[k].Add(p1);//設計用柱東を準備
-            else if (p1.Position.x <= _west[k])
-              _yWestPillars[k].Add(p1);//設計用柱西を準備
+            if (nullPillar.Position.x >= _east[k])
+              _yEastPillars[k].Add(nullPillar);//設計用柱東を準備
+            else if (nullPillar.Position.x <= _west[k])
+              _yWestPillars[k].Add(nullPillar);//設計用柱西を準備
             else
-              _yCenterPillars[k].Add(p1);//設計用柱　そのほかを準備
+              _yCenterPillars[k].Add(nullPillar);//設計用柱　そのほかを準備
           }
         }
       }
@@ -460,18 +460,18 @@ namespace Ralviza {
 
         //X方向の必要壁を振り分ける
         for (int i = 0; i < _xNullWalls_gen[k].Count; i++) {
-          ArrayList w1 = (ArrayList)_xNullWalls_gen[k][i];
-          for (int j = 0; j < w1.Count; j++) {
-            NullWall w2 = (NullWall)w1[j];
+          ArrayList line = (ArrayList)_xNullWalls_gen[k][i];
+          for (int j = 0; j < line.Count; j++) {
+            NullWall nullWall = (NullWall)line[j];
             // Walls with no positive X component of Pw are left out of every zone. position() is
             // compared inclusively, the same way as for pillars.
-            if (w2.Pw().x > 0) {
-              if (w2.position() >= _north[k])//北
-                _xNorthNullWalls[k].Add(w2);
-              else if (w2.position() <= _south[k])//南
-                _xSouthNullWalls[k].Add(w2);
+            if (nullWall.Pw().x > 0) {
+              if (nullWall.position() >= _north[k])//北
+                _xNorthNullWalls[k].Add(nullWall);
+              else if (nullWall.position() <= _south[k])//南
+                _xSouthNullWalls[k].Add(nullWall);
               else//それ以外
-                _xCenterNullWalls[k].Add(w2);
+                _xCenterNullWalls[k].Add(nullWall);
             }
           }
         }
@@ -479,57 +479,57 @@ namespace Ralviza {
 
         //XY方向のうちX寄りの必要壁を北・南・中部に振り分ける
         for (int i = 0; i < _xyNullWalls_gen[k].Count; i++) {
-          ArrayList wxy1 = (ArrayList)_xyNullWalls_gen[k][i];//XY方向の必要壁
-          for (int j = 0; j < wxy1.Count; j++) {
-            NullWall wxy2 = (NullWall)wxy1[j];
+          ArrayList diagonalLine = (ArrayList)_xyNullWalls_gen[k][i];//XY方向の必要壁
+          for (int j = 0; j < diagonalLine.Count; j++) {
+            NullWall diagonalWall = (NullWall)diagonalLine[j];
             // Degree 0 matches neither half, so a diagonal line at exactly 0 degrees is not placed
             // in any X zone.
-            if ((wxy2.Degree > 0 && Math.Abs(wxy2.Degree) <= 45) || (wxy2.Degree < 0 && Math.Abs(wxy2.Degree) <= 45)) {//中心線の向きによって処理が分岐
-              if (wxy2.Pw().x > 0) {
+            if ((diagonalWall.Degree > 0 && Math.Abs(diagonalWall.Degree) <= 45) || (diagonalWall.Degree < 0 && Math.Abs(diagonalWall.Degree) <= 45)) {//中心線の向きによって処理が分岐
+              if (diagonalWall.Pw().x > 0) {
                 // Diagonal walls use strict bounds on their whole span. A wall lying wholly above
                 // _north goes north and one wholly below _south goes south. A wall spanning the
                 // band inclusively goes to center.
-                if (Math.Min(wxy2.startPoint.Y, wxy2.endPoint.Y) > _north[k])//北
-                  _xyNorthNullWalls[k].Add(wxy2);
-                else if (Math.Max(wxy2.startPoint.Y, wxy2.endPoint.Y) < _south[k])//南
-                  _xySouthNullWalls[k].Add(wxy2);
-                else if (Math.Max(wxy2.startPoint.Y, wxy2.endPoint.Y) <= _north[k] && Math.Min(wxy2.startPoint.Y, wxy2.endPoint.Y) >= _south[k])//それ以外
-                  _xyCenterNullWalls[k].Add(wxy2);
+                if (Math.Min(diagonalWall.startPoint.Y, diagonalWall.endPoint.Y) > _north[k])//北
+                  _xyNorthNullWalls[k].Add(diagonalWall);
+                else if (Math.Max(diagonalWall.startPoint.Y, diagonalWall.endPoint.Y) < _south[k])//南
+                  _xySouthNullWalls[k].Add(diagonalWall);
+                else if (Math.Max(diagonalWall.startPoint.Y, diagonalWall.endPoint.Y) <= _north[k] && Math.Min(diagonalWall.startPoint.Y, diagonalWall.endPoint.Y) >= _south[k])//それ以外
+                  _xyCenterNullWalls[k].Add(diagonalWall);
                 else {
-                  double tempmax = Math.Max(wxy2.startPoint.Y, wxy2.endPoint.Y);
-                  double tempmin = Math.Min(wxy2.startPoint.Y, wxy2.endPoint.Y);
+                  double tempmax = Math.Max(diagonalWall.startPoint.Y, diagonalWall.endPoint.Y);
+                  double tempmin = Math.Min(diagonalWall.startPoint.Y, diagonalWall.endPoint.Y);
                   // Splits at the line that is crossed (north if the top end lies past it,
                   // else south). The order of the pieces follows the start point.
-                  ArrayList wxy3 = wxy2.split(tempmax > _north[k] ? _north[k] : _south[k], true);
+                  ArrayList pieces = diagonalWall.split(tempmax > _north[k] ? _north[k] : _south[k], true);
                   // Example with _north 10 and _south 2, for a wall from y 6 to y 14: it crosses
                   // north, its start lies south of 10, so piece [0] goes to center and [1] to
                   // north.
                   if (tempmax > _north[k] && tempmin < _north[k] && tempmin > _south[k]) {//北線をまたぐ場合
-                    if (wxy2.startPoint.Y < _north[k])
+                    if (diagonalWall.startPoint.Y < _north[k])
                       //始点が北線より南の場合、分割部材[0]を中部、[1]を北部に格納
                     {
-                      _xyCenterNullWalls[k].Add(wxy3[0]);
-                      _xyNorthNullWalls[k].Add(wxy3[1]);
+                      _xyCenterNullWalls[k].Add(pieces[0]);
+                      _xyNorthNullWalls[k].Add(pieces[1]);
                     }
                     else//それ以外の場合
                     {
-                      _xyCenterNullWalls[k].Add(wxy3[1]);
-                      _xyNorthNullWalls[k].Add(wxy3[0]);
+                      _xyCenterNullWalls[k].Add(pieces[1]);
+                      _xyNorthNullWalls[k].Add(pieces[0]);
                     }
                   }
                   else if (tempmax < _north[k] && tempmin < _south[k] && tempmax > _south[k])//南線をまたぐ場合
                   {
-                    if (wxy2.startPoint.Y < _south[k])
+                    if (diagonalWall.startPoint.Y < _south[k])
                       //始点が南線より南の場合、分割部材[0]を南部、[1]を中部に格納
                     {
-                      _xyCenterNullWalls[k].Add(wxy3[1]);
-                      _xySouthNullWalls[k].Add(wxy3[0]);
+                      _xyCenterNullWalls[k].Add(pieces[1]);
+                      _xySouthNullWalls[k].Add(pieces[0]);
                     }
                     else
                       //それ以外の場合
                     {
-                      _xyCenterNullWalls[k].Add(wxy3[0]);
-                      _xySouthNullWalls[k].Add(wxy3[1]);
+                      _xyCenterNullWalls[k].Add(pieces[0]);
+                      _xySouthNullWalls[k].Add(pieces[1]);
                     }
                   }
                 }
@@ -554,17 +554,17 @@ namespace Ralviza {
         _yxCenterNullWalls[k] = new ArrayList();
 
         for (int i = 0; i < _yNullWalls_gen[k].Count; i++) {
-          ArrayList w1 = (ArrayList)_yNullWalls_gen[k][i];
-          for (int j = 0; j < w1.Count; j++) {
-            NullWall w2 = (NullWall)w1[j];
-            if (w2.Pw().y > 0) {
+          ArrayList line = (ArrayList)_yNullWalls_gen[k][i];
+          for (int j = 0; j < line.Count; j++) {
+            NullWall nullWall = (NullWall)line[j];
+            if (nullWall.Pw().y > 0) {
               // East is tested before west, and both bounds are inclusive.
-              if (w2.position() >= _east[k])
-                _yEastNullWalls[k].Add(w2);
-              else if (w2.position() <= _west[k])
-                _yWestNullWalls[k].Add(w2);
+              if (nullWall.position() >= _east[k])
+                _yEastNullWalls[k].Add(nullWall);
+              else if (nullWall.position() <= _west[k])
+                _yWestNullWalls[k].Add(nullWall);
               else
-                _yCenterNullWalls[k].Add(w2);
+                _yCenterNullWalls[k].Add(nullWall);
             }
           }
         }
@@ -572,45 +572,45 @@ namespace Ralviza {
 
         //XY方向のうちY寄りの必要壁をとる 区別は中心線の角度
         for (int i = 0; i < _xyNullWalls_gen[k].Count; i++) {
-          ArrayList wxy1 = (ArrayList)_xyNullWalls_gen[k][i];
-          for (int j = 0; j < wxy1.Count; j++) {
-            NullWall wxy2 = (NullWall)wxy1[j];
+          ArrayList diagonalLine = (ArrayList)_xyNullWalls_gen[k][i];
+          for (int j = 0; j < diagonalLine.Count; j++) {
+            NullWall diagonalWall = (NullWall)diagonalLine[j];
             // 45 degrees itself satisfies both this test and the X test, so such a wall can be
             // placed in both the X and the Y zones.
-            if ((wxy2.Degree >= 45 && wxy2.Degree < 90) || (wxy2.Degree < 0 && Math.Abs(wxy2.Degree) >= 45)) {//45度以上の向き
-              if (wxy2.Pw().y > 0) {
-                if (Math.Min(wxy2.startPoint.X, wxy2.endPoint.X) > _east[k])//東壁
-                  _yxEastNullWalls[k].Add(wxy2);
-                else if (Math.Max(wxy2.startPoint.X, wxy2.endPoint.X) < _west[k])//西壁
-                  _yxWestNullWalls[k].Add(wxy2);
-                else if (Math.Max(wxy2.startPoint.X, wxy2.endPoint.X) <= _east[k] && Math.Min(wxy2.startPoint.X, wxy2.endPoint.X) >= _west[k])//中部
-                  _yxCenterNullWalls[k].Add(wxy2);
+            if ((diagonalWall.Degree >= 45 && diagonalWall.Degree < 90) || (diagonalWall.Degree < 0 && Math.Abs(diagonalWall.Degree) >= 45)) {//45度以上の向き
+              if (diagonalWall.Pw().y > 0) {
+                if (Math.Min(diagonalWall.startPoint.X, diagonalWall.endPoint.X) > _east[k])//東壁
+                  _yxEastNullWalls[k].Add(diagonalWall);
+                else if (Math.Max(diagonalWall.startPoint.X, diagonalWall.endPoint.X) < _west[k])//西壁
+                  _yxWestNullWalls[k].Add(diagonalWall);
+                else if (Math.Max(diagonalWall.startPoint.X, diagonalWall.endPoint.X) <= _east[k] && Math.Min(diagonalWall.startPoint.X, diagonalWall.endPoint.X) >= _west[k])//中部
+                  _yxCenterNullWalls[k].Add(diagonalWall);
                 else {
-                  double tempmax = Math.Max(wxy2.startPoint.X, wxy2.endPoint.X);
-                  double tempmin = Math.Min(wxy2.startPoint.X, wxy2.endPoint.X);
+                  double tempmax = Math.Max(diagonalWall.startPoint.X, diagonalWall.endPoint.X);
+                  double tempmin = Math.Min(diagonalWall.startPoint.X, diagonalWall.endPoint.X);
                   // Splits at the line that is crossed (west if the east end stays short of
                   // the east line, else east).
-                  ArrayList wxy3 = wxy2.split(tempmax < _east[k] ? _west[k] : _east[k], false);
+                  ArrayList pieces = diagonalWall.split(tempmax < _east[k] ? _west[k] : _east[k], false);
                   // Crosses only the west line. The start point decides which piece is west and
                   // which is center.
                   if (tempmax > _west[k] && tempmin < _west[k] && tempmax < _east[k]) {
-                    if (wxy2.startPoint.X > _west[k]) {
-                      _yxCenterNullWalls[k].Add(wxy3[0]);
-                      _yxWestNullWalls[k].Add(wxy3[1]);
+                    if (diagonalWall.startPoint.X > _west[k]) {
+                      _yxCenterNullWalls[k].Add(pieces[0]);
+                      _yxWestNullWalls[k].Add(pieces[1]);
                     }
                     else {
-                      _yxCenterNullWalls[k].Add(wxy3[1]);
-                      _yxWestNullWalls[k].Add(wxy3[0]);
+                      _yxCenterNullWalls[k].Add(pieces[1]);
+                      _yxWestNullWalls[k].Add(pieces[0]);
                     }
                   }
                   else if (tempmax > _east[k] && tempmin < _east[k] && tempmin > _west[k]) {
-                    if (wxy2.startPoint.X < _east[k]) {
-                      _yxCenterNullWalls[k].Add(wxy3[0]);
-                      _yxEastNullWalls[k].Add(wxy3[1]);
+                    if (diagonalWall.startPoint.X < _east[k]) {
+                      _yxCenterNullWalls[k].Add(pieces[0]);
+                      _yxEastNullWalls[k].Add(pieces[1]);
                     }
                     else {
-                      _yxCenterNullWalls[k].Add(wxy3[1]);
-                      _yxEastNullWalls[k].Add(wxy3[0]);
+                      _yxCenterNullWalls[k].Add(pieces[1]);
+                      _yxEastNullWalls[k].Add(pieces[0]);
                     }
                   }
                 }
@@ -622,30 +622,30 @@ namespace Ralviza {
     }
 
     void writeNullWalls(int story) {
-      ArrayList wx1;
+      ArrayList line;
       NullWall nw;
       // Writes to a folder relative to the current directory, which must already exist or the
       // constructor throws. File names count stories from 1 while the header line counts from 0.
       System.IO.StreamWriter sw = new System.IO.StreamWriter("デバッグ\\NullWalls_gen" + (story + 1).ToString() + ".txt");
       sw.WriteLine(story.ToString() + "F,nullWalls");
       for (int i = 0; i < _xNullWalls_gen[story].Count; i++) {
-        wx1 = (ArrayList)_xNullWalls_gen[story][i];
-        for (int j = 0; j < wx1.Count; j++) {
-          nw = (NullWall)wx1[j];
+        line = (ArrayList)_xNullWalls_gen[story][i];
+        for (int j = 0; j < line.Count; j++) {
+          nw = (NullWall)line[j];
           sw.Write(nw.toString());
         }
       }
       for (int i = 0; i < _yNullWalls_gen[story].Count; i++) {
-        wx1 = (ArrayList)_yNullWalls_gen[story][i];
-        for (int j = 0; j < wx1.Count; j++) {
-          nw = (NullWall)wx1[j];
+        line = (ArrayList)_yNullWalls_gen[story][i];
+        for (int j = 0; j < line.Count; j++) {
+          nw = (NullWall)line[j];
           sw.Write(nw.toString());
         }
       }
       for (int i = 0; i < _xyNullWalls_gen[story].Count; i++) {
-        wx1 = (ArrayList)_xyNullWalls_gen[story][i];
-        for (int j = 0; j < wx1.Count; j++) {
-          nw = (NullWall)wx1[j];
+        line = (ArrayList)_xyNullWalls_gen[story][i];
+        for (int j = 0; j < line.Count; j++) {
+          nw = (NullWall)line[j];
           sw.Write(nw.toString());
         }
       }
@@ -657,23 +657,23 @@ namespace Ralviza {
       sw = new System.IO.StreamWriter("デバッグ\\NullWalls_sen" + (story + 1).ToString() + ".txt");
       sw.WriteLine(story.ToString() + "F,nullWalls");
       for (int i = 0; i < _xNullWalls_sen[story].Count; i++) {
-        wx1 = (ArrayList)_xNullWalls_sen[story][i];
-        for (int j = 0; j < wx1.Count; j++) {
-          nw = (NullWall)wx1[j];
+        line = (ArrayList)_xNullWalls_sen[story][i];
+        for (int j = 0; j < line.Count; j++) {
+          nw = (NullWall)line[j];
           sw.Write(nw.toString());
         }
       }
       for (int i = 0; i < _yNullWalls_sen[story].Count; i++) {
-        wx1 = (ArrayList)_yNullWalls_sen[story][i];
-        for (int j = 0; j < wx1.Count; j++) {
-          nw = (NullWall)wx1[j];
+        line = (ArrayList)_yNullWalls_sen[story][i];
+        for (int j = 0; j < line.Count; j++) {
+          nw = (NullWall)line[j];
           sw.Write(nw.toString());
         }
       }
       for (int i = 0; i < _xyNullWalls_sen[story].Count; i++) {
-        wx1 = (ArrayList)_xyNullWalls_sen[story][i];
-        for (int j = 0; j < wx1.Count; j++) {
-          nw = (NullWall)wx1[j];
+        line = (ArrayList)_xyNullWalls_sen[story][i];
+        for (int j = 0; j < line.Count; j++) {
+          nw = (NullWall)line[j];
           sw.Write(nw.toString());
         }
       }
