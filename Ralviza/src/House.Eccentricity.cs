@@ -13,46 +13,46 @@ namespace Ralviza
         /// </summary>
         private void seteKfl_gen()
         {
-            double ew_xp = 1.0;//床の剛性のEW方向核のコア側の係数
-            double ew_xm = 1.0;//床の剛性のEW方向核の反コア側の係数
-            // ew_xp and ew_xm are declared outside the loop, but every branch sets them, so no
+            double eKflX = 1.0;//X方向の低減係数（北・南の側端部の充足率から求める）
+            double eKflY = 1.0;//Y方向の低減係数（西・東の側端部の充足率から求める）
+            // eKflX and eKflY are declared outside the loop, but every branch sets them, so no
             // value carries over from one storey to the next.
             for (int i = 0; i < _stories; i++)
             {
-                double textQ1 = 0.0;
-                double textQ2 = 0.0;
+                double smallerRatio = 0.0;
+                double largerRatio = 0.0;
                 //東西方向の床の計算
                 //直交集計
                 if (northPQratio[i] < southPQratio[i])
                 {
-                    textQ1 = (double)northPQratio[i];
-                    textQ2 = (double)southPQratio[i];
+                    smallerRatio = (double)northPQratio[i];
+                    largerRatio = (double)southPQratio[i];
                 }
                 else
                 {
-                    textQ1 = (double)southPQratio[i];
-                    textQ2 = (double)northPQratio[i];
+                    smallerRatio = (double)southPQratio[i];
+                    largerRatio = (double)northPQratio[i];
                 }
                 //平家対策
-                if (textQ2 == 0)
+                if (largerRatio == 0)
                 {
-                    ew_xp = 0;
+                    eKflX = 0;
                 }
-                else if (textQ1 >= 1)
+                else if (smallerRatio >= 1)
                 {
-                    ew_xp = 1.0;
+                    eKflX = 1.0;
                 }
                 else if (slabGrade == 0)
                 {
                     // Example for grade 0: Q1 = 0.2 and Q2 = 0.8 give 0.25, below 0.5, so the
                     // factor is (0.2 + 0.8) / (2 * 0.8) = 0.625.
-                    if ((textQ1 / textQ2) >= 0.5)
+                    if ((smallerRatio / largerRatio) >= 0.5)
                     {
-                        ew_xp = 1.0;
+                        eKflX = 1.0;
                     }
                     else
                     {
-                        ew_xp = (textQ1 + textQ2) / (2.0 * textQ2);
+                        eKflX = (smallerRatio + largerRatio) / (2.0 * largerRatio);
                     }
                 }
                 else if (slabGrade == 1)
@@ -60,73 +60,73 @@ namespace Ralviza
                     // Grade 1 takes the mean of the grade 0 value and the value from the last
                     // branch. Example: Q1 = 0.2 and Q2 = 0.8 give (0.625 + 1.0 / 2.0) / 2 =
                     // 0.5625.
-                    if ((textQ1 / textQ2) >= 0.5)
+                    if ((smallerRatio / largerRatio) >= 0.5)
                     {
-                        ew_xp = (1.0 + (textQ1 + textQ2) / (textQ2 * 2.5)) / 2.0;
+                        eKflX = (1.0 + (smallerRatio + largerRatio) / (largerRatio * 2.5)) / 2.0;
                     }
                     else
                     {
-                        ew_xp = ((textQ1 + textQ2) / (2.0 * textQ2) + (textQ1 + textQ2) / (textQ2 * 2.5)) / 2.0;
+                        eKflX = ((smallerRatio + largerRatio) / (2.0 * largerRatio) + (smallerRatio + largerRatio) / (largerRatio * 2.5)) / 2.0;
                     }
                 }
                 else
                 {
                     // Any slabGrade other than 0 or 1 falls through to here. Example: Q1 = 0.2 and
                     // Q2 = 0.8 give 1.0 / 2.0 = 0.5.
-                    ew_xp = (textQ1 + textQ2) / (textQ2 * 2.5);
+                    eKflX = (smallerRatio + largerRatio) / (largerRatio * 2.5);
                 }
 
                 //南北方向の床の計算
-                textQ1 = 0;
-                textQ2 = 0;
+                smallerRatio = 0;
+                largerRatio = 0;
                 //直交集計
                 if (westPQratio[i] < eastPQratio[i])
                 {
-                    textQ1 = (double)westPQratio[i];
-                    textQ2 = (double)eastPQratio[i];
+                    smallerRatio = (double)westPQratio[i];
+                    largerRatio = (double)eastPQratio[i];
                 }
                 else
                 {
-                    textQ1 = (double)eastPQratio[i];
-                    textQ2 = (double)westPQratio[i];
+                    smallerRatio = (double)eastPQratio[i];
+                    largerRatio = (double)westPQratio[i];
                 }
 
                 //平家対策
-                if (textQ2 == 0)
+                if (largerRatio == 0)
                 {
-                    ew_xm = 0;
+                    eKflY = 0;
                 }
-                else if (textQ1 >= 1)
+                else if (smallerRatio >= 1)
                 {
-                    ew_xm = 1.0;
+                    eKflY = 1.0;
                 }
                 else if (slabGrade == 0)
                 {
-                    if ((textQ1 / textQ2) >= 0.5)
+                    if ((smallerRatio / largerRatio) >= 0.5)
                     {
-                        ew_xm = 1.0;
+                        eKflY = 1.0;
                     }
                     else
                     {
-                        ew_xm = (textQ1 + textQ2) / (2.0 * textQ2);
+                        eKflY = (smallerRatio + largerRatio) / (2.0 * largerRatio);
                     }
                 }
                 else if (slabGrade == 1)
                 {
-                    if ((textQ1 / textQ2) >= 0.5)
+                    if ((smallerRatio / largerRatio) >= 0.5)
                     {
-                        ew_xm = (1.0 + (textQ1 + textQ2) / (textQ2 * 2.5)) / 2.0;
+                        eKflY = (1.0 + (smallerRatio + largerRatio) / (largerRatio * 2.5)) / 2.0;
                     }
                     else
                     {
-                        ew_xm = ((textQ1 + textQ2) / (2.0 * textQ2) + (textQ1 + textQ2) / (textQ2 * 2.5)) / 2.0;
+                        eKflY = ((smallerRatio + largerRatio) / (2.0 * largerRatio) + (smallerRatio + largerRatio) / (largerRatio * 2.5)) / 2.0;
                     }
                 }
                 else
                 {
-                    ew_xm = (textQ1 + textQ2) / (textQ2 * 2.5);
+                    eKflY = (smallerRatio + largerRatio) / (largerRatio * 2.5);
                 }
-                E[i] = new Point2D(ew_xp, ew_xm);
+                E[i] = new Point2D(eKflX, eKflY);
             }
         }
         /// <summary>
@@ -1232,12 +1232,12 @@ namespace Ralviza
                     // exactly once.
                     for (int j = 0; j < end.Count;)
                     {
-                        NullWall nwTemp = (NullWall)end[j];
+                        NullWall wall = (NullWall)end[j];
                         lenTemp = 0.0;
-                        if (nwTemp.IsSolidWall)
+                        if (wall.IsSolidWall)
                         {
-                            lenTemp = nwTemp.norm();
-                            NullWall nwTemp2;
+                            lenTemp = wall.norm();
+                            NullWall nextWall;
                             bool isConnected = false;
                             int l;
                             // A run grows only while the next wall in list order is solid and
@@ -1245,13 +1245,13 @@ namespace Ralviza
                             // fails either test ends the run and l stops there.
                             for (l = j + 1; l < end.Count; ++l)
                             {
-                                nwTemp2 = (NullWall)end[l];
-                                isConnected = ((NullWall)end[l - 1]).IsConnect(nwTemp2);
-                                if (!nwTemp2.IsSolidWall || !isConnected)
+                                nextWall = (NullWall)end[l];
+                                isConnected = ((NullWall)end[l - 1]).IsConnect(nextWall);
+                                if (!nextWall.IsSolidWall || !isConnected)
                                 {
                                     break;
                                 }
-                                lenTemp += nwTemp2.norm();
+                                lenTemp += nextWall.norm();
                             }
 
                             bool isExceed = false;
@@ -1284,7 +1284,7 @@ namespace Ralviza
                         {
                             // Walls that are not solid are always marked valid; the length rule
                             // only applies to solid walls.
-                            nwTemp.IsBoardValid = true;
+                            wall.IsBoardValid = true;
                             j++;
                         }
                     }
