@@ -232,31 +232,31 @@ namespace Ralviza
                                     {
                                         // Passing false splits at an X value. Here piece 0 is the
                                         // start side, as with the north split.
-                                        ArrayList tempN = nullWall.split(_west[st], false);
+                                        ArrayList westPieces = nullWall.split(_west[st], false);
                                         if (nullWall.startPoint.X > _west[st])
                                         {
-                                            this._yxCenterNullWalls_Pe[st].Add(tempN[0]);
-                                            this._yxWestNullWalls_Pe[st].Add(tempN[1]);
+                                            this._yxCenterNullWalls_Pe[st].Add(westPieces[0]);
+                                            this._yxWestNullWalls_Pe[st].Add(westPieces[1]);
                                         }
                                         else
                                         {
-                                            this._yxCenterNullWalls_Pe[st].Add(tempN[1]);
-                                            this._yxWestNullWalls_Pe[st].Add(tempN[0]);
+                                            this._yxCenterNullWalls_Pe[st].Add(westPieces[1]);
+                                            this._yxWestNullWalls_Pe[st].Add(westPieces[0]);
                                         }
 
                                     }
                                     else if (maxX > _east[st] && minX < _east[st] && minX > _west[st])
                                     {
-                                        ArrayList tempS = nullWall.split(_east[st], false);
+                                        ArrayList eastPieces = nullWall.split(_east[st], false);
                                         if (nullWall.startPoint.X < _east[st])
                                         {
-                                            this._yxCenterNullWalls_Pe[st].Add(tempS[0]);
-                                            this._yxEastNullWalls_Pe[st].Add(tempS[1]);
+                                            this._yxCenterNullWalls_Pe[st].Add(eastPieces[0]);
+                                            this._yxEastNullWalls_Pe[st].Add(eastPieces[1]);
                                         }
                                         else
                                         {
-                                            this._yxCenterNullWalls_Pe[st].Add(tempS[1]);
-                                            this._yxEastNullWalls_Pe[st].Add(tempS[0]);
+                                            this._yxCenterNullWalls_Pe[st].Add(eastPieces[1]);
+                                            this._yxEastNullWalls_Pe[st].Add(eastPieces[0]);
                                         }
                                     }
                                 }
@@ -615,25 +615,25 @@ namespace Ralviza
         public void draw(Graphics g, int left, int right, int top, int bottom, int story)
         {
 
-            // Despite the names, maxX ends as the smallest left edge and minX as the largest right
-            // edge. maxY and minY hold the top and bottom. At least one story needs an outline,
+            // xLeft ends as the smallest left edge and xRight as the largest right edge, yTop as
+            // the highest top and yBottom as the lowest bottom. At least one story needs an outline,
             // otherwise these stay at their starting extremes.
-            double maxX = double.MaxValue;
-            double minX = double.MinValue;
-            double maxY = double.MinValue;
-            double minY = double.MaxValue;
+            double xLeft = double.MaxValue;
+            double xRight = double.MinValue;
+            double yTop = double.MinValue;
+            double yBottom = double.MaxValue;
 
             for (int count = 0; count < _stories; count++)
             {
 
-                OutLineGlyph tempOutline = _outlines[count].Count > 0 ? (OutLineGlyph)_outlines[count][0] : null;
-                if (tempOutline != null)
+                OutLineGlyph outline = _outlines[count].Count > 0 ? (OutLineGlyph)_outlines[count][0] : null;
+                if (outline != null)
                 {
-                    Rectangle2D tempOO = tempOutline.bounds();
-                    double l = tempOO.left();
-                    double r = tempOO.right();
-                    double t = tempOO.top();
-                    double b = tempOO.bottom();
+                    Rectangle2D bounds = outline.bounds();
+                    double l = bounds.left();
+                    double r = bounds.right();
+                    double t = bounds.top();
+                    double b = bounds.bottom();
                     // Each edge is moved out by two modules and snapped to the module grid. For
                     // example, with a module of 910 and a left edge of 1000, 1000/910 - 2 is about
                     // -0.90, which rounds to -1 and gives -910.
@@ -644,77 +644,77 @@ namespace Ralviza
 
 
 
-                    if (maxX > l) { maxX = l; }
-                    if (minX < r) { minX = r; }
-                    if (maxY < t) { maxY = t; }
-                    if (minY > b) { minY = b; }
+                    if (xLeft > l) { xLeft = l; }
+                    if (xRight < r) { xRight = r; }
+                    if (yTop < t) { yTop = t; }
+                    if (yBottom > b) { yBottom = b; }
                 }
             }
             // A single scale for both axes keeps the plan undistorted. It is the smaller of the
             // vertical and horizontal ratios, so the whole range fits.
-            double ddd = Math.Min((top - bottom) / (maxY - minY), (right - left) / (minX - maxX));
-            int tempX = (int)Math.Round(-ddd * maxX + left);
-            // The screen Y value is -ddd * y + tempY, so larger model Y values are drawn higher up
+            double scale = Math.Min((top - bottom) / (yTop - yBottom), (right - left) / (xRight - xLeft));
+            int tempX = (int)Math.Round(-scale * xLeft + left);
+            // The screen Y value is -scale * y + tempY, so larger model Y values are drawn higher up
             // the screen.
-            int tempY = (int)Math.Round(ddd * maxY + bottom);
+            int tempY = (int)Math.Round(scale * yTop + bottom);
 
             Pen myPen1 = new Pen(Brushes.Black, 0.3f);
             myPen1.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-            float U = (float)(-ddd * maxY + tempY);
-            float D = (float)(-ddd * minY + tempY);
-            float L = (float)(ddd * maxX + tempX);
-            float R = (float)(ddd * minX + tempX);
+            float gridTop = (float)(-scale * yTop + tempY);
+            float gridBottom = (float)(-scale * yBottom + tempY);
+            float gridLeft = (float)(scale * xLeft + tempX);
+            float gridRight = (float)(scale * xRight + tempX);
 
 
             // A dashed grid line is drawn at every module step, from the left extent to the right
             // extent.
-            for (double x = maxX; x <= minX; x += this._module)
+            for (double x = xLeft; x <= xRight; x += this._module)
             {
-                float aaa = (float)(ddd * x + tempX);
-                g.DrawLine(myPen1, aaa, U, aaa, D);
+                float gridX = (float)(scale * x + tempX);
+                g.DrawLine(myPen1, gridX, gridTop, gridX, gridBottom);
             }
 
-            for (double y = minY; y <= maxY; y += this._module)
+            for (double y = yBottom; y <= yTop; y += this._module)
             {
-                float bbb = (float)(-ddd * y + tempY);
-                g.DrawLine(myPen1, L, bbb, R, bbb);
+                float gridY = (float)(-scale * y + tempY);
+                g.DrawLine(myPen1, gridLeft, gridY, gridRight, gridY);
             }
 
             // Vertical axis marks are placed by their Position through the Y mapping and drawn at
-            // the left edge L with labels Y1, Y2 and so on.
+            // the left edge gridLeft with labels Y1, Y2 and so on.
             for (int i = 0; i < _vStreets.Count; i++)
             {
-                VStreet tempV = (VStreet)_vStreets[i];
+                VStreet vStreet = (VStreet)_vStreets[i];
 
-                float x1 = (float)tempV.Position;
-                x1 = (float)Math.Round(-ddd * x1) + tempY;
-                float y1 = L;
-                g.DrawLine(Pens.Black, y1, x1, y1 - 5, x1);
-                g.DrawLine(Pens.Black, y1 - 5, x1, y1 - 5, x1 + 5);
-                g.DrawLine(Pens.Black, y1 - 5, x1, y1 - 5, x1 - 5);
-                g.DrawLine(Pens.Black, y1 - 5, x1 + 5, y1 - 10, x1 + 5);
-                g.DrawLine(Pens.Black, y1 - 5, x1 - 5, y1 - 10, x1 - 5);
-                g.DrawLine(Pens.Black, y1 - 5, x1, y1 - 10, x1 + 5);
-                g.DrawLine(Pens.Black, y1 - 5, x1, y1 - 10, x1 - 5);
-                g.DrawString("Y" + (i + 1).ToString(), new Font("Arial", 6), Brushes.Black, new RectangleF(y1 - 30, x1 - 5, 20, 10));
+                float markY = (float)vStreet.Position;
+                markY = (float)Math.Round(-scale * markY) + tempY;
+                float markX = gridLeft;
+                g.DrawLine(Pens.Black, markX, markY, markX - 5, markY);
+                g.DrawLine(Pens.Black, markX - 5, markY, markX - 5, markY + 5);
+                g.DrawLine(Pens.Black, markX - 5, markY, markX - 5, markY - 5);
+                g.DrawLine(Pens.Black, markX - 5, markY + 5, markX - 10, markY + 5);
+                g.DrawLine(Pens.Black, markX - 5, markY - 5, markX - 10, markY - 5);
+                g.DrawLine(Pens.Black, markX - 5, markY, markX - 10, markY + 5);
+                g.DrawLine(Pens.Black, markX - 5, markY, markX - 10, markY - 5);
+                g.DrawString("Y" + (i + 1).ToString(), new Font("Arial", 6), Brushes.Black, new RectangleF(markX - 30, markY - 5, 20, 10));
             }
-            // Horizontal axis marks use the X mapping and are drawn above the top edge U with
+            // Horizontal axis marks use the X mapping and are drawn above the top edge gridTop with
             // labels X1, X2 and so on.
             for (int i = 0; i < _hStreets.Count; i++)
             {
-                HStreet tempH = (HStreet)_hStreets[i];
-                float x1 = U;
-                float y1 = (float)tempH.Position;
-                y1 = (float)Math.Round(ddd * y1) + tempX;
+                HStreet hStreet = (HStreet)_hStreets[i];
+                float markY = gridTop;
+                float markX = (float)hStreet.Position;
+                markX = (float)Math.Round(scale * markX) + tempX;
 
-                g.DrawLine(Pens.Black, y1, x1, y1, x1 - 5);
-                g.DrawLine(Pens.Black, y1, x1 - 5, y1 - 5, x1 - 5);
-                g.DrawLine(Pens.Black, y1, x1 - 5, y1 + 5, x1 - 5);
-                g.DrawLine(Pens.Black, y1 - 5, x1 - 10, y1 - 5, x1 - 5);
-                g.DrawLine(Pens.Black, y1 + 5, x1 - 10, y1 + 5, x1 - 5);
-                g.DrawLine(Pens.Black, y1 - 5, x1 - 10, y1, x1 - 5);
-                g.DrawLine(Pens.Black, y1 + 5, x1 - 10, y1, x1 - 5);
-                g.DrawString("X" + (i + 1).ToString(), new Font("Arial", 6), Brushes.Black, new RectangleF(y1 - 10, x1 - 25, 20, 10));
+                g.DrawLine(Pens.Black, markX, markY, markX, markY - 5);
+                g.DrawLine(Pens.Black, markX, markY - 5, markX - 5, markY - 5);
+                g.DrawLine(Pens.Black, markX, markY - 5, markX + 5, markY - 5);
+                g.DrawLine(Pens.Black, markX - 5, markY - 10, markX - 5, markY - 5);
+                g.DrawLine(Pens.Black, markX + 5, markY - 10, markX + 5, markY - 5);
+                g.DrawLine(Pens.Black, markX - 5, markY - 10, markX, markY - 5);
+                g.DrawLine(Pens.Black, markX + 5, markY - 10, markX, markY - 5);
+                g.DrawString("X" + (i + 1).ToString(), new Font("Arial", 6), Brushes.Black, new RectangleF(markX - 10, markY - 25, 20, 10));
             }
 
 
@@ -722,71 +722,71 @@ namespace Ralviza
             // over earlier ones.
             if (story < this._stories)
             {
-                ArrayList tempa = this._entity[story];
-                ArrayList temp;
-                temp = (ArrayList)tempa[1];
-                for (int i = 0; i < temp.Count; i++)
+                ArrayList storyEntities = this._entity[story];
+                ArrayList layer;
+                layer = (ArrayList)storyEntities[1];
+                for (int i = 0; i < layer.Count; i++)
                 {
-                    Glyph glp1 = (Glyph)temp[i];
-                    glp1.draw2(g, ddd, tempX, tempY);
+                    Glyph glyph = (Glyph)layer[i];
+                    glyph.draw2(g, scale, tempX, tempY);
                 }
-                temp = (ArrayList)tempa[0];
-                for (int i = 0; i < temp.Count; i++)
+                layer = (ArrayList)storyEntities[0];
+                for (int i = 0; i < layer.Count; i++)
                 {
-                    Glyph glp1 = (Glyph)temp[i];
-                    glp1.draw2(g, ddd, tempX, tempY);
+                    Glyph glyph = (Glyph)layer[i];
+                    glyph.draw2(g, scale, tempX, tempY);
                 }
 
                 for (int i = 2; i < 9; i++)
                 {
-                    temp = (ArrayList)tempa[i];
-                    for (int j = 0; j < temp.Count; j++)
+                    layer = (ArrayList)storyEntities[i];
+                    for (int j = 0; j < layer.Count; j++)
                     {
-                        Glyph glp1 = (Glyph)temp[j];
-                        glp1.draw2(g, ddd, tempX, tempY);
+                        Glyph glyph = (Glyph)layer[j];
+                        glyph.draw2(g, scale, tempX, tempY);
                     }
                 }
             }
 
-            float myUV;
+            float zoneLine;
             Pen myPen = new Pen(Brushes.Black, 1);
             myPen.DashStyle = DashStyle.DashDot;
-            PointF[] zzzzzzzz = new PointF[3];
+            PointF[] arrowHead = new PointF[3];
 
             // The zone lines are drawn with markers and labels: a for north, b for south, ロ for
             // east and イ for west. story must be a valid index into the zone arrays even when no
             // entities are drawn.
-            myUV = (float)(-ddd * this._north[story]) + tempY;
-            g.DrawLine(myPen, R, myUV, L, myUV);
-            zzzzzzzz[0] = new PointF(R, myUV);
-            zzzzzzzz[1] = new PointF(R, myUV - 10);
-            zzzzzzzz[2] = new PointF(R + 5, myUV);
-            g.FillPolygon(Brushes.Black, zzzzzzzz);
-            g.DrawString("a", new Font("Arial", 9), Brushes.Black, new PointF(R + 10, myUV - 30));
+            zoneLine = (float)(-scale * this._north[story]) + tempY;
+            g.DrawLine(myPen, gridRight, zoneLine, gridLeft, zoneLine);
+            arrowHead[0] = new PointF(gridRight, zoneLine);
+            arrowHead[1] = new PointF(gridRight, zoneLine - 10);
+            arrowHead[2] = new PointF(gridRight + 5, zoneLine);
+            g.FillPolygon(Brushes.Black, arrowHead);
+            g.DrawString("a", new Font("Arial", 9), Brushes.Black, new PointF(gridRight + 10, zoneLine - 30));
 
-            myUV = (float)(-ddd * this._south[story]) + tempY;
-            g.DrawLine(myPen, R, myUV, L, myUV);
-            zzzzzzzz[0] = new PointF(R, myUV);
-            zzzzzzzz[1] = new PointF(R, myUV + 10);
-            zzzzzzzz[2] = new PointF(R + 5, myUV);
-            g.FillPolygon(Brushes.Black, zzzzzzzz);
-            g.DrawString("b", new Font("Arial", 9), Brushes.Black, new PointF(R + 10, myUV + 18));
+            zoneLine = (float)(-scale * this._south[story]) + tempY;
+            g.DrawLine(myPen, gridRight, zoneLine, gridLeft, zoneLine);
+            arrowHead[0] = new PointF(gridRight, zoneLine);
+            arrowHead[1] = new PointF(gridRight, zoneLine + 10);
+            arrowHead[2] = new PointF(gridRight + 5, zoneLine);
+            g.FillPolygon(Brushes.Black, arrowHead);
+            g.DrawString("b", new Font("Arial", 9), Brushes.Black, new PointF(gridRight + 10, zoneLine + 18));
 
-            myUV = (float)(ddd * this._east[story]) + tempX;
-            g.DrawLine(myPen, myUV, D, myUV, U);
-            zzzzzzzz[0] = new PointF(myUV, D);
-            zzzzzzzz[1] = new PointF(myUV + 10, D);
-            zzzzzzzz[2] = new PointF(myUV, D - 5);
-            g.FillPolygon(Brushes.Black, zzzzzzzz);
-            g.DrawString("ロ", new Font("Arial", 9), Brushes.Black, new PointF(myUV + 15, D - 30));
+            zoneLine = (float)(scale * this._east[story]) + tempX;
+            g.DrawLine(myPen, zoneLine, gridBottom, zoneLine, gridTop);
+            arrowHead[0] = new PointF(zoneLine, gridBottom);
+            arrowHead[1] = new PointF(zoneLine + 10, gridBottom);
+            arrowHead[2] = new PointF(zoneLine, gridBottom - 5);
+            g.FillPolygon(Brushes.Black, arrowHead);
+            g.DrawString("ロ", new Font("Arial", 9), Brushes.Black, new PointF(zoneLine + 15, gridBottom - 30));
 
-            myUV = (float)(ddd * this._west[story]) + tempX;
-            g.DrawLine(myPen, myUV, D, myUV, U);
-            zzzzzzzz[0] = new PointF(myUV, D);
-            zzzzzzzz[1] = new PointF(myUV - 10, D);
-            zzzzzzzz[2] = new PointF(myUV, D - 5);
-            g.FillPolygon(Brushes.Black, zzzzzzzz);
-            g.DrawString("イ", new Font("Arial", 9), Brushes.Black, new PointF(myUV - 25, D - 30));
+            zoneLine = (float)(scale * this._west[story]) + tempX;
+            g.DrawLine(myPen, zoneLine, gridBottom, zoneLine, gridTop);
+            arrowHead[0] = new PointF(zoneLine, gridBottom);
+            arrowHead[1] = new PointF(zoneLine - 10, gridBottom);
+            arrowHead[2] = new PointF(zoneLine, gridBottom - 5);
+            g.FillPolygon(Brushes.Black, arrowHead);
+            g.DrawString("イ", new Font("Arial", 9), Brushes.Black, new PointF(zoneLine - 25, gridBottom - 30));
         }
 
 
