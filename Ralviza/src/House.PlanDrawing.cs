@@ -134,7 +134,7 @@ namespace Ralviza
 					Brushes.Black,new RectangleF(xx-10,yb-25,20,10));
 			}
 
-			float yy;
+			float zoneY;
 			Pen p2=new Pen(Brushes.Black,1);
 			p2.DashStyle = DashStyle.DashDot;
 
@@ -142,42 +142,41 @@ namespace Ralviza
 
 			// _north, _south, _east and _west are indexed by story without the story < _stories
 			// guard used elsewhere, so story must be a valid index here.
-			yy=(float)(-d*_north[story])+oyy;
-			g.DrawLine(p2,xleft,yy,xright,yy);
-			pt[0]= new PointF(xleft,yy);
-			pt[1]= new PointF(xleft,yy-10);
-			pt[2]= new PointF(xleft+5,yy);
+			zoneY=(float)(-d*_north[story])+oyy;
+			g.DrawLine(p2,xleft,zoneY,xright,zoneY);
+			pt[0]= new PointF(xleft,zoneY);
+			pt[1]= new PointF(xleft,zoneY-10);
+			pt[2]= new PointF(xleft+5,zoneY);
 			g.FillPolygon(Brushes.Black,pt);
 			g.DrawString("a",new Font("Arial",9),
-				Brushes.Black,new PointF(xleft+10,yy-30));
+				Brushes.Black,new PointF(xleft+10,zoneY-30));
 
-			yy=(float)(-d*_south[story])+oyy;
-			g.DrawLine(p2,xleft,yy,xright,yy);
-			pt[0]= new PointF(xleft,yy);
-			pt[1]= new PointF(xleft,yy+10);
-			pt[2]= new PointF(xleft+5,yy);
+			zoneY=(float)(-d*_south[story])+oyy;
+			g.DrawLine(p2,xleft,zoneY,xright,zoneY);
+			pt[0]= new PointF(xleft,zoneY);
+			pt[1]= new PointF(xleft,zoneY+10);
+			pt[2]= new PointF(xleft+5,zoneY);
 			g.FillPolygon(Brushes.Black,pt);
 			g.DrawString("b",new Font("Arial",9),
-				Brushes.Black,new PointF(xleft+10,yy+18));
+				Brushes.Black,new PointF(xleft+10,zoneY+18));
 
-			// yy is reused here as an x pixel coordinate for the vertical east and west lines.
-			yy=(float)(d*_east[story])+oxx;
-			g.DrawLine(p2,yy,ybottom,yy,ytop);
-			pt[0]= new PointF(yy,ybottom);
-			pt[1]= new PointF(yy+10,ybottom);
-			pt[2]= new PointF(yy,ybottom-5);
+			float zoneX=(float)(d*_east[story])+oxx;
+			g.DrawLine(p2,zoneX,ybottom,zoneX,ytop);
+			pt[0]= new PointF(zoneX,ybottom);
+			pt[1]= new PointF(zoneX+10,ybottom);
+			pt[2]= new PointF(zoneX,ybottom-5);
 			g.FillPolygon(Brushes.Black,pt);
 			g.DrawString("ロ",new Font("Arial",9),
-				Brushes.Black,new PointF(yy+15,ybottom-30));
+				Brushes.Black,new PointF(zoneX+15,ybottom-30));
 
-			yy=(float)(d*_west[story])+oxx;
-			g.DrawLine(p2,yy,ybottom,yy,ytop);
-			pt[0]= new PointF(yy,ybottom);
-			pt[1]= new PointF(yy-10,ybottom);
-			pt[2]= new PointF(yy,ybottom-5);
+			zoneX=(float)(d*_west[story])+oxx;
+			g.DrawLine(p2,zoneX,ybottom,zoneX,ytop);
+			pt[0]= new PointF(zoneX,ybottom);
+			pt[1]= new PointF(zoneX-10,ybottom);
+			pt[2]= new PointF(zoneX,ybottom-5);
 			g.FillPolygon(Brushes.Black,pt);
 			g.DrawString("イ",new Font("Arial",9),
-				Brushes.Black,new PointF(yy-25,ybottom-30));
+				Brushes.Black,new PointF(zoneX-25,ybottom-30));
 			if(story < _stories){
 				ArrayList accessories=_accessories[story];
 				for(int i=0;i<accessories.Count;i++){
@@ -598,12 +597,12 @@ namespace Ralviza
 		/// </summary>
 		public void draw(Graphics g,float scale,int ox,int oy,int story){
 			if(story < _stories){
-				ArrayList famille = _entity[story];
+				ArrayList storyEntities = _entity[story];
 				for(int i=0;i<9;i++){
-					ArrayList species = (ArrayList)famille[i];
-					for(int j=0;j<species.Count;j++){
-						Cad.Glyph ent  = (Cad.Glyph)species[j];
-						ent.draw2(g,scale,ox,oy);
+					ArrayList layer = (ArrayList)storyEntities[i];
+					for(int j=0;j<layer.Count;j++){
+						Cad.Glyph glyph  = (Cad.Glyph)layer[j];
+						glyph.draw2(g,scale,ox,oy);
 					}
 				}
 			}
@@ -655,10 +654,10 @@ namespace Ralviza
 				}
 				double xCenter = (left+right)/2;
 				double yCenter = (top+bottom)/2;
-				int xCenter2 = (int)(xCenter/_module);
-				int yCenter2 = (int)(yCenter/_module);
-				xCenter = xCenter2*_module;
-				yCenter = yCenter2*_module;
+				int xModules = (int)(xCenter/_module);
+				int yModules = (int)(yCenter/_module);
+				xCenter = xModules*_module;
+				yCenter = yModules*_module;
 				return new Geometry.Point2D(xCenter,yCenter);
 			}
 		}
@@ -780,15 +779,15 @@ namespace Ralviza
 				//1階耐力要素から算出される，「建物が倒壊する」指標値
 				double tJudgeValue=Pd[sIndex].x/Qr_gen[sIndex];
 				for(int i=sIndex;i<_stories;i++){
-					double tmpValue=Pd[i].x/Qr_gen[i];
-					double tmpValue1=Pd[i].y/Qr_gen[i];
+					double xRatio=Pd[i].x/Qr_gen[i];
+					double yRatio=Pd[i].y/Qr_gen[i];
 					//階ごとに算出される，「建物が倒壊する」指標値の最小値
 					//全体として，「建物が倒壊する」指標値がもっとも小さいときの値
-					if(tJudgeValue > tmpValue){
-						tJudgeValue = tmpValue;
+					if(tJudgeValue > xRatio){
+						tJudgeValue = xRatio;
 					}
-					if(tJudgeValue > tmpValue1){
-						tJudgeValue = tmpValue1;
+					if(tJudgeValue > yRatio){
+						tJudgeValue = yRatio;
 					}
 				}
 				return tJudgeValue;
