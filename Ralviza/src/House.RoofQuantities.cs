@@ -305,8 +305,8 @@ namespace Ralviza
 							// The part of the balcony outside the lower outline is the part that
 							// does not rest on the storey below. It is summed only when the
 							// difference returns 0.
-							int flag = Polygon2D.difference((Polygon2D)(AccessoryGlyph)_balconies[i][j],(Polygon2D)(OutLineGlyph)_outlines[i-1][0],ref aDif);
-							if(flag == 0){
+							int lowerDiffResult = Polygon2D.difference((Polygon2D)(AccessoryGlyph)_balconies[i][j],(Polygon2D)(OutLineGlyph)_outlines[i-1][0],ref aDif);
+							if(lowerDiffResult == 0){
 								for(int k = 0; k < aDif.Count; k++){
 									tmpLower += new FloorGlyph((Polygon2D)aDif[k]).Area;
 								}
@@ -319,10 +319,10 @@ namespace Ralviza
 						}
 						aDif = new ArrayList();
 						if(_outlines[i].Count >0){	
-							int j3 = Polygon2D.difference((Polygon2D)(AccessoryGlyph)_balconies[i][j],(Polygon2D)(OutLineGlyph)_outlines[i][0],ref aDif);							
+							int currentDiffResult = Polygon2D.difference((Polygon2D)(AccessoryGlyph)_balconies[i][j],(Polygon2D)(OutLineGlyph)_outlines[i][0],ref aDif);							
 							// A result of 1 from the difference against the current outline adds
 							// the whole balcony area to the inside-current-outline total.
-							if(j3 == 1){
+							if(currentDiffResult == 1){
 								tmpCurInOut += ((AccessoryGlyph)_balconies[i][j]).Area/1e+6;
 							}
 							else if(aDif.Count == 1){
@@ -378,7 +378,7 @@ namespace Ralviza
 					if(this._floors[i].Count >= 2){
 						FloorGlyph curFloor = (FloorGlyph)this._floors[i][this._floors[i].Count - 1];
 						if(curFloor.Spec.Number == 0){
-							bool flg = false;
+							bool clipped = false;
 							// 要素数が2個以上の場合について判断する．
 							for(int j = 0;j < this._floors[i].Count - 1;j++){
 								FloorGlyph comFloor = (FloorGlyph)this._floors[i][j];
@@ -392,41 +392,41 @@ namespace Ralviza
 										comFloor.innerFloors = new ArrayList();
 									}
 									comFloor.innerFloors.Add(curFloor);
-									flg = true;
+									clipped = true;
 								}
 								else if(difList.Count == 1){
 									// 1個の切り取り面と一致した場合
 									FloorGlyph difFloor = (FloorGlyph)difList[0];
 									if(curFloor.Area != difFloor.Area){
-										ArrayList difList2 = new ArrayList();
-										FloorGlyph.difference(comFloor,curFloor,ref difList2);
+										ArrayList remainder = new ArrayList();
+										FloorGlyph.difference(comFloor,curFloor,ref remainder);
 										// 高齢対応福祉の処理によりbug防止
 										FloorGlyph tmpNewFloor = new FloorGlyph(comFloor);
-										tmpNewFloor.copyPoint((FloorGlyph)difList2[0]);
+										tmpNewFloor.copyPoint((FloorGlyph)remainder[0]);
 										this._floors[i].RemoveAt(j);
 										this._floors[i].Insert(j,tmpNewFloor);
-										flg = true;
+										clipped = true;
 									}
 								}
 								else if(difList.Count >= 2){
 									// 2個以上の切り取り面と一致した場合
-									ArrayList difList2 = new ArrayList();
-									FloorGlyph.difference(comFloor,curFloor,ref difList2);	// 基本図形を分割する場合である
-									if(difList2.Count > 0){
+									ArrayList remainder = new ArrayList();
+									FloorGlyph.difference(comFloor,curFloor,ref remainder);	// 基本図形を分割する場合である
+									if(remainder.Count > 0){
 										FloorGlyph[] tmpNewFloor = new FloorGlyph[difList.Count];
 										for(int k = 0;k < difList.Count;k++){
 											tmpNewFloor[k] = new FloorGlyph(comFloor);
-											tmpNewFloor[k].copyPoint((FloorGlyph)difList2[k]);
+											tmpNewFloor[k].copyPoint((FloorGlyph)remainder[k]);
 										}
 
 										this._floors[i].RemoveAt(j);
 
 										for(int k = 0;k < difList.Count;k++){
 											// Each piece is inserted at index j, so the pieces end
-											// up in reverse order of difList2.
+											// up in reverse order of remainder.
 											this._floors[i].Insert(j,tmpNewFloor[k]);
 										}
-										flg = true;
+										clipped = true;
 									}
 									else{
 										this._floors[i].Remove(comFloor);
@@ -435,7 +435,7 @@ namespace Ralviza
 							}
 							// The new floor is dropped from the list only if it was absorbed or
 							// used for clipping. Otherwise it stays as a separate floor.
-							if(flg)
+							if(clipped)
 								this._floors[i].RemoveAt(this._floors[i].Count - 1);
 						}
 					}
