@@ -623,40 +623,40 @@ namespace Ralviza
 				// vertices are required.
 				for( int j = 0 ; j < outGlyph.VertexCount ; j++ )
 				{
-					bool flag1 = true;
-					bool flag2 = true;
-					int r1;
+					bool nextEdgeOneSided = true;
+					bool prevEdgeOneSided = true;
+					int referenceSide;
 					if ( j == 0 )
 					{
 						// Vertex 0 uses the last vertex as its previous neighbour. The reference
 						// side is taken from a neighbour that is not on the tested line.
-						r1 = Geometry.Bisector.WhichSide( outGlyph.Vertex[2] , outGlyph.Vertex[0] , outGlyph.Vertex[1] );
+						referenceSide = Geometry.Bisector.WhichSide( outGlyph.Vertex[2] , outGlyph.Vertex[0] , outGlyph.Vertex[1] );
 						int k = 1;
 						for(k = 1 ; k < outGlyph.VertexCount ; k++ )
 						{
-							if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[0] , outGlyph.Vertex[1] ) != r1 &&
+							if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[0] , outGlyph.Vertex[1] ) != referenceSide &&
 							   Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[0] , outGlyph.Vertex[1] ) != 0 )
 							{
-								flag1 = false;
+								nextEdgeOneSided = false;
 								break;
 							}
 						}
 						
-						if ( !flag1 )
+						if ( !nextEdgeOneSided )
 						{
-							r1 = Geometry.Bisector.WhichSide( outGlyph.Vertex[1] , outGlyph.Vertex[0] , outGlyph.Vertex[outGlyph.VertexCount-1] );
+							referenceSide = Geometry.Bisector.WhichSide( outGlyph.Vertex[1] , outGlyph.Vertex[0] , outGlyph.Vertex[outGlyph.VertexCount-1] );
 							for( k = 0 ; k < outGlyph.VertexCount ; k++ )
 							{
-								if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[0] , outGlyph.Vertex[outGlyph.VertexCount-1] ) != r1 &&
+								if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[0] , outGlyph.Vertex[outGlyph.VertexCount-1] ) != referenceSide &&
 								   Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[0] , outGlyph.Vertex[outGlyph.VertexCount-1] ) != 0 )
 								{
-									flag2 = false;
+									prevEdgeOneSided = false;
 									break;
 								}
 							}
 						}
 						
-						if ( flag1 || flag2 )
+						if ( nextEdgeOneSided || prevEdgeOneSided )
 						{
 							outSideVertex.Add(j);
 						}
@@ -668,33 +668,33 @@ namespace Ralviza
 					else if ( j == outGlyph.VertexCount - 1 )
 					{
 						// The last vertex wraps to vertex 0 as its next neighbour.
-						r1 = Geometry.Bisector.WhichSide( outGlyph.Vertex[1] , outGlyph.Vertex[j] , outGlyph.Vertex[0] );
+						referenceSide = Geometry.Bisector.WhichSide( outGlyph.Vertex[1] , outGlyph.Vertex[j] , outGlyph.Vertex[0] );
 						int k = 0;
 						for(k = 0 ; k < outGlyph.VertexCount ; k++ )
 						{
-							if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[0] ) != r1 &&
+							if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[0] ) != referenceSide &&
 							   Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[0] ) != 0 )
 							{
-								flag1 = false;
+								nextEdgeOneSided = false;
 								break;
 							}
 						}
 						
-						if ( !flag1 )
+						if ( !nextEdgeOneSided )
 						{
-							r1 = Geometry.Bisector.WhichSide( outGlyph.Vertex[0] , outGlyph.Vertex[j] , outGlyph.Vertex[j-1] );
+							referenceSide = Geometry.Bisector.WhichSide( outGlyph.Vertex[0] , outGlyph.Vertex[j] , outGlyph.Vertex[j-1] );
 							for( k = 0 ; k < outGlyph.VertexCount ; k++ )
 							{
-								if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[j-1] ) != r1 &&
+								if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[j-1] ) != referenceSide &&
 								   Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[j-1] ) != 0 )
 								{
-									flag2 = false;
+									prevEdgeOneSided = false;
 									break;
 								}
 							}
 						}
 						
-						if ( flag1 || flag2 )
+						if ( nextEdgeOneSided || prevEdgeOneSided )
 						{
 							outSideVertex.Add(j);
 						}
@@ -707,33 +707,33 @@ namespace Ralviza
 					{
 						// Each vertex goes into exactly one of the two lists, keeping its index in
 						// the outline.
-						r1 = Geometry.Bisector.WhichSide( outGlyph.Vertex[j-1] , outGlyph.Vertex[j] , outGlyph.Vertex[j+1] );
+						referenceSide = Geometry.Bisector.WhichSide( outGlyph.Vertex[j-1] , outGlyph.Vertex[j] , outGlyph.Vertex[j+1] );
 						int k = 0;
 						for(k = 0 ; k < outGlyph.VertexCount ; k++ )
 						{
-							if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[j+1] ) != r1 &&
+							if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[j+1] ) != referenceSide &&
 							   Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[j+1] ) != 0 )
 							{
-								flag1 = false;
+								nextEdgeOneSided = false;
 								break;
 							}
 						}
 						
-						if ( !flag1 )
+						if ( !nextEdgeOneSided )
 						{
-							r1 = Geometry.Bisector.WhichSide( outGlyph.Vertex[j+1] , outGlyph.Vertex[j] , outGlyph.Vertex[j-1] );
+							referenceSide = Geometry.Bisector.WhichSide( outGlyph.Vertex[j+1] , outGlyph.Vertex[j] , outGlyph.Vertex[j-1] );
 							for( k = 0 ; k < outGlyph.VertexCount ; k++ )
 							{
-								if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[j-1] ) != r1 &&
+								if( Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[j-1] ) != referenceSide &&
 								   Geometry.Bisector.WhichSide( outGlyph.Vertex[k] , outGlyph.Vertex[j] , outGlyph.Vertex[j-1] ) != 0 )
 								{
-									flag2 = false;
+									prevEdgeOneSided = false;
 									break;
 								}
 							}
 						}
 						
-						if ( flag1 || flag2 )
+						if ( nextEdgeOneSided || prevEdgeOneSided )
 						{
 							outSideVertex.Add(j);
 						}
@@ -756,7 +756,7 @@ namespace Ralviza
 		{
 			// The vertex is found by tolerant equality. If it is not in the list, the method
 			// returns false, meaning the vertex can take a slope.
-			bool flag = false;
+			bool isInside = false;
 
 			int idx = 0;
 			for( idx = 0 ; idx < lstVertex.Count ; idx ++ )
@@ -767,9 +767,9 @@ namespace Ralviza
 				}
 			}
 			
-			int r1 = -1;
-			bool flagA = true;
-			bool flagB = true;
+			int referenceSide = -1;
+			bool nextEdgeOneSided = true;
+			bool prevEdgeOneSided = true;
 			if( idx < lstVertex.Count )
 			{
 				if( idx == 0 )
@@ -777,118 +777,118 @@ namespace Ralviza
 					// This uses the same two-edge side test as vertexSpec, with the result
 					// inverted: true only when neither adjacent edge line has all vertices on one
 					// side. It needs at least three vertices.
-					r1 = Geometry.Bisector.WhichSide( lstVertex[2] , lstVertex[0] , lstVertex[1] );
+					referenceSide = Geometry.Bisector.WhichSide( lstVertex[2] , lstVertex[0] , lstVertex[1] );
 					int j = 1;
 					for( j = 1 ; j < lstVertex.Count ; j++ )
 					{
-						if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[0] , lstVertex[1] ) != r1 &&
+						if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[0] , lstVertex[1] ) != referenceSide &&
 						   Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[0] , lstVertex[1] ) != 0 )
 						{
-							flagA = false;
+							nextEdgeOneSided = false;
 							break;
 						}
 					}
 					
-					if( !flagA )
+					if( !nextEdgeOneSided )
 					{
-						r1 = Geometry.Bisector.WhichSide( lstVertex[1] , lstVertex[0] , lstVertex[lstVertex.Count-1] );
+						referenceSide = Geometry.Bisector.WhichSide( lstVertex[1] , lstVertex[0] , lstVertex[lstVertex.Count-1] );
 						for( j = 0 ; j < lstVertex.Count ; j++ )
 						{
-							if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[0] , lstVertex[lstVertex.Count-1] ) != r1 &&
+							if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[0] , lstVertex[lstVertex.Count-1] ) != referenceSide &&
 							   Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[0] , lstVertex[lstVertex.Count-1] ) != 0 )
 							{
-								flagB = false;
+								prevEdgeOneSided = false;
 								break;
 							}
 						}
 					}
 					
-					if ( flagA || flagB )
+					if ( nextEdgeOneSided || prevEdgeOneSided )
 					{
-						flag = false;
+						isInside = false;
 					}
 					else
 					{
-						flag = true;
+						isInside = true;
 					}
 				}
 				else if( idx == lstVertex.Count-1 )
 				{
-					r1 = Geometry.Bisector.WhichSide( lstVertex[1] , lstVertex[idx] , lstVertex[0] );
+					referenceSide = Geometry.Bisector.WhichSide( lstVertex[1] , lstVertex[idx] , lstVertex[0] );
 					int j = 0;
 					for( j = 0 ; j < lstVertex.Count ; j++ )
 					{
-						if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[0] ) != r1 &&
+						if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[0] ) != referenceSide &&
 						   Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[0] ) != 0 )
 						{
-							flagA = false;
+							nextEdgeOneSided = false;
 							break;
 						}
 					}
 					
-					if( !flagA )
+					if( !nextEdgeOneSided )
 					{
-						r1 = Geometry.Bisector.WhichSide( lstVertex[0] , lstVertex[idx] , lstVertex[idx-1] );
+						referenceSide = Geometry.Bisector.WhichSide( lstVertex[0] , lstVertex[idx] , lstVertex[idx-1] );
 						for( j = 0 ; j < lstVertex.Count ; j++ )
 						{
-							if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[idx-1] ) != r1 &&
+							if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[idx-1] ) != referenceSide &&
 							   Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[idx-1] ) != 0 )
 							{
-								flagB = false;
+								prevEdgeOneSided = false;
 								break;
 							}
 						}
 					}
 					
-					if ( flagA || flagB )
+					if ( nextEdgeOneSided || prevEdgeOneSided )
 					{
-						flag = false;
+						isInside = false;
 					}
 					else
 					{
-						flag = true;
+						isInside = true;
 					}
 				}
 				else
 				{
-					r1 = Geometry.Bisector.WhichSide( lstVertex[idx-1] , lstVertex[idx] , lstVertex[idx+1] );
+					referenceSide = Geometry.Bisector.WhichSide( lstVertex[idx-1] , lstVertex[idx] , lstVertex[idx+1] );
 					int j = 0;
 					for( j = 0 ; j < lstVertex.Count ; j++ )
 					{
-						if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[idx+1] ) != r1 &&
+						if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[idx+1] ) != referenceSide &&
 						   Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[idx+1] ) != 0 )
 						{
-							flagA = false;
+							nextEdgeOneSided = false;
 							break;
 						}
 					}
 					
-					if( !flagA )
+					if( !nextEdgeOneSided )
 					{
-						r1 = Geometry.Bisector.WhichSide( lstVertex[idx+1] , lstVertex[idx] , lstVertex[idx-1] );
+						referenceSide = Geometry.Bisector.WhichSide( lstVertex[idx+1] , lstVertex[idx] , lstVertex[idx-1] );
 						for( j = 0 ; j < lstVertex.Count ; j++ )
 						{
-							if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[idx-1] ) != r1 &&
+							if( Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[idx-1] ) != referenceSide &&
 							   Geometry.Bisector.WhichSide( lstVertex[j] , lstVertex[idx] , lstVertex[idx-1] ) != 0 )
 							{
-								flagB = false;
+								prevEdgeOneSided = false;
 								break;
 							}
 						}
 					}
 					
-					if ( flagA || flagB )
+					if ( nextEdgeOneSided || prevEdgeOneSided )
 					{
-						flag = false;
+						isInside = false;
 					}
 					else
 					{
-						flag = true;
+						isInside = true;
 					}
 				}
 			}
 			
-			return flag;
+			return isInside;
 		}
 		
 		/// <summary>
