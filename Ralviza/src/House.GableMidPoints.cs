@@ -35,7 +35,7 @@ namespace Ralviza
             List<Point2D> vertexPoints = new List<Point2D>(((OutLineGlyph)_outlines[_currentStory][0]).Vertex);
 
             //検査1（地覆だけで構成されているか）
-            bool testResult1 = false;
+            bool hasVerticalEdge = false;
             // This checks edges between neighbouring vertices for one that is vertical. If none is
             // found, no walls are built and the empty list is returned.
             for (int i = 0; i < vertexPoints.Count - 1; i++)
@@ -53,12 +53,12 @@ namespace Ralviza
                 // direction.
                 if (_templine.slopeType() == Line2D.SlopeType.Vertical)
                 {
-                    testResult1 = true;
+                    hasVerticalEdge = true;
                     break;
                 }
             }
             //検査1終了----------------
-            if (testResult1)
+            if (hasVerticalEdge)
             {
                 // When direction is true, vertices are ordered along x and walls are vertical
                 // lines. The else branch is the same process with x and y swapped.
