@@ -80,10 +80,10 @@ namespace Ralviza
                     double theta = Bisector.Angles(Line1.StartPoint, Line2.StartPoint, Line2.EndPoint);
                     Point2D sankaku = Bisector.Normal2D(Line2.StartPoint, Line2.EndPoint, theta / 2);
 
-                    BisectorLine2D tmp2d = new BisectorLine2D(Line2.StartPoint, sankaku);
-                    tmp2d.Line1 = Line1;
-                    tmp2d.Line2 = Line2;
-                    nibuntenlist.Add(tmp2d);
+                    BisectorLine2D bisector = new BisectorLine2D(Line2.StartPoint, sankaku);
+                    bisector.Line1 = Line1;
+                    bisector.Line2 = Line2;
+                    nibuntenlist.Add(bisector);
                 }
                 else
                 {
@@ -93,10 +93,10 @@ namespace Ralviza
                     double theta = Bisector.Angles(Line1.StartPoint, Line2.StartPoint, Line2.EndPoint) + Math.PI;
                     Point2D sankaku = Bisector.Normal2D(Line2.StartPoint, Line2.EndPoint, theta / 2);
 
-                    BisectorLine2D tmp2d = new BisectorLine2D(Line2.StartPoint, sankaku);
-                    tmp2d.Line1 = Line1;
-                    tmp2d.Line2 = Line2;
-                    nibuntenlist.Add(tmp2d);
+                    BisectorLine2D bisector = new BisectorLine2D(Line2.StartPoint, sankaku);
+                    bisector.Line1 = Line1;
+                    bisector.Line2 = Line2;
+                    nibuntenlist.Add(bisector);
                 }
             }
             
@@ -107,20 +107,20 @@ namespace Ralviza
             // skip points already on such an apex.
             for (int i = 0; i < nibuntenlist.Count; i++)
             {
-                BisectorIntersectPoint2D tenTmp;
+                BisectorIntersectPoint2D apex;
                 if (i == nibuntenlist.Count - 1)
                 {
-                    tenTmp = new BisectorIntersectPoint2D(nibuntenlist[i].Intersect(nibuntenlist[0]));
-                    tenTmp.BisectLine1 = nibuntenlist[i];
-                    tenTmp.BisectLine2 = nibuntenlist[0];
+                    apex = new BisectorIntersectPoint2D(nibuntenlist[i].Intersect(nibuntenlist[0]));
+                    apex.BisectLine1 = nibuntenlist[i];
+                    apex.BisectLine2 = nibuntenlist[0];
                 }
                 else
                 {
-                    tenTmp = new BisectorIntersectPoint2D(nibuntenlist[i].Intersect(nibuntenlist[i + 1]));
-                    tenTmp.BisectLine1 = nibuntenlist[i];
-                    tenTmp.BisectLine2 = nibuntenlist[i + 1];
+                    apex = new BisectorIntersectPoint2D(nibuntenlist[i].Intersect(nibuntenlist[i + 1]));
+                    apex.BisectLine1 = nibuntenlist[i];
+                    apex.BisectLine2 = nibuntenlist[i + 1];
                 }
-                kousatenlist.Add(tenTmp);
+                kousatenlist.Add(apex);
             }
             
             // inSideVertex for this storey is read as a list of bisector indexes. It is cast
@@ -164,22 +164,22 @@ namespace Ralviza
             for (int i = 0; i < nibuntenlist.Count; i++)
             {
 
-                BisectorIntersectPoint2D tenTmp;
+                BisectorIntersectPoint2D apex;
                 BisectorLine2D oneLine;
                 BisectorLine2D twotLine;
                 if (i == nibuntenlist.Count - 1)
                 {
-                    tenTmp = new BisectorIntersectPoint2D(nibuntenlist[i].Intersect(nibuntenlist[0]));
-                    tenTmp.BisectLine1 = nibuntenlist[i];
-                    tenTmp.BisectLine2 = nibuntenlist[0];
+                    apex = new BisectorIntersectPoint2D(nibuntenlist[i].Intersect(nibuntenlist[0]));
+                    apex.BisectLine1 = nibuntenlist[i];
+                    apex.BisectLine2 = nibuntenlist[0];
                     oneLine = new BisectorLine2D(nibuntenlist[i]);
                     twotLine = new BisectorLine2D(nibuntenlist[0]);
                 }
                 else
                 {
-                    tenTmp = new BisectorIntersectPoint2D(nibuntenlist[i].Intersect(nibuntenlist[i + 1]));
-                    tenTmp.BisectLine1 = nibuntenlist[i];
-                    tenTmp.BisectLine2 = nibuntenlist[i + 1];
+                    apex = new BisectorIntersectPoint2D(nibuntenlist[i].Intersect(nibuntenlist[i + 1]));
+                    apex.BisectLine1 = nibuntenlist[i];
+                    apex.BisectLine2 = nibuntenlist[i + 1];
                     oneLine = new BisectorLine2D(nibuntenlist[i]);
                     twotLine = new BisectorLine2D(nibuntenlist[i + 1]);
                 }
@@ -190,7 +190,7 @@ namespace Ralviza
                 {
                     // The apex counts only if it matches a sublist point, compared with the Equals
                     // overload that takes true.
-                    if (tenTmp.Equals(sublist[si], true))
+                    if (apex.Equals(sublist[si], true))
                     {
                         int t = 0;
                         for (; t < sublist.Count; t++)
@@ -199,8 +199,8 @@ namespace Ralviza
                             // bisector (rounded to whole units) and nearer its start than the
                             // apex, because the nearer point ends the face first.
                             if (t != si &&
-                                Math.Round(tenTmp.BisectLine1.DistanceFromPointNormal(sublist[t]), 0) == 0 &&
-                                Math.Round(Point2D.distance(tenTmp.BisectLine1.StartPoint, sublist[t]), 0) < Math.Round(Point2D.distance(tenTmp.BisectLine1.StartPoint, tenTmp), 0))
+                                Math.Round(apex.BisectLine1.DistanceFromPointNormal(sublist[t]), 0) == 0 &&
+                                Math.Round(Point2D.distance(apex.BisectLine1.StartPoint, sublist[t]), 0) < Math.Round(Point2D.distance(apex.BisectLine1.StartPoint, apex), 0))
                             {
                                 break;
                             }
@@ -212,18 +212,18 @@ namespace Ralviza
                             // Reference equality finds the outline segment the two bisectors
                             // share. Value equality could match a separate segment with the same
                             // coordinates.
-                            if ((ReferenceEquals(tenTmp.BisectLine1.Line1.StartPoint, tenTmp.BisectLine2.Line1.StartPoint) &&
-                                ReferenceEquals(tenTmp.BisectLine1.Line1.EndPoint, tenTmp.BisectLine2.Line1.EndPoint)) ||
-                                (ReferenceEquals(tenTmp.BisectLine1.Line1.StartPoint, tenTmp.BisectLine2.Line2.StartPoint) &&
-                                ReferenceEquals(tenTmp.BisectLine1.Line1.EndPoint, tenTmp.BisectLine2.Line2.EndPoint)))
+                            if ((ReferenceEquals(apex.BisectLine1.Line1.StartPoint, apex.BisectLine2.Line1.StartPoint) &&
+                                ReferenceEquals(apex.BisectLine1.Line1.EndPoint, apex.BisectLine2.Line1.EndPoint)) ||
+                                (ReferenceEquals(apex.BisectLine1.Line1.StartPoint, apex.BisectLine2.Line2.StartPoint) &&
+                                ReferenceEquals(apex.BisectLine1.Line1.EndPoint, apex.BisectLine2.Line2.EndPoint)))
                             {
-                                lastLine = new Point2D(tenTmp.BisectLine1.Line1.StartPoint);
-                                firstLine = new Point2D(tenTmp.BisectLine1.Line1.EndPoint);
+                                lastLine = new Point2D(apex.BisectLine1.Line1.StartPoint);
+                                firstLine = new Point2D(apex.BisectLine1.Line1.EndPoint);
                             }
                             else
                             {
-                                lastLine = new Point2D(tenTmp.BisectLine1.Line2.StartPoint);
-                                firstLine = new Point2D(tenTmp.BisectLine1.Line2.EndPoint);
+                                lastLine = new Point2D(apex.BisectLine1.Line2.StartPoint);
+                                firstLine = new Point2D(apex.BisectLine1.Line2.EndPoint);
                             }
                             // The triangle runs from the sublist apex to both ends of the shared
                             // edge. Its apex is also stored in kabe; later kabe[i] is read next to
@@ -286,9 +286,9 @@ namespace Ralviza
                             }
                         }
                     }
-                    bool check_first = false;
-                    bool check_last = false;
-                    int check1 = 0;
+                    bool hasFirstMatch = false;
+                    bool hasLastMatch = false;
+                    int firstMatchIndex = 0;
                     // Around a corner isInsideVertex accepts, the code looks for another such
                     // corner whose bisector passes through the same sublist point, with matching
                     // vertical or horizontal edges. If one is found, the face must reach round to
@@ -296,51 +296,51 @@ namespace Ralviza
                     if (isInsideVertex(oneLine.StartPoint, vlist))
                     {
 
-                        // check1 is declared outside the loop so it still holds the matching
-                        // bisector's index after the break.
-                        for (check1 = 0; check1 < nibuntenlist.Count; check1++)
+                        // firstMatchIndex is declared outside the loop so it still holds the
+                        // matching bisector's index after the break.
+                        for (firstMatchIndex = 0; firstMatchIndex < nibuntenlist.Count; firstMatchIndex++)
                         {
-                            if (check1 != i && isInsideVertex(nibuntenlist[check1].StartPoint, vlist) &&
-                                !nibuntenlist[check1].StartPoint.Equals(oneLine.StartPoint) &&
-                                Math.Round(nibuntenlist[check1].DistanceFromPointNormal(sublist[firstShitaP]), 0) == 0)
+                            if (firstMatchIndex != i && isInsideVertex(nibuntenlist[firstMatchIndex].StartPoint, vlist) &&
+                                !nibuntenlist[firstMatchIndex].StartPoint.Equals(oneLine.StartPoint) &&
+                                Math.Round(nibuntenlist[firstMatchIndex].DistanceFromPointNormal(sublist[firstShitaP]), 0) == 0)
                             {
                                 if (oneLine.Line2.StartPoint.X == oneLine.Line2.EndPoint.X &&
-                                    nibuntenlist[check1].Line1.EndPoint.X == nibuntenlist[check1].Line1.StartPoint.X)
+                                    nibuntenlist[firstMatchIndex].Line1.EndPoint.X == nibuntenlist[firstMatchIndex].Line1.StartPoint.X)
                                 {
-                                    check_first = true;
+                                    hasFirstMatch = true;
                                     break;
                                 }
                                 else if (oneLine.Line2.StartPoint.Y == oneLine.Line2.EndPoint.Y &&
-                                    nibuntenlist[check1].Line1.EndPoint.Y == nibuntenlist[check1].Line1.StartPoint.Y)
+                                    nibuntenlist[firstMatchIndex].Line1.EndPoint.Y == nibuntenlist[firstMatchIndex].Line1.StartPoint.Y)
                                 {
-                                    check_first = true;
+                                    hasFirstMatch = true;
                                     break;
                                 }
                             }
                         }
 
                     }
-                    int check2 = 0;
+                    int lastMatchIndex = 0;
                     // This mirrors the check above for the second bisector's corner, comparing its
                     // incoming edge with the other corner's outgoing edge.
                     if (isInsideVertex(twotLine.StartPoint, vlist))
                     {
-                        for (check2 = 0; check2 < nibuntenlist.Count; check2++)
+                        for (lastMatchIndex = 0; lastMatchIndex < nibuntenlist.Count; lastMatchIndex++)
                         {
-                            if (check2 != i && isInsideVertex(nibuntenlist[check2].StartPoint, vlist) &&
-                                !nibuntenlist[check2].StartPoint.Equals(twotLine.StartPoint) &&
-                                Math.Round(nibuntenlist[check2].DistanceFromPointNormal(sublist[lastShitaP]), 0) == 0)
+                            if (lastMatchIndex != i && isInsideVertex(nibuntenlist[lastMatchIndex].StartPoint, vlist) &&
+                                !nibuntenlist[lastMatchIndex].StartPoint.Equals(twotLine.StartPoint) &&
+                                Math.Round(nibuntenlist[lastMatchIndex].DistanceFromPointNormal(sublist[lastShitaP]), 0) == 0)
                             {
                                 if (twotLine.Line1.StartPoint.X == twotLine.Line1.EndPoint.X &&
-                                    nibuntenlist[check2].Line2.EndPoint.X == nibuntenlist[check2].Line2.StartPoint.X)
+                                    nibuntenlist[lastMatchIndex].Line2.EndPoint.X == nibuntenlist[lastMatchIndex].Line2.StartPoint.X)
                                 {
-                                    check_last = true;
+                                    hasLastMatch = true;
                                     break;
                                 }
                                 else if (twotLine.Line1.StartPoint.Y == twotLine.Line1.EndPoint.Y &&
-                                    nibuntenlist[check2].Line2.EndPoint.Y == nibuntenlist[check2].Line2.StartPoint.Y)
+                                    nibuntenlist[lastMatchIndex].Line2.EndPoint.Y == nibuntenlist[lastMatchIndex].Line2.StartPoint.Y)
                                 {
-                                    check_last = true;
+                                    hasLastMatch = true;
                                     break;
                                 }
                             }
@@ -348,15 +348,15 @@ namespace Ralviza
                     }
                     // The order of the points added below sets the polygon's vertex order; the
                     // index checks further on rely on that order.
-                    if (check_first == true)
+                    if (hasFirstMatch == true)
                     {
                         shitaPoint.Add(new Point2D(sublist[firstShitaP]));
-                        shitaPoint.Add(nibuntenlist[check1].StartPoint);
+                        shitaPoint.Add(nibuntenlist[firstMatchIndex].StartPoint);
                         BisectorLine2D sbl;
-                        // The bisector before check1 wraps to the last one when check1 is 0.
-                        if (check1 > 0)
+                        // The bisector before it wraps to the last one when firstMatchIndex is 0.
+                        if (firstMatchIndex > 0)
                         {
-                            sbl = new BisectorLine2D(nibuntenlist[check1 - 1]);
+                            sbl = new BisectorLine2D(nibuntenlist[firstMatchIndex - 1]);
                             shitaPoint.Add(sbl.StartPoint);
                         }
                         else
@@ -405,18 +405,18 @@ namespace Ralviza
                         shitaPoint.Add(twotLine.StartPoint);
                         shitaPoint.Add(oneLine.StartPoint);
                     }
-                    else if (check_last == true)
+                    else if (hasLastMatch == true)
                     {
                         shitaPoint.Add(new Point2D(sublist[firstShitaP]));
                         shitaPoint.Add(oneLine.StartPoint);
                         shitaPoint.Add(twotLine.StartPoint);
                         shitaPoint.Add(new Point2D(sublist[lastShitaP]));
-                        shitaPoint.Add(nibuntenlist[check2].StartPoint);
-                        // The bisector after check2 wraps to bisector 0 when check2 is the last
-                        // index.
-                        if (check2 < nibuntenlist.Count - 1)
+                        shitaPoint.Add(nibuntenlist[lastMatchIndex].StartPoint);
+                        // The bisector after lastMatchIndex wraps to bisector 0 when lastMatchIndex is
+                        // the last index.
+                        if (lastMatchIndex < nibuntenlist.Count - 1)
                         {
-                            BisectorLine2D sbl = new BisectorLine2D(nibuntenlist[check2 + 1]);
+                            BisectorLine2D sbl = new BisectorLine2D(nibuntenlist[lastMatchIndex + 1]);
                             shitaPoint.Add(sbl.StartPoint);
                         }
                         else
@@ -429,9 +429,9 @@ namespace Ralviza
                         for (int t = 0; t < sublist.Count; t++)
                         {
                             BisectorLine2D sbl;
-                            if (check2 < nibuntenlist.Count - 1)
+                            if (lastMatchIndex < nibuntenlist.Count - 1)
                             {
-                                sbl = new BisectorLine2D(nibuntenlist[check2 + 1]);
+                                sbl = new BisectorLine2D(nibuntenlist[lastMatchIndex + 1]);
                             }
                             else
                             {
@@ -831,9 +831,9 @@ namespace Ralviza
                 if (_outlines[_currentStory + 1].Count > 0)
                 {
                     ArrayList sa = new ArrayList();
-                    RoofGlyph rrr1 = shitaKonnai[i];
+                    RoofGlyph face = shitaKonnai[i];
 
-                    if (rrr1.ElementType == RoofGlyph.RoofElementType.Normal)
+                    if (face.ElementType == RoofGlyph.RoofElementType.Normal)
                     {
                         Polygon2D.difference(
                             shitaKonnai[i],
@@ -843,8 +843,8 @@ namespace Ralviza
                         for (int j = 0; j < sa.Count; j++)
                         {
                             RoofGlyph tmpr = new RoofGlyph((Polygon2D)sa[j]);
-                            tmpr.ElementType = rrr1.ElementType;
-                            tmpr.Slope = rrr1.Slope;
+                            tmpr.ElementType = face.ElementType;
+                            tmpr.Slope = face.Slope;
                             roofe.Add(tmpr);
                         }
                     }
@@ -852,7 +852,7 @@ namespace Ralviza
                     {
                         // Faces other than Normal are clipped using PrevVertex rather than Vertex.
                         Polygon2D.difference(
-                            new Polygon2D(rrr1.PrevVertex),
+                            new Polygon2D(face.PrevVertex),
                             (Polygon2D)_outlines[_currentStory + 1][0],
                             ref sa);
 
@@ -860,26 +860,26 @@ namespace Ralviza
                         {
                             RoofGlyph tmpr = new RoofGlyph((Polygon2D)sa[j]);
                             // On a flat roof, each clipped piece is pressed back onto its vertical
-                            // or horizontal edge line, taken from rrr1's vertices 1 and 2.
+                            // or horizontal edge line, taken from the face's vertices 1 and 2.
                             if (roofShape[_currentStory] == 3)
                             {
-                                if (rrr1.Vertex[1].X == rrr1.Vertex[2].X)
+                                if (face.Vertex[1].X == face.Vertex[2].X)
                                 {
                                     for (int l = 0; l < tmpr.VertexCount; l++)
                                     {
-                                        tmpr.Vertex[l].X = rrr1.Vertex[1].X;
+                                        tmpr.Vertex[l].X = face.Vertex[1].X;
                                     }
                                 }
-                                else if (rrr1.Vertex[1].Y == rrr1.Vertex[2].Y)
+                                else if (face.Vertex[1].Y == face.Vertex[2].Y)
                                 {
                                     for (int l = 0; l < tmpr.VertexCount; l++)
                                     {
-                                        tmpr.Vertex[l].Y = rrr1.Vertex[1].Y;
+                                        tmpr.Vertex[l].Y = face.Vertex[1].Y;
                                     }
                                 }
                             }
-                            tmpr.ElementType = rrr1.ElementType;
-                            tmpr.Slope = rrr1.Slope;
+                            tmpr.ElementType = face.ElementType;
+                            tmpr.Slope = face.Slope;
                             roofe.Add(tmpr);
                         }
                     }
@@ -888,9 +888,9 @@ namespace Ralviza
                 {
                     // With nothing above, the face itself is added, not a copy, and its slope is
                     // set again.
-                    RoofGlyph rrr1 = shitaKonnai[i];
-                    rrr1.Slope = (float)roofSlope[_currentStory];
-                    roofe.Add(rrr1);
+                    RoofGlyph face = shitaKonnai[i];
+                    face.Slope = (float)roofSlope[_currentStory];
+                    roofe.Add(face);
                 }
             }
             // Triangles are clipped the same way. Their type ends up Wall1 on a flat roof and
@@ -900,9 +900,9 @@ namespace Ralviza
                 if (_outlines[_currentStory + 1].Count > 0)
                 {
                     ArrayList sa = new ArrayList();
-                    RoofGlyph rrr1 = hutoisen[i];
+                    RoofGlyph face = hutoisen[i];
                     Polygon2D.difference(
-                        new Polygon2D(rrr1.PrevVertex),
+                        new Polygon2D(face.PrevVertex),
                         (Polygon2D)_outlines[_currentStory + 1][0],
                         ref sa);
 
@@ -911,18 +911,18 @@ namespace Ralviza
                         RoofGlyph tmpr = new RoofGlyph((Polygon2D)sa[j]);
                         if (roofShape[_currentStory] == 3)
                         {
-                            if (rrr1.Vertex[1].X == rrr1.Vertex[2].X)
+                            if (face.Vertex[1].X == face.Vertex[2].X)
                             {
                                 for (int l = 0; l < tmpr.VertexCount; l++)
                                 {
-                                    tmpr.Vertex[l].X = rrr1.Vertex[1].X;
+                                    tmpr.Vertex[l].X = face.Vertex[1].X;
                                 }
                             }
-                            else if (rrr1.Vertex[1].Y == rrr1.Vertex[2].Y)
+                            else if (face.Vertex[1].Y == face.Vertex[2].Y)
                             {
                                 for (int l = 0; l < tmpr.VertexCount; l++)
                                 {
-                                    tmpr.Vertex[l].Y = rrr1.Vertex[1].Y;
+                                    tmpr.Vertex[l].Y = face.Vertex[1].Y;
                                 }
                             }
                             tmpr.ElementType = RoofGlyph.RoofElementType.Wall1;
@@ -931,23 +931,23 @@ namespace Ralviza
                         {
                             tmpr.ElementType = RoofGlyph.RoofElementType.Normal;
                         }
-                        tmpr.Slope = rrr1.Slope;
+                        tmpr.Slope = face.Slope;
                         roofe.Add(tmpr);
                     }
                 }
                 else
                 {
-                    RoofGlyph rrr1 = hutoisen[i];
+                    RoofGlyph face = hutoisen[i];
                     if (roofShape[_currentStory] == 3)
                     {
-                        rrr1.ElementType = RoofGlyph.RoofElementType.Wall1;
+                        face.ElementType = RoofGlyph.RoofElementType.Wall1;
                     }
                     else
                     {
-                        rrr1.ElementType = RoofGlyph.RoofElementType.Normal;
+                        face.ElementType = RoofGlyph.RoofElementType.Normal;
                     }
-                    rrr1.Slope = (float)roofSlope[_currentStory];
-                    roofe.Add(rrr1);
+                    face.Slope = (float)roofSlope[_currentStory];
+                    roofe.Add(face);
                 }
             }
             return roofe;
