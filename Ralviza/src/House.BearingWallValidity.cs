@@ -312,47 +312,46 @@ private void setBearingWallsValid() {
     }
   }
 
-  int cont = -1;
-  foreach (ArrayList[] p1 in walls) {
-    cont = -1;
-  foreach (ArrayList walls1 in p1) {
-    cont++;
+  int storyIndex = -1;
+  foreach (ArrayList[] directionWalls in walls) {
+    storyIndex = -1;
+  foreach (ArrayList storyLines in directionWalls) {
+    storyIndex++;
       
-    if (walls1 != null) {
+    if (storyLines != null) {
 
     ArrayList validWalls = new ArrayList();
-    foreach (ArrayList buff2 in walls1) {
+    foreach (ArrayList line in storyLines) {
       // valid を伝えて行く
-      ArrayList walls2 = (ArrayList)buff2;
-      ArrayList l1 = (ArrayList)_entity[cont][5];  // 窓
-      ArrayList l2 = new ArrayList();  // 窓のかからない壁
+      ArrayList windows = (ArrayList)_entity[storyIndex][5];  // 窓
+      ArrayList wallsWithoutWindow = new ArrayList();  // 窓のかからない壁
       ArrayList plainWalls = new ArrayList();  // 窓のかからない壁のうち、たれ壁以外
-      ArrayList l3 = new ArrayList();  // たれ壁
-      ArrayList l4 = new ArrayList();  // 窓のかかる壁
+      ArrayList hangingWalls = new ArrayList();  // たれ壁
+      ArrayList wallsWithWindow = new ArrayList();  // 窓のかかる壁
       // 窓のかかる壁とそれ以外に分ける
-      for (int i = 0; i < walls2.Count; i++) {
+      for (int i = 0; i < line.Count; i++) {
         int j;
-        for (j = 0; j < l1.Count; j++) {
-          WindowGlyph window2 = (WindowGlyph)l1[j];
-          if (((BearingWall)walls2[i]).laped(window2)) {
+        for (j = 0; j < windows.Count; j++) {
+          WindowGlyph window = (WindowGlyph)windows[j];
+          if (((BearingWall)line[i]).laped(window)) {
             // 窓のかかる壁にセットする
-            l4.Add(walls2[i]);
+            wallsWithWindow.Add(line[i]);
             break;
           }
         }
-        if (j >= l1.Count) {
-          l2.Add(walls2[i]);
+        if (j >= windows.Count) {
+          wallsWithoutWindow.Add(line[i]);
         }
       }
       // たれ壁を省く
-      for (int i = 0; i < l2.Count; i++) {
-        if (((BearingWall)l2[i]).IsTarekabe)
+      for (int i = 0; i < wallsWithoutWindow.Count; i++) {
+        if (((BearingWall)wallsWithoutWindow[i]).IsTarekabe)
         {
-          l3.Add(l2[i]);
+          hangingWalls.Add(wallsWithoutWindow[i]);
         }
         else {
-          plainWalls.Add(l2[i]);
-          validWalls.Add(l2[i]);
+          plainWalls.Add(wallsWithoutWindow[i]);
+          validWalls.Add(wallsWithoutWindow[i]);
         }
       }
       done = new bool[plainWalls.Count];
@@ -404,30 +403,30 @@ private void setBearingWallsValid() {
           }
         }
       }
-      done = new bool[l3.Count];
-      for (int i = 0; i < l3.Count; ++i) {
+      done = new bool[hangingWalls.Count];
+      for (int i = 0; i < hangingWalls.Count; ++i) {
         if(!done[i]) {
-          BearingWall current = (BearingWall)l3[i];
-          Point2D plusTerminal1;
-          Point2D minusTerminal1;
+          BearingWall current = (BearingWall)hangingWalls[i];
+          Point2D plusTerminal;
+          Point2D minusTerminal;
           if ((current.slopeType() == SlopeType.Horizontal && current.StartPoint.x > current.EndPoint.x)
           || (current.slopeType() == SlopeType.Vertical && current.StartPoint.y > current.EndPoint.y)) {
             // 始点が終点よりも大きいとき
-            plusTerminal1 = current.StartPoint;
-            minusTerminal1 = current.EndPoint;
+            plusTerminal = current.StartPoint;
+            minusTerminal = current.EndPoint;
           } else {
-            plusTerminal1 = current.EndPoint;
-            minusTerminal1 = current.StartPoint;
+            plusTerminal = current.EndPoint;
+            minusTerminal = current.StartPoint;
           }
 
           double currentSum = current.Length;
-          Point2D lastStartPoint = new Point2D(plusTerminal1);
-          Point2D lastEndPoint = new Point2D(minusTerminal1);
+          Point2D lastStartPoint = new Point2D(plusTerminal);
+          Point2D lastEndPoint = new Point2D(minusTerminal);
           done[i] = true;
           // ＋方向（右または下）にある壁を集めてくる
-          ArrayList pluses = traceBearingWalls1(l3, i, plusTerminal1, true, ref currentSum, done, ref lastStartPoint);
+          ArrayList pluses = traceBearingWalls1(hangingWalls, i, plusTerminal, true, ref currentSum, done, ref lastStartPoint);
           // －方向（左または上）にある壁を集めてくる
-          ArrayList minuses = traceBearingWalls1(l3, i, minusTerminal1, false, ref currentSum, done, ref lastEndPoint);
+          ArrayList minuses = traceBearingWalls1(hangingWalls, i, minusTerminal, false, ref currentSum, done, ref lastEndPoint);
           bool valid = false;
 
           if (currentSum < 600) {
@@ -455,10 +454,10 @@ private void setBearingWallsValid() {
 
             // 有効と判断された壁を引き連れる
             foreach (int it in pluses) {
-              ((BearingWall)l3[it]).IsValid = valid;
+              ((BearingWall)hangingWalls[it]).IsValid = valid;
             }
             foreach (int it in minuses) {
-              ((BearingWall)l3[it]).IsValid = valid;
+              ((BearingWall)hangingWalls[it]).IsValid = valid;
             }
 
           }
@@ -466,31 +465,31 @@ private void setBearingWallsValid() {
       }
 
       // 窓のかかる壁の有効判定
-      done = new bool[l4.Count];
-      for (int i = 0; i < l4.Count; ++i) {
+      done = new bool[wallsWithWindow.Count];
+      for (int i = 0; i < wallsWithWindow.Count; ++i) {
         if (!done[i]) {
-          BearingWall current = (BearingWall)l4[i];
-          Point2D plusTerminal1;
-          Point2D minusTerminal1;
+          BearingWall current = (BearingWall)wallsWithWindow[i];
+          Point2D plusTerminal;
+          Point2D minusTerminal;
           if ((current.slopeType() == SlopeType.Horizontal && current.StartPoint.x > current.EndPoint.x)
           || (current.slopeType() == SlopeType.Vertical && current.StartPoint.y > current.EndPoint.y)) {
             // 始点が終点よりも大きいとき
-            plusTerminal1 = current.StartPoint;
-            minusTerminal1 = current.EndPoint;
+            plusTerminal = current.StartPoint;
+            minusTerminal = current.EndPoint;
           }
           else {
-            plusTerminal1 = current.EndPoint;
-            minusTerminal1 = current.StartPoint;
+            plusTerminal = current.EndPoint;
+            minusTerminal = current.StartPoint;
           }
 
           double currentSum = current.Length;
-          Point2D lastStartPoint = new Point2D(plusTerminal1);
-          Point2D lastEndPoint = new Point2D(minusTerminal1);
+          Point2D lastStartPoint = new Point2D(plusTerminal);
+          Point2D lastEndPoint = new Point2D(minusTerminal);
           done[i] = true;
           // ＋方向（右または下）にある壁を集めてくる
-          ArrayList pluses = traceBearingWalls1(l4, i, plusTerminal1, true, ref currentSum, done, ref lastStartPoint);
+          ArrayList pluses = traceBearingWalls1(wallsWithWindow, i, plusTerminal, true, ref currentSum, done, ref lastStartPoint);
           // －方向（左または上）にある壁を集めてくる
-          ArrayList minuses = traceBearingWalls1(l4, i, minusTerminal1, false, ref currentSum, done, ref lastEndPoint);
+          ArrayList minuses = traceBearingWalls1(wallsWithWindow, i, minusTerminal, false, ref currentSum, done, ref lastEndPoint);
           bool valid = false;
 
           if (currentSum < 600) {
@@ -500,8 +499,8 @@ private void setBearingWallsValid() {
           else {
             // LastTerminalをチェックして校正する（接する有効な壁があれば有効）
             int j;
-            for (j = 0; j < l2.Count; j++) {
-              BearingWall chkWall = (BearingWall)l2[j];
+            for (j = 0; j < wallsWithoutWindow.Count; j++) {
+              BearingWall chkWall = (BearingWall)wallsWithoutWindow[j];
               if (chkWall.StartPoint.equals(lastStartPoint) || chkWall.StartPoint.equals(lastEndPoint)
                   || chkWall.EndPoint.equals(lastStartPoint) || chkWall.EndPoint.equals(lastEndPoint)) {
                 valid = chkWall.IsValid;
@@ -510,7 +509,7 @@ private void setBearingWallsValid() {
                 }
               }
             }
-            if (j >= l2.Count) {
+            if (j >= wallsWithoutWindow.Count) {
               valid = false;
             }
             current.IsValid = valid;
@@ -518,10 +517,10 @@ private void setBearingWallsValid() {
 
             // 有効と判断された壁を引き連れる
             foreach (int it in pluses) {
-              ((BearingWall)l4[it]).IsValid = valid;
+              ((BearingWall)wallsWithWindow[it]).IsValid = valid;
             }
             foreach (int it in minuses) {
-              ((BearingWall)l4[it]).IsValid = valid;
+              ((BearingWall)wallsWithWindow[it]).IsValid = valid;
             }
 
           }
@@ -530,7 +529,7 @@ private void setBearingWallsValid() {
   }
       
   // 柱への反映
-      foreach (PillarGlyph p in _pillars[cont])
+      foreach (PillarGlyph p in _pillars[storyIndex])
         {
         foreach (BearingWall q in validWalls)
           {
