@@ -1044,7 +1044,7 @@ namespace Ralviza
 					for (int j = 0; j < _xNullWalls_Pe_gen[i].Count; j++)
 					{
 						nullWall = (NullWall)_xNullWalls_Pe_gen[i][j];
-						double pwx1;
+						double wallPe;
 
 						PillarGlyph sPillar = nullWall.SPillar;
 						PillarGlyph ePillar = nullWall.EPillar;
@@ -1052,7 +1052,7 @@ namespace Ralviza
 						// even when it has an opening or is a hanging wall.
 						if (!sPillar._validWallx && !ePillar._validWallx)
 						{
-							pwx1 = 0;
+							wallPe = 0;
 							nullWall.strengthCriteria = 0;
 						}
 						else if (nullWall.opening != null)
@@ -1083,7 +1083,7 @@ namespace Ralviza
 							{
 								L1 = opening.Length;
 							}
-							pwx1 = L1 * qwx / 1000;
+							wallPe = L1 * qwx / 1000;
 						}
 						else if (nullWall.IsTarekabe)
 						{
@@ -1098,16 +1098,16 @@ namespace Ralviza
 							{
 								L1 = nullWall.norm();
 							}
-							pwx1 = L1 * qwx / 1000;
+							wallPe = L1 * qwx / 1000;
 						}
 						else
 						{
 							qwx = 0;
 							nullWall.strengthCriteria = 0;
-							pwx1 = 0;
+							wallPe = 0;
 						}
 
-						pwx = pwx + pwx1;
+						pwx = pwx + wallPe;
 					}
 					for (int j = 0; j < _xyNullWalls_Pe_gen[i].Count; j++)
 					{
@@ -1117,10 +1117,10 @@ namespace Ralviza
 						PillarGlyph sPillar = nullWall.SPillar;
 						PillarGlyph ePillar = nullWall.EPillar;
 
-						double pwx1;
+						double wallPe;
 						if (!sPillar._validWallx && !ePillar._validWallx)
 						{
-							pwx1 = 0;
+							wallPe = 0;
 							nullWall.strengthCriteria = 0;
 						}
 						else if (nullWall.opening != null)
@@ -1171,7 +1171,7 @@ namespace Ralviza
 								}
 							}
 
-							pwx1 = L1 * qwx / 1000;
+							wallPe = L1 * qwx / 1000;
 						}
 						else if (nullWall.IsTarekabe)
 						{
@@ -1186,13 +1186,13 @@ namespace Ralviza
 							{
 								L1 = nullWall.norm();
 							}
-							pwx1 = L1 * qwx / 1000;
+							wallPe = L1 * qwx / 1000;
 						}
 						else
 						{
 							qwx = 0;
 							nullWall.strengthCriteria = 0;
-							pwx1 = 0;
+							wallPe = 0;
 						}
 
 						// The same strength goes to x or y according to the wall's angle, using
@@ -1200,24 +1200,24 @@ namespace Ralviza
 						// added to both.
 						if (0 < nullWall.Degree && nullWall.Degree <= 45 || nullWall.Degree < 0 && Math.Abs(nullWall.Degree) <= 45)
 						{
-							pwx = pwx + pwx1;
+							pwx = pwx + wallPe;
 						}
 						if (45 <= nullWall.Degree && nullWall.Degree < 90 || nullWall.Degree < 0 && Math.Abs(nullWall.Degree) >= 45)
 						{
-							pwy = pwy + pwx1;
+							pwy = pwy + wallPe;
 						}
 					}
 
 					for (int j = 0; j < _yNullWalls_Pe_gen[i].Count; j++)
 					{
 						nullWall = (NullWall)_yNullWalls_Pe_gen[i][j];
-						double pwy1;
+						double wallPe;
 
 						PillarGlyph sPillar = nullWall.SPillar;
 						PillarGlyph ePillar = nullWall.EPillar;
 						if (!sPillar._validWally && !ePillar._validWally)
 						{
-							pwy1 = 0;
+							wallPe = 0;
 							nullWall.strengthCriteria = 0;
 						}
 						else if (nullWall.opening != null)  //開口があるとき
@@ -1251,7 +1251,7 @@ namespace Ralviza
 								L1 = opening.Length;
 							}
 
-							pwy1 = L1 * qwx / 1000;
+							wallPe = L1 * qwx / 1000;
 						}//end if 開口があるとき。
 						else if (nullWall.IsTarekabe)
 						{
@@ -1266,16 +1266,16 @@ namespace Ralviza
 							{
 								L1 = nullWall.norm();
 							}
-							pwy1 = L1 * qwx / 1000;
+							wallPe = L1 * qwx / 1000;
 						}
 						else
 						{
 							qwx = 0;
 							nullWall.strengthCriteria = 0;
-							pwy1 = 0;
+							wallPe = 0;
 						}
 
-						pwy = pwy + pwy1;
+						pwy = pwy + wallPe;
 					}
 					Pe[i] = new Geometry.Point2D(pwx, pwy);
 				}
