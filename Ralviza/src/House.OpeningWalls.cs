@@ -508,7 +508,7 @@ namespace Ralviza
                             // summed over every piece that the difference returns. For example, a
                             // 6 m² porch with 2 m² inside the outline counts 4 m², which adds 4 *
                             // _porchLoad to the weight.
-                            Polygon2D.difference((Polygon2D)(AccessoryGlyph)_porches1[count][i], (Polygon2D)(OutLineGlyph)_outlines[count][0], ref tempDifference);
+                            Polygon2D.difference((AccessoryGlyph)_porches1[count][i], (OutLineGlyph)_outlines[count][0], ref tempDifference);
                             for (int j = 0; j < tempDifference.Count; j++)
                             {
                                 FloorGlyph tempFloor1 = new FloorGlyph((Polygon2D)tempDifference[j]);

@@ -1239,9 +1239,9 @@ namespace Ralviza
 			}
 
 			//柱と上階柱の記号の開口を入れる
-			for (int k = 0; k < (int)_stories - 1; k++)
+			for (int k = 0; k < _stories - 1; k++)
 			{
-				for (int i = 0; i < (int)this._pillars[k].Count; i++)
+				for (int i = 0; i < this._pillars[k].Count; i++)
 				{
 					//変数の宣言
 					PillarGlyph pillar = (PillarGlyph)this._pillars[k][i];

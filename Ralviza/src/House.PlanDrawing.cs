@@ -189,7 +189,7 @@ namespace Ralviza
 				// method 0 in general mode; only those cases also draw the Pr null walls.
 				if(JudgeMethod==0 && JudgeMode==JudgeModes.GeneralMode || JudgeMethod==1){
 					if(isGeneral){
-						ArrayList xNullWalls=(ArrayList)_xNullWalls_gen[story];
+						ArrayList xNullWalls=_xNullWalls_gen[story];
 						for(int j=0;j<xNullWalls.Count;j++){
 							ArrayList xNullWall = (ArrayList)xNullWalls[j];
 							for(int k=0;k<xNullWall.Count;k++){
@@ -197,7 +197,7 @@ namespace Ralviza
 								wall.draw3(g,d,oxx,oyy,1);
 							}
 						}
-						ArrayList yNullWalls=(ArrayList)_yNullWalls_gen[story];
+						ArrayList yNullWalls=_yNullWalls_gen[story];
 						for(int j=0;j<yNullWalls.Count;j++){
 							ArrayList yNullWall = (ArrayList)yNullWalls[j];
 							for(int k=0;k<yNullWall.Count;k++){
@@ -205,7 +205,7 @@ namespace Ralviza
 								wall.draw3(g,d,oxx,oyy,1);
 							}
 						}
-						ArrayList xyNullWalls=(ArrayList)_xyNullWalls_gen[story];
+						ArrayList xyNullWalls=_xyNullWalls_gen[story];
 						for(int j=0;j<xyNullWalls.Count;j++){
 							ArrayList xyNullWall = (ArrayList)xyNullWalls[j];
 							for(int k=0;k<xyNullWall.Count;k++){
@@ -214,19 +214,19 @@ namespace Ralviza
 							}
 						}
 						//x Pr null wall
-						ArrayList xNullWallsPr=(ArrayList)_xNullWalls_Pr_gen[story];
+						ArrayList xNullWallsPr=_xNullWalls_Pr_gen[story];
 						for(int j=0;j<xNullWallsPr.Count;j++){
 							Cad.Glyph xNullWall=(Cad.Glyph)xNullWallsPr[j];
 							xNullWall.draw3(g,d,oxx,oyy,1);
 						}
 						//y Pr null wall
-						ArrayList yNullWallsPr=(ArrayList)_yNullWalls_Pr_gen[story];
+						ArrayList yNullWallsPr=_yNullWalls_Pr_gen[story];
 						for(int j=0;j<yNullWallsPr.Count;j++){
 							Cad.Glyph yNullWall=(Cad.Glyph)yNullWallsPr[j];
 							yNullWall.draw3(g,d,oxx,oyy,1);
 						}
 					}else{
-						ArrayList xNullWalls=(ArrayList)_xNullWalls_sen[story];
+						ArrayList xNullWalls=_xNullWalls_sen[story];
 						for(int j=0;j<xNullWalls.Count;j++){
 							ArrayList xNullWall = (ArrayList)xNullWalls[j];
 							for(int k=0;k<xNullWall.Count;k++){
@@ -234,7 +234,7 @@ namespace Ralviza
 								wall.draw3(g,d,oxx,oyy,1);
 							}
 						}
-						ArrayList yNullWalls=(ArrayList)_yNullWalls_sen[story];
+						ArrayList yNullWalls=_yNullWalls_sen[story];
 						for(int j=0;j<yNullWalls.Count;j++){
 							ArrayList yNullWall = (ArrayList)yNullWalls[j];
 							for(int k=0;k<yNullWall.Count;k++){
@@ -242,7 +242,7 @@ namespace Ralviza
 								wall.draw3(g,d,oxx,oyy,1);
 							}
 						}
-						ArrayList xyNullWalls=(ArrayList)_xyNullWalls_sen[story];
+						ArrayList xyNullWalls=_xyNullWalls_sen[story];
 						for(int j=0;j<xyNullWalls.Count;j++){
 							ArrayList xyNullWall = (ArrayList)xyNullWalls[j];
 							for(int k=0;k<xyNullWall.Count;k++){
@@ -251,13 +251,13 @@ namespace Ralviza
 							}
 						}
 						//x Pr null wall
-						ArrayList xNullWallsPr=(ArrayList)_xNullWalls_Pr_sen[story];
+						ArrayList xNullWallsPr=_xNullWalls_Pr_sen[story];
 						for(int j=0;j<xNullWallsPr.Count;j++){
 							Cad.Glyph xNullWall=(Cad.Glyph)xNullWallsPr[j];
 							xNullWall.draw3(g,d,oxx,oyy,1);
 						}
 						//y Pr null wall
-						ArrayList yNullWallsPr=(ArrayList)_yNullWalls_Pr_sen[story];
+						ArrayList yNullWallsPr=_yNullWalls_Pr_sen[story];
 						for(int j=0;j<yNullWallsPr.Count;j++){
 							Cad.Glyph yNullWall=(Cad.Glyph)yNullWallsPr[j];
 							yNullWall.draw3(g,d,oxx,oyy,1);
@@ -266,9 +266,9 @@ namespace Ralviza
 				}else{
 					ArrayList xNullWalls;
 					if(isGeneral){
-						xNullWalls=(ArrayList)_xNullWalls_gen[story];
+						xNullWalls=_xNullWalls_gen[story];
 					}else{
-						xNullWalls=(ArrayList)_xNullWalls_sen[story];
+						xNullWalls=_xNullWalls_sen[story];
 					}
 					for(int j=0;j<xNullWalls.Count;j++){
 						ArrayList xNullWall = (ArrayList)xNullWalls[j];
@@ -279,9 +279,9 @@ namespace Ralviza
 					}
 					ArrayList yNullWalls;
 					if(isGeneral){
-						yNullWalls=(ArrayList)_yNullWalls_gen[story];
+						yNullWalls=_yNullWalls_gen[story];
 					}else{
-						yNullWalls=(ArrayList)_yNullWalls_sen[story];
+						yNullWalls=_yNullWalls_sen[story];
 					}
 					for(int j=0;j<yNullWalls.Count;j++){
 						ArrayList yNullWall = (ArrayList)yNullWalls[j];
@@ -292,9 +292,9 @@ namespace Ralviza
 					}
 					ArrayList xyNullWalls;
 					if(isGeneral){
-						xyNullWalls=(ArrayList)_xyNullWalls_gen[story];
+						xyNullWalls=_xyNullWalls_gen[story];
 					}else{
-						xyNullWalls=(ArrayList)_xyNullWalls_sen[story];
+						xyNullWalls=_xyNullWalls_sen[story];
 					}
 					for(int j=0;j<xyNullWalls.Count;j++){
 						ArrayList xyNullWall = (ArrayList)xyNullWalls[j];
@@ -441,7 +441,7 @@ namespace Ralviza
 						int j;
 						for(j=0;j<winPillars.Count;j++){
 							PillarGlyph pillar=(PillarGlyph)winPillars[j];
-							if(nullPillar.Pillar.Equals((object)pillar)){
+							if(nullPillar.Pillar.Equals(pillar)){
 								break;
 							}
 						}
@@ -566,7 +566,7 @@ namespace Ralviza
 			}
 
 			if(story < _stories){
-				ArrayList xNullWalls=(ArrayList)_xNullWalls[story];
+				ArrayList xNullWalls=_xNullWalls[story];
 				for(int j=0;j<xNullWalls.Count;j++){
 					ArrayList xNullWall = (ArrayList)xNullWalls[j];
 					for(int k=0;k<xNullWall.Count;k++){
@@ -574,7 +574,7 @@ namespace Ralviza
 						wall.draw3(g,d,oxx,oyy,0);
 					}
 				}
-				ArrayList yNullWalls=(ArrayList)_yNullWalls[story];
+				ArrayList yNullWalls=_yNullWalls[story];
 				for(int j=0;j<yNullWalls.Count;j++){
 					ArrayList yNullWall = (ArrayList)yNullWalls[j];
 					for(int k=0;k<yNullWall.Count;k++){

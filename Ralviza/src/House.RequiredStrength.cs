@@ -30,7 +30,7 @@ namespace Ralviza
 						var overhangs=new ArrayList();
 						// Adds the parts of the floor above that overhang this floor's outline, so
 						// this floor's area includes those overhangs.
-						Polygon2D.difference((Polygon2D)upperOutline,(Polygon2D)outLineGlyph,ref overhangs);
+						Polygon2D.difference(upperOutline,outLineGlyph,ref overhangs);
 						for (int j=0;j < overhangs.Count;j++)
 						{
 							Area[i]+=((Polygon2D)overhangs[j]).area();
@@ -198,7 +198,7 @@ namespace Ralviza
 						// null, the scan below still sets the flag if a vertex lies exactly on the
 						// line, so such a floor counts as reaching that zone with zero area.
 						northEdge[i,j]=outLineGlyph.horizontalCut(_north[i],"above");
-						if ((object)northEdge[i,j]==null)
+						if (northEdge[i,j]==null)
 						{
 							int k=0;
 							int currentVertexNumber=outLineGlyph.CurrentVertexNumber;
@@ -225,7 +225,7 @@ namespace Ralviza
 							northArea[i,j]=Math.Round(northEdge[i,j].area()/1000000.0,2);
 						}
 						southEdge[i,j]=outLineGlyph.horizontalCut(_south[i],"below");
-						if ((object)southEdge[i,j]==null)
+						if (southEdge[i,j]==null)
 						{
 							int k=0;
 							int currentVertexNumber=outLineGlyph.CurrentVertexNumber;
@@ -249,7 +249,7 @@ namespace Ralviza
 							southArea[i,j]=Math.Round(southEdge[i,j].area()/1000000.0,2);
 						}
 						eastEdge[i,j]=outLineGlyph.verticalCut(_east[i],"right");
-						if ((object)eastEdge[i,j]==null)
+						if (eastEdge[i,j]==null)
 						{
 							int k=0;
 							int currentVertexNumber=outLineGlyph.CurrentVertexNumber;
@@ -273,7 +273,7 @@ namespace Ralviza
 							eastArea[i,j]=Math.Round(eastEdge[i,j].area()/1000000.0,2);
 						}
 						westEdge[i,j]=outLineGlyph.verticalCut(_west[i],"left");
-						if ((object)westEdge[i,j]==null)
+						if (westEdge[i,j]==null)
 						{
 							int k=0;
 							int currentVertexNumber=outLineGlyph.CurrentVertexNumber;

@@ -28,7 +28,7 @@ namespace Ralviza
 				if ( roofShape[i] == 0 && !actual )
 				{
 					//1D Slope
-					RoofGlyph roofGlyph = new RoofGlyph( (Geometry.Polygon2D)( (OutLineGlyph)this._outlines[i][0] ) );
+					RoofGlyph roofGlyph = new RoofGlyph( (OutLineGlyph)this._outlines[i][0] );
 					roofGlyph.ElementType = RoofGlyph.RoofElementType.Normal;
 					roofGlyph.Slope = (float)this.roofSlope[i];
 					roof.Add( roofGlyph );
@@ -60,7 +60,7 @@ namespace Ralviza
 						{
 							ArrayList diffs = new ArrayList();
 							RoofGlyph baseRoofGlyph = baseRoof[k];
-							Geometry.Polygon2D.difference( (Geometry.Polygon2D)baseRoofGlyph , balcony , ref diffs );
+							Geometry.Polygon2D.difference( baseRoofGlyph , balcony , ref diffs );
 							// If the difference is empty, the piece is passed on as it is rather
 							// than dropped.
 							if ( diffs.Count > 0 )
@@ -139,7 +139,7 @@ namespace Ralviza
 						{
 							ArrayList diffs = new ArrayList();
 							RoofGlyph baseRoofGlyph = baseRoof[k];
-							Geometry.Polygon2D.difference( (Geometry.Polygon2D)baseRoofGlyph , balcony , ref diffs );
+							Geometry.Polygon2D.difference( baseRoofGlyph , balcony , ref diffs );
 							if ( diffs.Count > 0 )
 							{
 								for ( int l = 0 ; l < diffs.Count ; l ++ )
@@ -208,7 +208,7 @@ namespace Ralviza
 						{
 							ArrayList diffs = new ArrayList();
 							RoofGlyph baseRoofGlyph = baseRoof[k];
-							Geometry.Polygon2D.difference( (Geometry.Polygon2D)baseRoofGlyph , balcony , ref diffs );
+							Geometry.Polygon2D.difference( baseRoofGlyph , balcony , ref diffs );
 							if ( diffs.Count > 0 )
 							{
 								for ( int l = 0 ; l < diffs.Count ; l ++ )
@@ -274,7 +274,7 @@ namespace Ralviza
 						{
 							ArrayList diffs = new ArrayList();
 							RoofGlyph baseRoofGlyph = baseRoof[k];
-							Geometry.Polygon2D.difference( (Geometry.Polygon2D)baseRoofGlyph , balcony , ref diffs );
+							Geometry.Polygon2D.difference( baseRoofGlyph , balcony , ref diffs );
 							if ( diffs.Count > 0 )
 							{
 								for ( int l = 0 ; l < diffs.Count ; l ++ )
@@ -383,7 +383,7 @@ namespace Ralviza
 				{
 					// Keeping the null slot preserves neighbour pairing in the intersection loop
 					// below.
-					bisectLines.Add( (Geometry.BisectorLine2D)null );
+					bisectLines.Add( null );
 				}
 			}
 			

@@ -305,7 +305,7 @@ namespace Ralviza
 							// The part of the balcony outside the lower outline is the part that
 							// does not rest on the storey below. It is summed only when the
 							// difference returns 0.
-							int lowerDiffResult = Polygon2D.difference((Polygon2D)(AccessoryGlyph)_balconies[i][j],(Polygon2D)(OutLineGlyph)_outlines[i-1][0],ref aDif);
+							int lowerDiffResult = Polygon2D.difference((AccessoryGlyph)_balconies[i][j],(OutLineGlyph)_outlines[i-1][0],ref aDif);
 							if(lowerDiffResult == 0){
 								for(int k = 0; k < aDif.Count; k++){
 									tmpLower += new FloorGlyph((Polygon2D)aDif[k]).Area;
@@ -319,7 +319,7 @@ namespace Ralviza
 						}
 						aDif = new ArrayList();
 						if(_outlines[i].Count >0){	
-							int currentDiffResult = Polygon2D.difference((Polygon2D)(AccessoryGlyph)_balconies[i][j],(Polygon2D)(OutLineGlyph)_outlines[i][0],ref aDif);							
+							int currentDiffResult = Polygon2D.difference((AccessoryGlyph)_balconies[i][j],(OutLineGlyph)_outlines[i][0],ref aDif);							
 							// A result of 1 from the difference against the current outline adds
 							// the whole balcony area to the inside-current-outline total.
 							if(currentDiffResult == 1){
@@ -905,7 +905,7 @@ namespace Ralviza
 						cc.height = ag.StorageHeight;                
 						cc.type = ag.Type;
 						cc.story = i;
-						if((AccessoryGlyph.AccessoryType)ag.Type == AccessoryGlyph.AccessoryType.Balcony){
+						if(ag.Type == AccessoryGlyph.AccessoryType.Balcony){
 							// Each group records the total area of its storey and type, not the
 							// area of the one glyph that created it.
 							cc.area = this.balconyOutOfOutlineArea[i];

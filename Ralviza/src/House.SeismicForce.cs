@@ -916,8 +916,8 @@ namespace Ralviza
 						for(int j = 0; j<_floors[i].Count;j++)
 						{
 							ArrayList difList = new ArrayList();
-							Geometry.Polygon2D.difference((Geometry.Polygon2D)(FloorGlyph)_floors[i][j], 
-								(Geometry.Polygon2D)(OutLineGlyph)_outlines[i][0],
+							Geometry.Polygon2D.difference((FloorGlyph)_floors[i][j], 
+								(OutLineGlyph)_outlines[i][0],
 								ref difList);
 
 							// A floor counts toward interior wall length only if it lies fully
@@ -942,8 +942,8 @@ namespace Ralviza
 						for(int j = 0; j < _floors[i].Count; j++)
 						{
 							ArrayList difList = new ArrayList();
-							Geometry.Polygon2D.difference((Geometry.Polygon2D)(FloorGlyph)_floors[i][j], 
-								(Geometry.Polygon2D)(OutLineGlyph)_outlines[i][0],
+							Geometry.Polygon2D.difference((FloorGlyph)_floors[i][j], 
+								(OutLineGlyph)_outlines[i][0],
 								ref difList);
 
 							if (difList.Count == 0 && ((FloorGlyph)_floors[i][j]).Spec.Sign.Substring(0,1) != "H")
@@ -955,8 +955,8 @@ namespace Ralviza
 						for(int j = 0; j < _floors[i+1].Count; j++)
 						{
 							ArrayList difList = new ArrayList();
-							Geometry.Polygon2D.difference((Geometry.Polygon2D)(FloorGlyph)_floors[i+1][j], 
-								(Geometry.Polygon2D)(OutLineGlyph)_outlines[i+1][0],
+							Geometry.Polygon2D.difference((FloorGlyph)_floors[i+1][j], 
+								(OutLineGlyph)_outlines[i+1][0],
 								ref difList);
 
 							if (difList.Count == 0 && ((FloorGlyph)_floors[i+1][j]).Spec.Sign.Substring(0,1) != "H")
@@ -1074,7 +1074,7 @@ namespace Ralviza
 				Qwn_sen[j] = new Point2D();
 				Qw_sen[j] = new Point2D();
 
-				ArrayList xWalls = (ArrayList)_xNullWalls_sen[j];
+				ArrayList xWalls = _xNullWalls_sen[j];
 				ArrayList wall;
 
 				double xQ = 0;
@@ -1100,7 +1100,7 @@ namespace Ralviza
 					}
 				}
 
-				xWalls = (ArrayList)_xyNullWalls_sen[j];
+				xWalls = _xyNullWalls_sen[j];
 				double diagonalXQ = 0;
 				double diagonalYQ = 0;
 				for(int i = 0;i<xWalls.Count;i++)
@@ -1139,7 +1139,7 @@ namespace Ralviza
 					}
 				}
 
-				xWalls = (ArrayList)_yNullWalls_sen[j];
+				xWalls = _yNullWalls_sen[j];
 				double yQ = 0;
 				for(int i = 0;i<xWalls.Count;i++)
 				{
