@@ -25,13 +25,13 @@ namespace Ralviza
                 //直交集計
                 if (northPQratio[i] < southPQratio[i])
                 {
-                    smallerRatio = (double)northPQratio[i];
-                    largerRatio = (double)southPQratio[i];
+                    smallerRatio = northPQratio[i];
+                    largerRatio = southPQratio[i];
                 }
                 else
                 {
-                    smallerRatio = (double)southPQratio[i];
-                    largerRatio = (double)northPQratio[i];
+                    smallerRatio = southPQratio[i];
+                    largerRatio = northPQratio[i];
                 }
                 //平家対策
                 if (largerRatio == 0)
@@ -82,13 +82,13 @@ namespace Ralviza
                 //直交集計
                 if (westPQratio[i] < eastPQratio[i])
                 {
-                    smallerRatio = (double)westPQratio[i];
-                    largerRatio = (double)eastPQratio[i];
+                    smallerRatio = westPQratio[i];
+                    largerRatio = eastPQratio[i];
                 }
                 else
                 {
-                    smallerRatio = (double)eastPQratio[i];
-                    largerRatio = (double)westPQratio[i];
+                    smallerRatio = eastPQratio[i];
+                    largerRatio = westPQratio[i];
                 }
 
                 //平家対策
@@ -513,8 +513,8 @@ namespace Ralviza
 
                 // A zero re_gen, which setSC_gen gives when a direction has no strength, makes
                 // this Infinity or NaN; that value then lands in the top band of the E lookups.
-                Re_gen[i].x = (Math.Abs((double)SC_gen[i].y - G_gen[i].y)) / re_gen[i].x;
-                Re_gen[i].y = (Math.Abs((double)SC_gen[i].x - G_gen[i].x)) / re_gen[i].y;
+                Re_gen[i].x = (Math.Abs(SC_gen[i].y - G_gen[i].y)) / re_gen[i].x;
+                Re_gen[i].y = (Math.Abs(SC_gen[i].x - G_gen[i].x)) / re_gen[i].y;
 
                 if (_judgeMode == JudgeModes.GeneralMode)
                 {
@@ -538,8 +538,8 @@ namespace Ralviza
                 e_sen[i].x = Math.Abs(SC_sen[i].x - G_sen[i].x);
                 e_sen[i].y = Math.Abs(SC_sen[i].y - G_sen[i].y);
 
-                Re_sen[i].x = (Math.Abs((double)SC_sen[i].y - G_sen[i].y)) / re_sen[i].x;
-                Re_sen[i].y = (Math.Abs((double)SC_sen[i].x - G_sen[i].x)) / re_sen[i].y;
+                Re_sen[i].x = (Math.Abs(SC_sen[i].y - G_sen[i].y)) / re_sen[i].x;
+                Re_sen[i].y = (Math.Abs(SC_sen[i].x - G_sen[i].x)) / re_sen[i].y;
 
                 if (_judgeMode == JudgeModes.SensitiveMode)
                 {

@@ -286,7 +286,7 @@ namespace Ralviza
                                             _hOM_3d = _solidLine_f.EndPoint.y;
                                         }
                                     }
-                                    Point2D _startPoint = new Point2D((double)((Point2D)solidLines[i + 1]).x, _hOM_3d);
+                                    Point2D _startPoint = new Point2D(((Point2D)solidLines[i + 1]).x, _hOM_3d);
                                     Line2D lm = new Line2D(_startPoint, (Point2D)solidLines[i + 1]);
                                     midPoints.Add(Line2D.CenterPointOfLine(lm));
                                     // The built line replaces the point, so later steps treat it
@@ -301,7 +301,7 @@ namespace Ralviza
                                     // x from the first point's y.
                                     Point2D _p_lm = (Point2D)solidLines[0];
                                     midPoints.Add(_p_lm);
-                                    Point2D _sP_lm = new Point2D((double)((Point2D)solidLines[i + 1]).x, _p_lm.y);
+                                    Point2D _sP_lm = new Point2D(((Point2D)solidLines[i + 1]).x, _p_lm.y);
                                     Line2D lm = new Line2D(_sP_lm, (Point2D)solidLines[i + 1]);
                                     midPoints.Add(Line2D.CenterPointOfLine(lm));
                                     solidLines.RemoveAt(i + 1);
@@ -552,7 +552,7 @@ namespace Ralviza
                                         }
                                     }
 
-                                    Point2D _startPoint = new Point2D(_hOM_3d, (double)((Point2D)solidLines[i + 1]).y);
+                                    Point2D _startPoint = new Point2D(_hOM_3d, ((Point2D)solidLines[i + 1]).y);
                                     Line2D lm = new Line2D(_startPoint, (Point2D)solidLines[i + 1]);
                                     midPoints.Add(Line2D.CenterPointOfLine(lm));
                                     solidLines.RemoveAt(i + 1);
@@ -564,7 +564,7 @@ namespace Ralviza
                                     midPoints.Add(_p_lm);
                                     // The connecting line runs at the next point's y from the
                                     // first point's x.
-                                    Point2D _sP_lm = new Point2D(_p_lm.x, (double)((Point2D)solidLines[i + 1]).y);
+                                    Point2D _sP_lm = new Point2D(_p_lm.x, ((Point2D)solidLines[i + 1]).y);
                                     Line2D lm = new Line2D(_sP_lm, (Point2D)solidLines[i + 1]);
                                     midPoints.Add(Line2D.CenterPointOfLine(lm));
                                     solidLines.RemoveAt(i + 1);

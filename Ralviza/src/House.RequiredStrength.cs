@@ -153,10 +153,10 @@ namespace Ralviza
 				{
 					var outLineGlyph=(OutLineGlyph)_outlines[i][0];
 					var bounds=outLineGlyph.bounds();
-					double top=(double)bounds.top();
-					double bottom=(double)bounds.bottom();
-					double left=(double)bounds.left();
-					double right=(double)bounds.right();
+					double top=bounds.top();
+					double bottom=bounds.bottom();
+					double left=bounds.left();
+					double right=bounds.right();
 					// Quarter lines a quarter of the way in from each bounding-box side. With top
 					// 0 and bottom 8000 this gives north 2000 and south 6000.
 					_north[i]=(3.0*top+bottom)/4.0;
