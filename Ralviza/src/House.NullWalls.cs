@@ -576,7 +576,6 @@ namespace Ralviza
             for (int i = 0; i < _xPositions[story].Count; i++)
             {
                 ArrayList wallList = new ArrayList();
-                ArrayList xPosi = (ArrayList)_xPositions[story][i];
                 for (int j = 0; j < ((ArrayList)_xWalls[story][i]).Count; j++)
                 {
                     BearingWall brg = ((ArrayList)_xWalls[story][i])[j] as BearingWall;
@@ -628,7 +627,6 @@ namespace Ralviza
             for (int i = 0; i < _yPositions[story].Count; i++)
             {
                 ArrayList wallList = new ArrayList();
-                ArrayList yPosi = (ArrayList)_yPositions[story][i];
                 for (int j = 0; j < ((ArrayList)_yWalls[story][i]).Count; j++)
                 {
                     BearingWall brg = ((ArrayList)_yWalls[story][i])[j] as BearingWall;
@@ -847,8 +845,6 @@ namespace Ralviza
             // _xNullWalls, _yNullWalls and _xyNullWalls. Joining works only on the copies, so the
             // source lists stay unchanged for the other method. makeNullWalls must have run for
             // this story first.
-            ArrayList wallsEntity = (ArrayList)_entity[story][5];
-            ArrayList pillarEntity = (ArrayList)_entity[story][8];
             
             // Clear requires xList[story] to be non-null already; the set methods create it before
             // calling this.

@@ -1248,13 +1248,9 @@ namespace Ralviza
 
 					for (int j = 0; j < this._pillars[k + 1].Count; j++)
 					{
-						// flag is reset on every pass and never set, so the match depends only on
-						// the position test and the loop ends at the first match through break.
-						bool flag = false;
-
 						PillarGlyph upperPillar = (PillarGlyph)this._pillars[k + 1][j];
 
-						if (flag == false && upperPillar.Position.equals(pillar.Position))
+						if (upperPillar.Position.equals(pillar.Position))
 						{
 							pillar.UpperLeftWall = upperPillar.LeftWall;
 							pillar.UpperRightWall = upperPillar.RightWall;

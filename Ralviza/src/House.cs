@@ -991,14 +991,12 @@ namespace Ralviza
 					_z.Add(value);
 				}
 			}
-			catch (FileNotFoundException ex)
+			catch (FileNotFoundException)
 			{
-				ex.GetHashCode();
 				MessageBox.Show("File not found!");
 			}
-			catch (FieldAccessException ex2)
+			catch (FieldAccessException)
 			{
-				ex2.GetHashCode();
 				MessageBox.Show("Access Deny!");
 			}
 			// The reader is closed only on the normal path or after a handled exception. An
