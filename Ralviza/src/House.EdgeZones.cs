@@ -403,10 +403,9 @@ namespace Ralviza {
         //X方向の設計用柱　i階
         for (int i = 0; i < _xNullPillars_gen[k].Count; i++) {
           NullPillar nullPillar = (NullPillar)_xNullPillars_gen[k][i];//設計用柱
-          Point2D p2 = nullPillar.Strength_gen;//強さ
           // Only pillars with a positive strength in the direction being sorted are placed in a
           // zone. Zero or negative ones are left out of all three lists.
-          if (p2.x > 0) {
+          if (nullPillar.Strength_gen.x > 0) {
             // The bounds are inclusive. With _north 8, a pillar at y 8 goes north, and with _south
             // 2, a pillar at y 2 goes south.
             if (nullPillar.Position.y >= _north[k])
@@ -421,8 +420,7 @@ namespace Ralviza {
         //Y方向の設計用柱　i階
         for (int i = 0; i < _yNullPillars_gen[k].Count; i++) {
           NullPillar nullPillar = (NullPillar)_yNullPillars_gen[k][i];
-          Point2D p2 = nullPillar.Strength_gen;
-          if (p2.y > 0) {
+          if (nullPillar.Strength_gen.y > 0) {
             // Y pillars are split by x, east taking priority over west, with inclusive bounds as
             // in X.
             if (nullPillar.Position.x >= _east[k])

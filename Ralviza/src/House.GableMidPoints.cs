@@ -327,9 +327,8 @@ namespace Ralviza
                                 // i+1番まで上の処理が行われ
                                 //i+2番目と立体線の最末尾が同じとなった場合はここの処理が行われる
                                 //i+2番目がLine2Dもしくは立体線の要素数が３以上であったST場合にここの処理が行われる
-                                Point2D temp = midPoints[midPoints.Count - 1];
                                 // The same Point2D object is added twice.
-                                midPoints.Add(temp);
+                                midPoints.Add(midPoints[midPoints.Count - 1]);
                                 if (solidLines[i + 2] is Line2D)
                                 {
                                     midPoints.Add(Line2D.CenterPointOfLine((Line2D)solidLines[i + 2]));
@@ -587,8 +586,7 @@ namespace Ralviza
                             {
                                 // This is the same tail handling as the x branch: repeat the last
                                 // midpoint, add the final entry, then skip it.
-                                Point2D temp = midPoints[midPoints.Count - 1];
-                                midPoints.Add(temp);
+                                midPoints.Add(midPoints[midPoints.Count - 1]);
                                 if (solidLines[i + 2] is Line2D)
                                 {
 

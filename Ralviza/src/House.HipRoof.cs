@@ -130,8 +130,7 @@ namespace Ralviza
             // in the next branch would add the same pair twice.
             if (insideIndexes.Count == 2)
             {
-                BisectorIntersectPoint2D kousatenTmp = new BisectorIntersectPoint2D(nibuntenlist[insideIndexes[0]].Intersect(nibuntenlist[insideIndexes[1]]));
-                kousatenlist.Add(kousatenTmp);
+                kousatenlist.Add(new BisectorIntersectPoint2D(nibuntenlist[insideIndexes[0]].Intersect(nibuntenlist[insideIndexes[1]])));
             }
             else if (insideIndexes.Count > 2)
             {
@@ -139,16 +138,13 @@ namespace Ralviza
                 // last to the first, so each gets one extra intersection.
                 for (int i = 0; i < insideIndexes.Count; i++)
                 {
-                    BisectorIntersectPoint2D kousatenTmp;
                     if (i == insideIndexes.Count - 1)
                     {
-                        kousatenTmp = new BisectorIntersectPoint2D(nibuntenlist[insideIndexes[i]].Intersect(nibuntenlist[insideIndexes[0]]));
-                        kousatenlist.Add(kousatenTmp);
+                        kousatenlist.Add(new BisectorIntersectPoint2D(nibuntenlist[insideIndexes[i]].Intersect(nibuntenlist[insideIndexes[0]])));
                     }
                     else
                     {
-                        kousatenTmp = new BisectorIntersectPoint2D(nibuntenlist[insideIndexes[i]].Intersect(nibuntenlist[insideIndexes[i + 1]]));
-                        kousatenlist.Add(kousatenTmp);
+                        kousatenlist.Add(new BisectorIntersectPoint2D(nibuntenlist[insideIndexes[i]].Intersect(nibuntenlist[insideIndexes[i + 1]])));
                     }
                 }
             }
@@ -651,8 +647,7 @@ namespace Ralviza
             List<Point2D> hutoisenTen = new List<Point2D>();
             for (int i = 0; i < hutoisen.Count; i++)
             {
-                Point2D tmpLast = new Point2D(hutoisen[i].x(0), hutoisen[i].y(0));
-                hutoisenTen.Add(tmpLast);
+                hutoisenTen.Add(new Point2D(hutoisen[i].x(0), hutoisen[i].y(0)));
                 
             }
             for (int i = 0; i < shitaKonnai.Count; i++)
@@ -700,14 +695,12 @@ namespace Ralviza
                     // unchanged and keeps NaN in both coordinates.
                     if (hutoisen[i].x(1) == hutoisen[i].x(2))
                     {
-                        Point2D te = new Point2D(hutoisen[i].x(1), Double.NaN);
-                        temp[i] = te;
+                        temp[i] = new Point2D(hutoisen[i].x(1), Double.NaN);
                         hutoisen[i].setx(hutoisen[i].x(1), 0);
                     }
                     else if (hutoisen[i].y(1) == hutoisen[i].y(2))
                     {
-                        Point2D te = new Point2D(Double.NaN, hutoisen[i].y(1));
-                        temp[i] = te;
+                        temp[i] = new Point2D(Double.NaN, hutoisen[i].y(1));
                         hutoisen[i].sety(hutoisen[i].y(1), 0);
                     }
                 }

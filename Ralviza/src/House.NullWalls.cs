@@ -157,14 +157,12 @@ namespace Ralviza
                     for (int k = 0; k < _xNullPillars_sen[i].Count; k++)
                     {
                         NullPillar nullPillar = (NullPillar)_xNullPillars_sen[i][k];
-                        Point2D modStrw = nullPillar.ModifiedStrength_sen;
-                        sx += modStrw.x;
+                        sx += nullPillar.ModifiedStrength_sen.x;
                     }
                     for (int k = 0; k < _yNullPillars_sen[i].Count; k++)
                     {
                         NullPillar nullPillar = (NullPillar)_yNullPillars_sen[i][k];
-                        Point2D modStrw = nullPillar.ModifiedStrength_sen;
-                        sy += modStrw.y;
+                        sy += nullPillar.ModifiedStrength_sen.y;
                     }
 
                     Qc_sen[i] = new Point2D(sx, sy);
@@ -197,14 +195,12 @@ namespace Ralviza
                     for (int k = 0; k < _xNullPillars_sen[i].Count; k++)
                     {
                         NullPillar nullPillar = (NullPillar)_xNullPillars_sen[i][k];
-                        Point2D modRigidity = nullPillar.ModifiedRigidity_sen;
-                        sx += modRigidity.x;
+                        sx += nullPillar.ModifiedRigidity_sen.x;
                     }
                     for (int k = 0; k < _yNullPillars_sen[i].Count; k++)
                     {
                         NullPillar nullPillar = (NullPillar)_yNullPillars_sen[i][k];
-                        Point2D modRigidity = nullPillar.ModifiedRigidity_sen;
-                        sy += modRigidity.y;
+                        sy += nullPillar.ModifiedRigidity_sen.y;
                     }
 
                     Sc_sen[i] = new Point2D(sx, sy);

@@ -511,8 +511,7 @@ namespace Ralviza
                             Polygon2D.difference((AccessoryGlyph)_porches1[count][i], (OutLineGlyph)_outlines[count][0], ref tempDifference);
                             for (int j = 0; j < tempDifference.Count; j++)
                             {
-                                FloorGlyph tempFloor1 = new FloorGlyph((Polygon2D)tempDifference[j]);
-                                tempArea += tempFloor1.Area;
+                                tempArea += new FloorGlyph((Polygon2D)tempDifference[j]).Area;
                             }
                             porchOutOfOutlineArea1[count] += tempArea;
                             porchWeightA[count] += tempArea * this._porchLoad;

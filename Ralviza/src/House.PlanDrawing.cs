@@ -847,8 +847,7 @@ namespace Ralviza
 			get{
 				// Based on the current clock year, so the value changes at New Year without any
 				// edit; a future CompletionYear gives a negative age.
-				int year = DateTime.Now.Year - CompletionYear;
-				return year;
+				return DateTime.Now.Year - CompletionYear;
 			}
 		}
 

@@ -9,8 +9,7 @@ namespace Ralviza
 	{
 		private float setMagnificationRe_genq()
 		{
-			var num2 = 0f;
-			return num2;
+			return 0f;
 		}
 
 		private void setArea()

@@ -1287,16 +1287,14 @@ namespace Ralviza
 					for (int j = 0; j < _xNullPillars_gen[i].Count; j++)
 					{
 						NullPillar pillars = (NullPillar)_xNullPillars_gen[i][j];
-						Geometry.Point2D pwx1 = pillars.Strength_gen;
-						pwx = pwx + pwx1.x;
+						pwx = pwx + pillars.Strength_gen.x;
 					}
 
 					pwy = 0;
 					for (int j = 0; j < _yNullPillars_gen[i].Count; j++)
 					{
 						NullPillar pillars = (NullPillar)_yNullPillars_gen[i][j];
-						Geometry.Point2D pwy1 = pillars.Strength_gen;
-						pwy = pwy + pwy1.y;
+						pwy = pwy + pillars.Strength_gen.y;
 					}
 
 					Pe[i] = new Geometry.Point2D(pwx, pwy);
