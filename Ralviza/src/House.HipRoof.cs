@@ -9,11 +9,7 @@ namespace Ralviza
     /// <summary>
     /// 主要データ
     /// </summary>
-    /// <remarks>
-    /// data[PAD01]
-    ///		[ data[PAD01.00] Structure 図面用データ ]
-    ///		[ data[PAD01.01] Structure 作図基本線 ]
-    /// </remarks>
+    /// <remarks>図面用データと作図基本線 (屋根の作図) に使う。</remarks>
     public partial class House
     {
         #region 屋根関連

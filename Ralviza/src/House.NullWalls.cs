@@ -399,7 +399,7 @@ namespace Ralviza
         /// </summary>
         private void setFef_sen()
         {
-            //「□61（増分解析で必要なくなるかも知れない部分の処理。）」のため必要。
+            // 増分解析を入れれば不要になるかもしれない処理。
             for (int i = 0; i < _stories; i++)
             {
                 // floorMag_sen is the area-weighted average of floor.Spec.Mag. Floors for story i
@@ -495,7 +495,7 @@ namespace Ralviza
                 floorMag_sen[i] = sum / Acc;
             }
 
-            //「□72（増分解析で必要なくなる部分の処理。）」のため必要。
+            // 増分解析を入れれば不要になる処理。
             for (int i = 0; i < _stories; i++)
             {
                 // Fe combines the eccentricity and floor-shape reductions into one piecewise

@@ -35,7 +35,7 @@ namespace Ralviza
 							Area[i]+=((Polygon2D)overhangs[j]).area();
 						}
 					}
-					// Taken before line 42 rounds Area[i] to m², while it still holds mm². It is
+					// Taken before Area[i] is rounded to m² below, while it still holds mm². It is
 					// area divided by the longer bounding-box side. For a 10000×8000 mm outline:
 					// 0.001×80,000,000/10000 = 8.
 					this._leastDiameters[i]=0.001*this.Area[i]/Math.Max(outLineGlyph.bounds().width(),outLineGlyph.bounds().height());

@@ -1316,8 +1316,8 @@ namespace Ralviza
 			// A fresh three-element array is allocated on every call, so the eccentricity routines
 			// below always start from empty accumulators; more than three storeys would need a
 			// larger array.
-			eKfl = new Geometry.Point2D[3];	//保有水平耐力の累積用，各層の外壁の方向が同じでもelseIfの条件から外れている構面がある場合
-											// この部分を適にするために setP()→setEdgeP() を setKeKf()の前に移動した．05/06/11
+			eKfl = new Geometry.Point2D[3];	//保有水平耐力の累積用。外壁の向きが同じでも else-if の条件から外れる構面があるので、
+											// setP_gen と setEdgeP_gen を eKfl の計算より前に呼ぶ。
 			setP_gen();
 			// setEdgeP_gen must run before seteKfl_gen or seteKfl_gen2, because those routines
 			// read the per-side totals it fills; moving it after them would leave them reading
