@@ -323,7 +323,7 @@ private void setBearingWallsValid() {
     ArrayList validWalls = new ArrayList();
     foreach (ArrayList line in storyLines) {
       // valid を伝えて行く
-      ArrayList windows = (ArrayList)_entity[storyIndex][5];  // 窓
+      ArrayList windows = (ArrayList)_entity[storyIndex][(int)GlyphType.WINDOW];  // 窓
       ArrayList wallsWithoutWindow = new ArrayList();  // 窓のかからない壁
       ArrayList plainWalls = new ArrayList();  // 窓のかからない壁のうち、たれ壁以外
       ArrayList hangingWalls = new ArrayList();  // たれ壁

@@ -178,8 +178,8 @@ namespace Ralviza {
       // pillars and openings that lie on it. _entity[story][5] holds the members and [8] the
       // pillars.
       ArrayList nullWalls; //必要壁　
-      ArrayList walls = (ArrayList)_entity[story][5];//部材
-      ArrayList pillars = (ArrayList)_entity[story][8];//柱
+      ArrayList walls = (ArrayList)_entity[story][(int)GlyphType.WINDOW];//部材
+      ArrayList pillars = (ArrayList)_entity[story][(int)GlyphType.PILLAR];//柱
       ArrayList bearings;//耐力壁
       NullWall nullwall;//中心線
       BearingWall bearing;//耐力壁中心線

@@ -723,13 +723,13 @@ namespace Ralviza
             {
                 ArrayList storyEntities = this._entity[story];
                 ArrayList layer;
-                layer = (ArrayList)storyEntities[1];
+                layer = (ArrayList)storyEntities[(int)GlyphType.ACCESSORY];
                 for (int i = 0; i < layer.Count; i++)
                 {
                     Glyph glyph = (Glyph)layer[i];
                     glyph.draw2(g, scale, tempX, tempY);
                 }
-                layer = (ArrayList)storyEntities[0];
+                layer = (ArrayList)storyEntities[(int)GlyphType.OUTLINE];
                 for (int i = 0; i < layer.Count; i++)
                 {
                     Glyph glyph = (Glyph)layer[i];

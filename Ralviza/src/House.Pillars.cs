@@ -1168,7 +1168,7 @@ namespace Ralviza
 			{
 
 				// Slot 8 of each storey entity is expected to hold the pillar glyph list.
-				al = (ArrayList)this._entity[k][8];
+				al = (ArrayList)this._entity[k][(int)GlyphType.PILLAR];
 				for (int i = 0; i < al.Count; i++)
 				{
 					PillarGlyph normPillar = (PillarGlyph)al[i];
@@ -1186,7 +1186,7 @@ namespace Ralviza
 
 			for (int k = 0; k < _stories; k++)
 			{
-				al = (ArrayList)this._entity[k][8];
+				al = (ArrayList)this._entity[k][(int)GlyphType.PILLAR];
 				for (int i = 0; i < this._xNullWalls_gen[k].Count; i++)
 				{
 					ArrayList line = (ArrayList)this._xNullWalls_gen[k][i];
@@ -1214,7 +1214,7 @@ namespace Ralviza
 
 			for (int k = 0; k < _stories; k++)
 			{
-				al = (ArrayList)this._entity[k][8];
+				al = (ArrayList)this._entity[k][(int)GlyphType.PILLAR];
 				for (int i = 0; i < this._yNullWalls_gen[k].Count; i++)
 				{
 					ArrayList line = (ArrayList)this._yNullWalls_gen[k][i];

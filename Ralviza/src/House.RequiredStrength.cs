@@ -922,7 +922,7 @@ namespace Ralviza
 			// draws over them.
 			if (s > 0)
 			{
-				layer=(ArrayList)_entity[s - 1][0];
+				layer=(ArrayList)_entity[s - 1][(int)GlyphType.OUTLINE];
 				if (layer.Count > 0)
 				{
 					outLineGlyph=(OutLineGlyph)layer[0];
@@ -932,7 +932,7 @@ namespace Ralviza
 			}
 			if (s > 0)
 			{
-				layer=(ArrayList)_entity[s - 1][1];
+				layer=(ArrayList)_entity[s - 1][(int)GlyphType.ACCESSORY];
 				for (int i=0;i < layer.Count;i++)
 				{
 					accessoryGlyph=(AccessoryGlyph)layer[i];
@@ -940,80 +940,80 @@ namespace Ralviza
 				}
 				layers.Add(layer);
 			}
-			switch (ViewMode[2])
+			switch (ViewMode[(int)GlyphType.FLOOR])
 			{
 				case GlyphViewMode.Hide:
 				break;
 
 				case GlyphViewMode.HalfVisible:
-				setVisibleMode(GlyphViewMode.HalfVisible,s,2);
-				layers.Add(_entity[s][2]);
+				setVisibleMode(GlyphViewMode.HalfVisible,s,(int)GlyphType.FLOOR);
+				layers.Add(_entity[s][(int)GlyphType.FLOOR]);
 				break;
 
 				case GlyphViewMode.Visible:
-				setVisibleMode(GlyphViewMode.Visible,s,2);
-				layers.Add(_entity[s][2]);
+				setVisibleMode(GlyphViewMode.Visible,s,(int)GlyphType.FLOOR);
+				layers.Add(_entity[s][(int)GlyphType.FLOOR]);
 				break;
 
 			}
-			switch (ViewMode[10])
+			switch (ViewMode[(int)GlyphType.ROOF])
 			{
 				case GlyphViewMode.Hide:
 				break;
 
 				case GlyphViewMode.HalfVisible:
-				setVisibleMode(GlyphViewMode.HalfVisible,s,10);
-				layers.Add(_entity[s][10]);
+				setVisibleMode(GlyphViewMode.HalfVisible,s,(int)GlyphType.ROOF);
+				layers.Add(_entity[s][(int)GlyphType.ROOF]);
 				break;
 
 				case GlyphViewMode.Visible:
-				setVisibleMode(GlyphViewMode.Visible,s,10);
-				layers.Add(_entity[s][10]);
+				setVisibleMode(GlyphViewMode.Visible,s,(int)GlyphType.ROOF);
+				layers.Add(_entity[s][(int)GlyphType.ROOF]);
 				break;
 
 			}
 			// The current story's outline is reset to normal, because a previous call for the
 			// story above may have left it gray.
-			layer=(ArrayList)_entity[s][0];
+			layer=(ArrayList)_entity[s][(int)GlyphType.OUTLINE];
 			if (layer.Count > 0)
 			{
 				outLineGlyph=(OutLineGlyph)layer[0];
 				outLineGlyph.drawMode=OutLineGlyph.DrawMode.Normal;
 			}
-			switch (ViewMode[0])
+			switch (ViewMode[(int)GlyphType.OUTLINE])
 			{
 				case GlyphViewMode.Hide:
 				break;
 
 				case GlyphViewMode.HalfVisible:
-				setVisibleMode(GlyphViewMode.HalfVisible,s,0);
+				setVisibleMode(GlyphViewMode.HalfVisible,s,(int)GlyphType.OUTLINE);
 				layers.Add(layer);
 				break;
 
 				case GlyphViewMode.Visible:
-				setVisibleMode(GlyphViewMode.Visible,s,0);
+				setVisibleMode(GlyphViewMode.Visible,s,(int)GlyphType.OUTLINE);
 				layers.Add(layer);
 				break;
 
 			}
-			layer=(ArrayList)_entity[s][1];
+			layer=(ArrayList)_entity[s][(int)GlyphType.ACCESSORY];
 			for (int i=0;i < layer.Count;i++)
 			{
 				accessoryGlyph=(AccessoryGlyph)layer[i];
 				accessoryGlyph.drawMode=AccessoryGlyph.DrawMode.Normal;
 			}
-			switch (ViewMode[1])
+			switch (ViewMode[(int)GlyphType.ACCESSORY])
 			{
 				case GlyphViewMode.Hide:
 				break;
 
 				case GlyphViewMode.HalfVisible:
-				setVisibleMode(GlyphViewMode.HalfVisible,s,1);
+				setVisibleMode(GlyphViewMode.HalfVisible,s,(int)GlyphType.ACCESSORY);
 				layers.Add(layer);
 				break;
 
 				case GlyphViewMode.Visible:
-				setVisibleMode(GlyphViewMode.Visible,s,1);
+				setVisibleMode(GlyphViewMode.Visible,s,(int)GlyphType.ACCESSORY);
 				layers.Add(layer);
 				break;
 

@@ -345,10 +345,10 @@ namespace Ralviza
 
 			// The entity slots 3, 4, 6 and 7 are filled in this order, so within one line the
 			// walls keep this order of insertion.
-			makeWallsSub(story, 3);//筋かいを配置する
-			makeWallsSub(story, 4);//土塗壁を配置する
-			makeWallsSub(story, 6);//構造用合板を配置する
-            makeWallsSub(story, 7);//30°以上の筋かい
+			makeWallsSub(story, (int)GlyphType.WALLOUT);//外壁を配置する
+			makeWallsSub(story, (int)GlyphType.WALLIN);//内壁を配置する
+			makeWallsSub(story, (int)GlyphType.BRACE);//筋かいを配置する
+            makeWallsSub(story, (int)GlyphType.MUDWALL);//土塗壁を配置する
 		}
 		
         /// <summary>
@@ -368,7 +368,7 @@ namespace Ralviza
                 double v = ((BearingWall) ((ArrayList)_xWalls[story][i])[0]).position();
 				double u;
 
-				ArrayList a = (ArrayList)_entity[story][8];
+				ArrayList a = (ArrayList)_entity[story][(int)GlyphType.PILLAR];
 				for(int j = 0;j<a.Count;j++)
 				{
 					if(a[j] is PillarGlyph)
@@ -417,7 +417,7 @@ namespace Ralviza
 			
 				double u;
 
-				ArrayList a = (ArrayList)_entity[story][8];
+				ArrayList a = (ArrayList)_entity[story][(int)GlyphType.PILLAR];
 				for(int j = 0;j<a.Count;j++)
 				{
 					if(a[j] is PillarGlyph)

@@ -804,14 +804,14 @@ namespace Ralviza
 
 		public double[] floorMag_gen = new double[3];
 
-		public bool[] visible = new bool[11];
+		public bool[] visible = new bool[EntityNumber];
 
 		/// <summary>
 		/// View modes are not serialized, so after deserialization this array is null until it is
 		/// rebuilt. Only the constructor fills it.
 		/// </summary>
 		[NonSerialized]
-		public GlyphViewMode[] ViewMode = new GlyphViewMode[11];
+		public GlyphViewMode[] ViewMode = new GlyphViewMode[EntityNumber];
 
 		public double[] storyHeight = new double[3];
 
@@ -945,11 +945,11 @@ namespace Ralviza
 			getListZ();
 			initParameters();
 			initializeLists();
-			for (int i = 0; i < 11; i++)
+			for (int i = 0; i < EntityNumber; i++)
 			{
 				visible[i] = true;
 			}
-			for (int j = 0; j < 11; j++)
+			for (int j = 0; j < EntityNumber; j++)
 			{
 				ViewMode[j] = GlyphViewMode.Visible;
 			}

@@ -1324,9 +1324,9 @@ namespace Ralviza
 			// stale values from the previous run.
 			setEdgeP_gen();
 
-			// Qr_genOption selects which eccentricity routine fills eKfl; 0 takes the first
+			// Qr_genOption selects which eccentricity routine fills eKfl; Simple takes the first
 			// routine, and any other value takes the second.
-			if ((int)this.Qr_genOption == 0)
+			if (this.Qr_genOption == TypeOfQr_gen.Simple)
 				this.seteKfl_gen();
 			else
 				this.seteKfl_gen2();
