@@ -286,6 +286,15 @@ namespace Ralviza.Tests
 				Form.openFile(file);
 				Assert.True(told);
 				Assert.Same(before, House);
+				// A house file that names a type from outside the program is refused too.
+				House.outSideVertex.Add(new Version(1, 0));
+				using (FileStream stream = File.Create(file))
+					House.saveBinary(stream);
+				told = false;
+				Modal(delegate (Form f) { told = true; });
+				Form.openFile(file);
+				Assert.True(told);
+				Assert.Same(before, House);
 			}
 			finally
 			{

@@ -234,6 +234,7 @@ public static House FromFile(Stream stream)
 {
   House house = null;
   IFormatter formatter = new BinaryFormatter();
+  formatter.Binder = new HouseBinder();
   try {
     house = (House)formatter.Deserialize(stream);
   }
@@ -243,6 +244,27 @@ public static House FromFile(Stream stream)
   house.initializeViewMode();
   house.makeEntityList();
   return house;
+}
+
+/// <summary>
+/// 建物ファイルの型を、このプログラムのアセンブリの型と ArrayList、List&lt;int&gt;、Color に限る
+/// （それ以外の型名があれば読み込みを止める）
+/// </summary>
+private sealed class HouseBinder : SerializationBinder
+{
+  public override Type BindToType(string assemblyName, string typeName) {
+    string name = new System.Reflection.AssemblyName(assemblyName).Name;
+    Type type = null;
+    if (Array.IndexOf(new string[] { "Ralviza", "Cad", "Geometry", "TextFormater", "mscorlib", "System.Drawing" }, name) >= 0) {
+      type = Type.GetType(typeName + ", " + assemblyName);
+    }
+    if (type == null || !(type.Assembly == typeof(House).Assembly || type.Assembly == typeof(Cad.Glyph).Assembly
+        || type.Assembly == typeof(Point2D).Assembly || type.Assembly == typeof(TextFormater.Table).Assembly
+        || type == typeof(ArrayList) || type == typeof(System.Collections.Generic.List<int>) || type == typeof(System.Drawing.Color))) {
+      throw new SerializationException("建物ファイルに使えない型です: " + typeName);
+    }
+    return type;
+  }
 }
 
 /// <summary>
