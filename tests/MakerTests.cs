@@ -94,6 +94,26 @@ namespace Ralviza.Tests
 		}
 
 		[Fact]
+		public void ACutOutTakesItsPieceOutOfTheFloorItCrosses()
+		{
+			Tool("床");
+			// A cut-out across the floor's right end (two pieces of it lie outside the floor, one
+			// piece of the floor is left), then one from below to the floor's top (one outside, two left).
+			foreach (double[] cut in new double[][] { new double[] { 2730, -910, 3640, 1820 }, new double[] { 1820, -910, 2730, 910 } })
+			{
+				form.House._floors[0].Clear();
+				Rectangle(0, 0, 3640, 910);
+				Rectangle(cut[0], cut[1], cut[2], cut[3]);
+				((FloorGlyph)form.House._floors[0][1]).Spec = new FloorSpec(0);
+				CadTests.Call(form, "recalc");
+				double area = 0;
+				foreach (FloorGlyph floor in form.House._floors[0])
+					area += floor.Area;
+				Assert.Equal(2730 * 910 / 1e6, area, 6);
+			}
+		}
+
+		[Fact]
 		public void OuterWallTakesTheSpecOfTheJudgeModesList()
 		{
 			Tool("外壁");

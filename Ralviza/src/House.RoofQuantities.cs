@@ -401,10 +401,12 @@ namespace Ralviza
 										ArrayList remainder = new ArrayList();
 										FloorGlyph.difference(comFloor,curFloor,ref remainder);
 										// 高齢対応福祉の処理によりbug防止
-										FloorGlyph tmpNewFloor = new FloorGlyph(comFloor);
-										tmpNewFloor.copyPoint((FloorGlyph)remainder[0]);
 										this._floors[i].RemoveAt(j);
-										this._floors[i].Insert(j,tmpNewFloor);
+										for(int k = 0;k < remainder.Count;k++){
+											FloorGlyph tmpNewFloor = new FloorGlyph(comFloor);
+											tmpNewFloor.copyPoint((FloorGlyph)remainder[k]);
+											this._floors[i].Insert(j,tmpNewFloor);
+										}
 										clipped = true;
 									}
 								}
@@ -413,15 +415,15 @@ namespace Ralviza
 									ArrayList remainder = new ArrayList();
 									FloorGlyph.difference(comFloor,curFloor,ref remainder);	// 基本図形を分割する場合である
 									if(remainder.Count > 0){
-										FloorGlyph[] tmpNewFloor = new FloorGlyph[difList.Count];
-										for(int k = 0;k < difList.Count;k++){
+										FloorGlyph[] tmpNewFloor = new FloorGlyph[remainder.Count];
+										for(int k = 0;k < remainder.Count;k++){
 											tmpNewFloor[k] = new FloorGlyph(comFloor);
 											tmpNewFloor[k].copyPoint((FloorGlyph)remainder[k]);
 										}
 
 										this._floors[i].RemoveAt(j);
 
-										for(int k = 0;k < difList.Count;k++){
+										for(int k = 0;k < remainder.Count;k++){
 											// Each piece is inserted at index j, so the pieces end
 											// up in reverse order of remainder.
 											this._floors[i].Insert(j,tmpNewFloor[k]);
@@ -790,6 +792,7 @@ namespace Ralviza
 						tmpCosSum += tmpRoof.CurrentArea()*tmpRoof.Slope;
 					}else{
 						_roofs[ii].RemoveAt(i);
+						i--;
 					}
 				}
 				if(_roofs[ii].Count>0){
