@@ -143,11 +143,11 @@ namespace Ralviza.Tests
 			return Print(p, "pd_PrintPage_gen", "_pageNumber_gen", false, part);
 		}
 
-		List<Sheet> Precise()
+		List<Sheet> Precise(Rectangle? part = null)
 		{
 			SheetPrinter p = new SheetPrinter(House);
 			Cancel(p.print_sen);
-			return Print(p, "pd_PrintPage_sen", "_pageNumber_sen", false);
+			return Print(p, "pd_PrintPage_sen", "_pageNumber_sen", false, part);
 		}
 
 		static int[] Sections(List<Sheet> sheets)
@@ -226,6 +226,67 @@ namespace Ralviza.Tests
 				Assert.True(House._xSolidWalls[0].Count > 0);
 				Assert.DoesNotContain(sheets, s => s.Ink == Blank);
 			}
+		}
+
+		[Fact]
+		public void PreciseYPillarListRunsOnToItsSecondPage()
+		{
+			House.JudgeMethod = 1;
+			House.JudgeMode = JudgeModes.SensitiveMode;
+			CadTests.Call(maker.form, "resetSpecs");
+			maker.Tool("外形線");
+			maker.Rectangle(0, 0, 14560, 5460);
+			// On each Y line, twice: a wall, then a hanging wall whose far pillar stands free (34 in all).
+			maker.Tool("外壁");
+			CheckBox hanging = CadTests.Field<CheckBox>(maker.form.CadPanel.Parent.Controls.Find("_optionPanel", true)[0].Controls[0], "_tarekabeCB");
+			for (int x = 0; x <= 14560; x += 910)
+				for (int y = 0; y < 5460; y += 2730)
+				{
+					hanging.Checked = false;
+					maker.Click(x, y, x, y + 910);
+					hanging.Checked = true;
+					maker.Click(x, y + 910, x, y + 1820);
+				}
+			maker.Tool("柱");
+			for (int x = 0; x <= 14560; x += 910)
+				for (int y = 0; y < 5460; y += 910)
+					maker.Click(x, y);
+			foreach (PillarGlyph pillar in House._pillars[0])
+				pillar.Diameter = 120;
+			Recalc();
+			Assert.Equal(34, House._yNullPillars_sen[0].Count);
+			SheetPrinter p = new SheetPrinter(House);
+			Cancel(p.print_sen);
+			List<Sheet> pillars = In(Print(p, "pd_PrintPage_sen", "_pageNumber_sen", false), 12);
+			// The X list, then the Y list on two pages (30 rows a page).
+			Assert.Equal(3, pillars.Count);
+			Assert.NotEqual(pillars[1].Ink, pillars[2].Ink);
+			Assert.Equal(34, CadTests.Field<int[]>(p, "_yPillarCurrentNumber_sen")[0]);
+		}
+
+		[Fact]
+		public void AHybridHousesVerdictLeavesItsFirstStoreyOut()
+		{
+			DrawHouse(2);
+			House.isHybrid = true;
+			House.storyHeight[0] = 2.9;
+			House.storyHeight[1] = 2.8;
+			House.MaxHeight = 7.2;
+			House.EavesHeight = 5.9;
+			House.classOfSoil = 2;
+			Recalc();
+			// 20.診断表 (the last sheet): the verdict and the storeys and directions it names.
+			Rectangle verdict = new Rectangle(0, 60, 827, 40);
+			string weakFirst = Precise(verdict).Last().Ink;
+			Assert.True(Math.Min(House.judge_sen[0].x, House.judge_sen[0].y) < Math.Min(House.judge_sen[1].x, House.judge_sen[1].y));
+			// The first storey made the stronger one: walls across it along X.
+			maker.Tool("1階");
+			maker.Tool("複合耐力壁");
+			for (int y = 910; y < 5460; y += 910)
+				maker.Click(0, y, 7280, y);
+			Recalc();
+			Assert.True(Math.Min(House.judge_sen[0].x, House.judge_sen[0].y) > Math.Min(House.judge_sen[1].x, House.judge_sen[1].y));
+			Assert.Equal(weakFirst, Precise(verdict).Last().Ink);
 		}
 
 		[Fact]

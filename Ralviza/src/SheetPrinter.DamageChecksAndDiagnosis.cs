@@ -316,11 +316,11 @@ namespace Ralviza {
       ev.Graphics.DrawString("この住宅は，建築基準法の想定する大地震で，", new Font("ＭＳ 明朝", 9), Brushes.Black, 50, 50);
 
       double limit = 0;
-      // Seeding with index 0 requires judge_sen to have at least one entry even when Stories is 0.
-      // The minimum covers both directions of every storey, including the first storey of a hybrid
-      // house.
-      double min = _house.judge_sen[0].x;
-      for (int i = 0; i < _house.Stories; i++) {
+      // The minimum covers both directions of every storey judged. The first storey of a hybrid
+      // house is left out, as in the weak-spot list and the score table below, so the seed is the
+      // first storey judged.
+      double min = _house.judge_sen[_house.isHybrid ? 1 : 0].x;
+      for (int i = _house.isHybrid ? 1 : 0; i < _house.Stories; i++) {
         if (min > _house.judge_sen[i].x) {
           min = _house.judge_sen[i].x;
         }

@@ -584,14 +584,14 @@ namespace Ralviza
 
 
                         _contPage++;
-                        _pageDir_sen = 0;
                         ev.HasMorePages = true;
-                        // An unfinished Y pillar count leaves the story index and section
-                        // unchanged, so the next call prints the same story again.
+                        // An unfinished Y pillar count leaves the story index, direction and
+                        // section unchanged, so the next call prints the rest of the Y list.
                         if (_yPillarCurrentNumber_sen[_pageStory_sen] != _yPillarNumber_sen[_pageStory_sen])
                         {
                             break;
                         }
+                        _pageDir_sen = 0;
                         // On the top story, a finished Y count resets the story index to 0 and
                         // moves to the corner-pillar section. Any lower story moves on to the next
                         // story.
