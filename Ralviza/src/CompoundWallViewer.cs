@@ -327,8 +327,8 @@ namespace Ralviza{
 				//2005/07/20 コメント 複合壁仕様が修正されたときに、反映させるイベント処理
 				if(br!=null){
 					br(con.Spec,new EventArgs());
-					CompoundWallSpec.saveList();
 				}
+				CompoundWallSpec.saveList();
 			}
 		}
 	}
