@@ -230,11 +230,19 @@ namespace Ralviza.Tests
 				faces.Add(null);
 				faces.Add(new WallInSpec("利用者内壁"));
 				CompoundWallSpec.addSpec(new CompoundWallSpec("利用者複合壁", 2, faces));
+				// Names that hold a comma or a quote are read back whole.
+				MudWallSpec.addSpec(new MudWallSpec("v", "利用者土塗り壁,\"荒壁\"", 2.5, 500, 1.0, 7, 8, 9, false, "", "一般精密"));
+				ArrayList mudFaces = new ArrayList();
+				mudFaces.Add(null);
+				mudFaces.Add(new MudWallSpec("利用者土塗り壁,\"荒壁\""));
+				mudFaces.Add(null);
+				CompoundWallSpec.addSpec(new CompoundWallSpec("利用者複合壁,2", 2, mudFaces));
 				List<string> before = SavedEntries();
 
 				Reload(classes);
 				Assert.Equal(before, SavedEntries());
 				Assert.Equal(new[] { "WallOutSpec:ラスシート", "-", "WallInSpec:利用者内壁" }, Names(new CompoundWallSpec("利用者複合壁", 2)._wallList));
+				Assert.Equal(new[] { "-", "MudWallSpec:利用者土塗り壁,\"荒壁\"", "-" }, Names(new CompoundWallSpec("利用者複合壁,2", 2)._wallList));
 				Assert.Equal(FloorSpec.ListNumber - 1, new FloorSpec("利用者床").Number);
 				Assert.False(new FloorSpec("利用者床").IsDefault);
 

@@ -30,11 +30,11 @@ namespace Ralviza
 			tString=sr.ReadLine();			
 			while (tString!=null)
 			{
-				words=tString.Split(',');
+				words=MudWallSpec.splitCsv(tString);
 				mode=int.Parse(words[1]);
 				string specName=words[0];
 				tString=sr.ReadLine();
-				words=tString.Split(',');
+				words=MudWallSpec.splitCsv(tString);
 				// Each entry's wall list keeps the fixed slot order first face, brace or earthen
 				// wall, second face; a kind not listed here is stored as null so the later slots
 				// keep their positions.
@@ -64,7 +64,7 @@ namespace Ralviza
 				}
 
 				tString=sr.ReadLine();
-				words=tString.Split(',');
+				words=MudWallSpec.splitCsv(tString);
 				switch(words[0])
 				{case "筋かい":
 					BraceSpec bs=new BraceSpec(words[1]);
@@ -80,7 +80,7 @@ namespace Ralviza
 				}
 
 				tString=sr.ReadLine();
-				words=tString.Split(',');
+				words=MudWallSpec.splitCsv(tString);
 				switch (words[0])
 				{case "外壁":
 					WallOutSpec os=new WallOutSpec(words[1]);
@@ -124,16 +124,16 @@ namespace Ralviza
 			for (i=0; i<_specList.Count; i++)
 			{
 				CompoundWallSpec s=(CompoundWallSpec)_specList[i];
-				sw.Write(s.Name+","+s._mode+",\r\n");
+				sw.Write(MudWallSpec.csvField(s.Name)+","+s._mode+",\r\n");
 				if (s._wallList[0] is WallOutSpec)
 				{
 					sw.Write("外壁,");
-					sw.Write(((WallOutSpec)s._wallList[0]).Name+",\r\n");
+					sw.Write(MudWallSpec.csvField(((WallOutSpec)s._wallList[0]).Name)+",\r\n");
 				}
 				else if (s._wallList[0] is WallInSpec)
 				{
 					sw.Write("内壁,");
-					sw.Write(((WallInSpec)s._wallList[0]).Name+",\r\n");
+					sw.Write(MudWallSpec.csvField(((WallInSpec)s._wallList[0]).Name)+",\r\n");
 				}
 				else
 				{
@@ -144,12 +144,12 @@ namespace Ralviza
 				if (s._wallList[1] is BraceSpec)
 				{
 					sw.Write("筋かい,");
-					sw.Write(((BraceSpec)s._wallList[1]).Name+",\r\n");
+					sw.Write(MudWallSpec.csvField(((BraceSpec)s._wallList[1]).Name)+",\r\n");
 				}
 				else if (s._wallList[1] is MudWallSpec)
 				{
 					sw.Write("土塗り壁,");
-					sw.Write(((MudWallSpec)s._wallList[1]).Name+",\r\n");
+					sw.Write(MudWallSpec.csvField(((MudWallSpec)s._wallList[1]).Name)+",\r\n");
 				}
 				else
 				{
@@ -158,12 +158,12 @@ namespace Ralviza
 				if (s._wallList[2] is WallOutSpec)
 				{
 					sw.Write("外壁,");
-					sw.Write(((WallOutSpec)s._wallList[2]).Name+",\r\n");
+					sw.Write(MudWallSpec.csvField(((WallOutSpec)s._wallList[2]).Name)+",\r\n");
 				}
 				else if (s._wallList[2] is WallInSpec)
 				{
 					sw.Write("内壁,");
-					sw.Write(((WallInSpec)s._wallList[2]).Name+",\r\n");
+					sw.Write(MudWallSpec.csvField(((WallInSpec)s._wallList[2]).Name)+",\r\n");
 				}
 				else
 				{

@@ -51,7 +51,7 @@ namespace Ralviza
             int i = 0;
             while ((sr_system = sr_setumei_system.ReadLine()) != null)
             {
-                sr_sepa = sr_system.Split(',');
+                sr_sepa = splitCsv(sr_system);
 
                 string sign = sr_sepa[0];
                 string name = sr_sepa[1];
@@ -134,7 +134,7 @@ namespace Ralviza
             i = 0;
             while ((sr_system = sr_setumei_system.ReadLine()) != null)
             {
-                sr_sepa = sr_system.Split(',');
+                sr_sepa = splitCsv(sr_system);
 
                 string sign = sr_sepa[0];
                 string name = sr_sepa[1];
@@ -666,6 +666,52 @@ namespace Ralviza
         }
 
         /// <summary>
+        /// カンマか引用符を含む名前を、引用符で囲んだ一欄にする（splitCsv で元の名前に戻る）
+        /// </summary>
+        internal static string csvField(string s)
+        {
+            if (s.IndexOf(',') < 0 && s.IndexOf('"') < 0)
+            {
+                return s;
+            }
+            return "\"" + s.Replace("\"", "\"\"") + "\"";
+        }
+
+        /// <summary>
+        /// 一行を欄に分ける。引用符で始まる欄は、閉じる引用符までカンマで分けない
+        /// </summary>
+        internal static string[] splitCsv(string line)
+        {
+            ArrayList fields = new ArrayList();
+            string field = "";
+            bool quoted = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                char c = line[i];
+                if (quoted && c == '"' && i + 1 < line.Length && line[i + 1] == '"')
+                {
+                    field += c;
+                    i++;
+                }
+                else if (c == '"' && (quoted || field.Length == 0))
+                {
+                    quoted = !quoted;
+                }
+                else if (c == ',' && !quoted)
+                {
+                    fields.Add(field);
+                    field = "";
+                }
+                else
+                {
+                    field += c;
+                }
+            }
+            fields.Add(field);
+            return (string[])fields.ToArray(typeof(string));
+        }
+
+        /// <summary>
         /// 壁仕様一覧データを保存する
         /// </summary>
         public static void saveList()
@@ -682,7 +728,7 @@ namespace Ralviza
                 if (spec.IsDefault)
                 {
                     sw_now_system.Write(spec._sign + ",");
-                    sw_now_system.Write(spec.Name + ",");
+                    sw_now_system.Write(csvField(spec.Name) + ",");
                     sw_now_system.Write(spec.Strength.ToString() + ",");
                     sw_now_system.Write(spec.Rigidity.ToString() + ",");
                     sw_now_system.Write(spec.Mag.ToString() + ",");
@@ -706,7 +752,7 @@ namespace Ralviza
                 if (!spec.IsDefault)
                 {
                     sw_now_system.Write(spec._sign + ",");
-                    sw_now_system.Write(spec.Name + ",");
+                    sw_now_system.Write(csvField(spec.Name) + ",");
                     sw_now_system.Write(spec.Strength.ToString() + ",");
                     sw_now_system.Write(spec.Rigidity.ToString() + ",");
                     sw_now_system.Write(spec.Mag.ToString() + ",");
