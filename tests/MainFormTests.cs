@@ -306,6 +306,11 @@ namespace Ralviza.Tests
 		public void SavedHouseOpensWithTheSameResults()
 		{
 			DrawStorey();
+			// Grid lines are saved with their snap positions and colours.
+			t.Tool("通り芯(X)");
+			t.Click(1820, 0);
+			t.Tool("通り芯(Y)");
+			t.Click(0, 910);
 			string file = Path.GetTempFileName();
 			try
 			{
@@ -317,6 +322,7 @@ namespace Ralviza.Tests
 				Form.openFile(file);
 				Assert.NotSame(before, House);
 				Assert.Equal(4, House._extWalls[0].Count);
+				Assert.Equal(2, House.HStreets.Count + House.VStreets.Count);
 				Assert.Equal(pw, House.Pw[0].x, 6);
 				Assert.Equal(value, House.TotalJudgeValue_gen, 6);
 			}

@@ -255,11 +255,11 @@ private sealed class HouseBinder : SerializationBinder
   public override Type BindToType(string assemblyName, string typeName) {
     string name = new System.Reflection.AssemblyName(assemblyName).Name;
     Type type = null;
-    if (Array.IndexOf(new string[] { "Ralviza", "Cad", "Geometry", "TextFormater", "mscorlib", "System.Drawing" }, name) >= 0) {
+    if (Array.IndexOf(new string[] { "Ralviza", "Cad", "Geometry", "mscorlib", "System.Drawing" }, name) >= 0) {
       type = Type.GetType(typeName + ", " + assemblyName);
     }
     if (type == null || !(type.Assembly == typeof(House).Assembly || type.Assembly == typeof(Cad.Glyph).Assembly
-        || type.Assembly == typeof(Point2D).Assembly || type.Assembly == typeof(TextFormater.Table).Assembly
+        || type.Assembly == typeof(Point2D).Assembly
         || type == typeof(ArrayList) || type == typeof(System.Collections.Generic.List<int>) || type == typeof(System.Drawing.Color))) {
       throw new SerializationException("建物ファイルに使えない型です: " + typeName);
     }
